@@ -1,0 +1,1680 @@
+#pragma warning disable
+using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+using System.Windows.Shapes;
+
+namespace FootballStats
+{
+    public partial class PosPhaseReport : Window
+    {
+
+        // Fields
+        private int sortIndex;
+        public bool inStatsMode;
+        public List<int> matchIdList;
+        public List<string> playerList;
+        public bool modeShort;
+        public int teamIdx;
+        public int lastNPossessions;
+        public int numberOfPlayersInCombination;
+        private int oldColumn;
+
+        // Methods
+        public PosPhaseReport()
+        {
+            this.Loaded += new RoutedEventHandler(this.PosDetails_Loaded);
+            this.sortIndex = -1;
+            this.inStatsMode = false;
+            this.modeShort = false;
+            this.teamIdx = 0;
+            this.lastNPossessions = 0;
+            this.numberOfPlayersInCombination = 1;
+            this.oldColumn = -1;
+            this.InitializeComponent();
+        }
+        public void setColumnsBold(Grid grd, int col1, int col2)
+        {
+            IEnumerator enumerator = null;
+            try
+            {
+                enumerator = grd.Children.GetEnumerator();
+                while (enumerator.MoveNext())
+                {
+                    object objectValue = RuntimeHelpers.GetObjectValue(enumerator.Current);
+                    if ((objectValue is Label) && (Grid.GetRow((UIElement)objectValue) > 1) & (Grid.GetColumn((UIElement)objectValue) > 0))
+                    {
+                        if ((Grid.GetColumn((UIElement)objectValue) == col1) | (Grid.GetColumn((UIElement)objectValue) == col2))
+                        {
+                            ((Label)objectValue).FontWeight = FontWeights.Bold;
+                            continue;
+                        }
+                        ((Label)objectValue).FontWeight = FontWeights.Normal;
+                    }
+                }
+            }
+            finally
+            {
+                if (enumerator is IDisposable)
+                {
+                    (enumerator as IDisposable).Dispose();
+                }
+            }
+        }
+        private bool isCorrectMatch(string posEvent, string koEvent)
+        {
+            string key = posEvent;
+            if (((Operators.CompareString(key, "NG", false) == 0) || (Operators.CompareString(key, "NG X", false) == 0)) || (Operators.CompareString(key, "LB L", false) == 0))
+            {
+                return (koEvent.StartsWith("T") | Operators.CompareString(koEvent, "EL", false) == 0);
+            }
+            if ((Operators.CompareString(key, "PP G", false) == 0) || (Operators.CompareString(key, "PP FP G", false) == 0))
+            {
+                return koEvent.EndsWith(" G");
+            }
+            if ((Operators.CompareString(key, "PP P", false) == 0) || (Operators.CompareString(key, "PP FP P", false) == 0) || (Operators.CompareString(key, "PP 2P", false) == 0))
+            {
+                return koEvent.EndsWith(" P");
+            }
+            if (Operators.CompareString(key, "PP SF G", false) == 0)
+            {
+                return (koEvent.EndsWith(" G") & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM ")));
+            }
+            if ((Operators.CompareString(key, "PP SF P", false) == 0) || (Operators.CompareString(key, "PP SF 2P", false) == 0))
+            {
+                return (koEvent.EndsWith(" P") & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM ")));
+            }
+            if (Operators.CompareString(key, "PP SF NS", false) == 0)
+            {
+                return (((koEvent.EndsWith(" NS") | koEvent.EndsWith(" W")) | koEvent.Contains(" ShL")) | koEvent.Contains(" SPL")) & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM "));
+            }
+            if (Operators.CompareString(key, "PP SF S", false) == 0)
+            {
+                return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM "));
+            }
+            if ((Operators.CompareString(key, "PP FP NS", false) == 0) || (Operators.CompareString(key, "PP FP S", false) == 0))
+            {
+                return true;
+            }
+            if (Operators.CompareString(key, "OP L", false) == 0)
+            {
+                return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) & (koEvent.StartsWith("PS ") | koEvent.StartsWith("GS "));
+            }
+            if (Operators.CompareString(key, "GS L", false) == 0)
+            {
+                return ((koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) | koEvent.Contains(" RbL")) & koEvent.StartsWith("GS ");
+            }
+            if (Operators.CompareString(key, "W", false) == 0)
+            {
+                return koEvent.EndsWith(" W");
+            }
+            if (Operators.CompareString(key, "SA", false) == 0)
+            {
+                return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL"));
+            }
+            return false;
+        }
+
+        private bool isPlayerPresentAt(Match m, string playerName, MatchEventTimestamp t)
+        {
+            if (!m.playersTeam1.Exists(delegate (PlayerInTeam plt) {
+                return Operators.CompareString(plt.playerName, playerName, false) == 0;
+            }) & !m.playersTeam2.Exists(delegate (PlayerInTeam plt) {
+                return Operators.CompareString(plt.playerName, playerName, false) == 0;
+            }))
+            {
+                return false;
+            }
+            List<MatchEvent> list = (from ev in DataStorage.getAllEvents(false)
+                                     where (((ev.matchId == m.id) & (ev.anType == 12)) & (Operators.CompareString(ev.player, playerName, false) == 0))
+                                     select ev).ToList<MatchEvent>();
+            list.Sort(delegate (MatchEvent a0, MatchEvent a1) {
+                return Conversions.ToInteger(MatchEvent.compare(a0, a1));
+            });
+            if (list.Count == 0)
+            {
+                return true;
+            }
+            bool flag = false;
+            if (Operators.CompareString(list[0].eType, "In", false) == 0)
+            {
+                flag = false;
+            }
+            else
+            {
+                flag = true;
+            }
+            foreach (MatchEvent current in list)
+            {
+                if (current.timeInVideo.getTimeForSorting() > t.getTimeForSorting())
+                {
+                    break;
+                }
+                if (Operators.CompareString(current.eType, "In", false) == 0)
+                {
+                    flag = true;
+                }
+                if (Operators.CompareString(current.eType, "Out", false) == 0)
+                {
+                    flag = false;
+                }
+            }
+            return flag;
+        }
+        private bool isPlayersPosition(Match m, string playerName, MatchEventTimestamp t, string positionName)
+        {
+            if (!m.playersTeam1.Exists(delegate (PlayerInTeam plt) {
+                return Operators.CompareString(plt.playerName, playerName, false) == 0;
+            }) & !m.playersTeam2.Exists(delegate (PlayerInTeam plt) {
+                return Operators.CompareString(plt.playerName, playerName, false) == 0;
+            }))
+            {
+                return false;
+            }
+            positionName = positionName.Substring(0, positionName.IndexOf(" "));
+            List<MatchEvent> list = (from ev in DataStorage.getAllEvents(false)
+                                     where (((ev.matchId == m.id) & ((ev.anType == 12) | (ev.anType == 14))) & (Operators.CompareString(ev.player, playerName, false) == 0))
+                                     select ev).ToList<MatchEvent>();
+            list.Sort(delegate (MatchEvent a0, MatchEvent a1) {
+                return Conversions.ToInteger(MatchEvent.compare(a0, a1));
+            });
+            bool flag = false;
+            foreach (MatchEvent current in list)
+            {
+                if (current.timeInVideo.getTimeForSorting() > t.getTimeForSorting())
+                {
+                    break;
+                }
+                if (Operators.CompareString(current.eType, positionName, false) == 0)
+                {
+                    flag = true;
+                    continue;
+                }
+                flag = false;
+            }
+            return flag;
+        }
+        public void showEvents()
+        {
+            string str = this.cmbPlayerFilterName.Text;
+            string str2 = this.cmbPlayerFilterOption.Text;
+            this.grdEvents.RowDefinitions.Clear();
+            this.grdEvents.ColumnDefinitions.Clear();
+            this.grdEvents.Children.Clear();
+            string sTeam = "";
+            if (this.teamIdx == 0)
+            {
+                sTeam = DataStorage.getMatch(this.matchIdList[0]).team1;
+            }
+            else
+            {
+                sTeam = DataStorage.getMatch(this.matchIdList[0]).team2;
+            }
+            List<MatchEvent> list = new List<MatchEvent>(from ev in DataStorage.getAllEvents(false)
+                                                         where (this.matchIdList.Contains(ev.matchId) & (ev.anType == 2)) & (Operators.CompareString(ev.team, sTeam, false) == 0)
+                                                         orderby ev.timeInVideo.getTimeForSorting()
+                                                         orderby ev.matchId
+                                                         select ev);
+            if (Conversions.ToBoolean(Operators.AndObject(Operators.AndObject(this.chkPlayerFilter.IsChecked, Operators.CompareObjectNotEqual(this.cmbPlayerFilterName.SelectedValue, "", false)), Operators.CompareObjectNotEqual(this.cmbPlayerFilterOption.SelectedValue, "", false))))
+            {
+                if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "playing", false))
+                {
+                    list = (from ev in list
+                            where this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
+                            select ev).ToList<MatchEvent>();
+                }
+                else if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "not playing", false))
+                {
+                    list = (from ev in list
+                            where !this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
+                            select ev).ToList<MatchEvent>();
+                }
+                else if (Operators.ConditionalCompareObjectNotEqual(this.cmbPlayerFilterOption.SelectedValue, "", false))
+                {
+                    list = (from ev in list
+                            where this.isPlayersPosition(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo, Conversions.ToString(this.cmbPlayerFilterOption.SelectedValue))
+                            select ev).ToList<MatchEvent>();
+                }
+            }
+            Grid grid;
+            if (this.modeShort)
+            {
+                grid = this.grdEvents;
+                int[] widths = new int[30];
+                widths[0] = 220;
+                widths[1] = 40;
+                widths[2] = 0;
+                widths[3] = 0;
+                widths[4] = 0;
+                widths[5] = 0;
+                widths[6] = 0;
+                widths[7] = 0x4b;
+                widths[8] = 60;
+                widths[9] = 40;
+                widths[10] = 60;
+                widths[11] = 0x3c;
+                widths[12] = 5;
+                widths[13] = 60;
+                widths[14] = 60;
+                widths[15] = 60;
+                widths[0x10] = 60;
+                widths[0x11] = 60;
+                widths[0x12] = 5;
+                widths[0x13] = 40;
+                widths[20] = 0;
+                widths[0x15] = 0;
+                widths[0x16] = 0;
+                widths[0x17] = 0;
+                widths[0x18] = 0;
+                widths[0x19] = 0x4b;
+                widths[0x1a] = 60;
+                widths[0x1b] = 40;
+                widths[0x1c] = 60;
+                widths[0x1d] = 60;
+                Utils.addColumnsToGrid(ref grid, widths);
+                this.grdEvents = grid;
+            }
+            else
+            {
+                grid = this.grdEvents;
+                int[] widths = new int[30];
+                widths[0] = 220;
+                widths[1] = 40;
+                widths[2] = 40;
+                widths[3] = 40;
+                widths[4] = 30;
+                widths[5] = 30;
+                widths[6] = 30;
+                widths[7] = 0x4b;
+                widths[8] = 60;
+                widths[9] = 40;
+                widths[10] = 60;
+                widths[11] = 0x3c;
+                widths[12] = 10;
+                widths[13] = 0;
+                widths[14] = 0;
+                widths[15] = 0;
+                widths[0x10] = 0;
+                widths[0x11] = 0;
+                widths[0x12] = 0;
+                widths[0x13] = 40;
+                widths[20] = 40;
+                widths[0x15] = 40;
+                widths[0x16] = 30;
+                widths[0x17] = 30;
+                widths[0x18] = 30;
+                widths[0x19] = 0x4b;
+                widths[0x1a] = 60;
+                widths[0x1b] = 40;
+                widths[0x1c] = 60;
+                widths[0x1d] = 60;
+                Utils.addColumnsToGrid(ref grid, widths);
+                this.grdEvents = grid;
+            }
+            grid = this.grdEvents;
+            Utils.addRowToGrid(ref grid, 25);
+            this.grdEvents = grid;
+            int num = 0;
+            Utils.editRowOfLabelsInGridWithHandler(this.grdEvents, new MouseButtonEventHandler(this.sortByLabel_Click), 0, 0, new string[] {
+                "Player",
+                "Total",
+                "SfP|Scored from Play",
+                "W/M|Wide/miss",
+                "TO|Turnover",
+                "SF|Scored frees",
+                "MF|Missed frees",
+                "Total score",
+                "Raw score",
+                "Exp|Expected Score",
+                "No score",
+                "Shots",
+                "[]",
+                "Total",
+                "Raw",
+                "Exp",
+                "No score",
+                "Shots",
+                "[]",
+                "Total",
+                "SfP|Scored from Play",
+                "W/M|Wide/miss",
+                "TO|Turnover",
+                "SF|Scored frees",
+                "MF|Missed frees",
+                "Total score",
+                "Raw score",
+                "Exp|Expected Score",
+                "No score",
+                "Shots"
+            });
+            num++;
+            grid = this.grdEvents;
+            Utils.addRowToGrid(ref grid, 25);
+            this.grdEvents = grid;
+            Utils.labelInGrid(this.grdEvents, 1, num, "  with player", false, 0xdeae7f, 11).FontSize = 11;
+            Utils.labelInGrid(this.grdEvents, 0x13, num, "  without player", false, 0xdeae7f, 11).FontSize = 11;
+            num++;
+            List<PosPhaseReport.PosPhase> list2 = this.getPosPhases(list);
+            if (this.lastNPossessions > 0)
+            {
+                foreach (PosPhaseReport.PosPhase current in list2)
+                {
+                    if (current.players.Count > this.lastNPossessions)
+                    {
+                        current.players = current.players.GetRange(checked(current.players.Count - this.lastNPossessions), this.lastNPossessions);
+                    }
+                }
+            }
+            if (this.chkCountEnds.IsChecked == false)
+            {
+                list2.RemoveAll(delegate (PosPhaseReport.PosPhase ph) {
+                    return ph.outcome == PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                });
+            }
+            PosPhaseReport.PosPhaseReportLine reportLine = this.getReportLine(new List<string>(), list2);
+            int num2 = 0;
+            num2 = checked((int)Math.Round((double)(((double)reportLine.w.total) * 0.25)));
+            List<string> playerList = new List<string>();
+            List<List<string>> list3 = new List<List<string>>();
+            foreach (string player in this.playerList)
+            {
+                PosPhaseReport.PosPhaseReportLine line = this.getReportLine(Utils.makeList<string>(new string[] { player }), list2);
+                if (line.w.total > num2)
+                {
+                    playerList.Add(player);
+                }
+                if (!this.inStatsMode | line.w.total > 5)
+                {
+                    list3.Add(Utils.makeList<string>(new string[] { player }));
+                }
+            }
+            if (this.numberOfPlayersInCombination > 1)
+            {
+                foreach (string str3 in playerList)
+                {
+                    foreach (string current in playerList)
+                    {
+                        if (Operators.CompareString(current, str3, false) == 0)
+                        {
+                            break;
+                        }
+                        list3.Add(Utils.makeList<string>(new string[] { str3, current }));
+                        if (this.numberOfPlayersInCombination > 2)
+                        {
+                            foreach (string str4 in playerList)
+                            {
+                                if (Operators.CompareString(str4, current, false) == 0)
+                                {
+                                    break;
+                                }
+                                list3.Add(Utils.makeList<string>(new string[] { str3, current, str4 }));
+                                if (this.numberOfPlayersInCombination > 3)
+                                {
+                                    foreach (string str5 in playerList)
+                                    {
+                                        if (Operators.CompareString(str5, str4, false) == 0)
+                                        {
+                                            break;
+                                        }
+                                        list3.Add(Utils.makeList<string>(new string[] { str3, current, str4, str5 }));
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+            var dictionary = new Dictionary<PosPhaseReport.PosPhaseReportLine, double>();
+            int num5 = 0;
+            foreach (List<string> names in list3)
+            {
+                PosPhaseReport.PosPhaseReportLine reportLine2 = this.getReportLine(names, list2);
+                if (checked(reportLine2.w.total + reportLine2.wo.total) > 0)
+                {
+                    if (this.sortIndex >= 0)
+                    {
+                        dictionary.Add(reportLine2, reportLine2.sortIndex[this.sortIndex]);
+                    }
+                    else
+                    {
+                        dictionary.Add(reportLine2, (double)checked(0 - num5));
+                    }
+                    num5 = checked(num5 + 1);
+                }
+            }
+            foreach (PosPhaseReport.PosPhaseReportLine current in (from el in dictionary
+                                                                   orderby el.Value descending
+                                                                   select el.Key).Take<PosPhaseReport.PosPhaseReportLine>(50))
+            {
+                grid = this.grdEvents;
+                Utils.addRowToGrid(ref grid, 0x1a);
+                this.grdEvents = grid;
+                if (current.playerNames.Count == 2)
+                {
+                    this.showReportLine(current, num, Utils.makeList<PosPhaseReport.PosPhaseReportLine>(new PosPhaseReport.PosPhaseReportLine[] {this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[0] }), list2),
+                    this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[1] }), list2)}));
+                }
+                else
+                {
+                    this.showReportLine(current, num, null);
+                }
+                num = checked(num + 1);
+            }
+            this.showReportLine(this.getReportLine(null, list2), num, null);
+            num = checked(num + 1);
+            Utils.makeColumnBold(this.grdEvents, 0);
+            if (!this.modeShort & (list.Count > 0))
+            {
+                grid = this.grdEvents;
+                Utils.addRowToGrid(ref grid, 25);
+                this.grdEvents = grid;
+                num = checked(num + 1);
+                List<int> scoreForTime = SP_Kickouts.getScoreForTime(DataStorage.getMatch(list[0].matchId), 0xf4240);
+                List<int> list5 = SP_Goals.getScoreForTimePos(DataStorage.getMatch(list[0].matchId), 0, 0xf4240);
+                grid = this.grdEvents;
+                Utils.addRowToGrid(ref grid, 25);
+                this.grdEvents = grid;
+                Label label = Utils.labelInGrid(this.grdEvents, 0, num, "Score from Possessions: " + list5[0].ToString() + "-" + list5[1].ToString() + ", from Zonal Kick-outs: " + scoreForTime[0].ToString() + "-" + scoreForTime[1].ToString(), false, 0, 40);
+                label.FontSize = 11;
+                if (!((scoreForTime[0] == list5[0]) && (scoreForTime[1] == list5[1])))
+                {
+                    label.Background = Brushes.LightPink;
+                }
+                num = checked(num + 1);
+                int num7 = 0;
+                string outcomeText = "Error";
+                foreach (PosPhaseReport.PosPhase phase in list2)
+                {
+                    switch (phase.outcome)
+                    {
+                        case PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch:
+                            outcomeText = "end of half/match";
+                            break;
+
+                        case PosPhaseReport.PosPhase.PosPhaseOutcome.Goal:
+                            outcomeText = "goal";
+                            break;
+
+                        case PosPhaseReport.PosPhase.PosPhaseOutcome.Point:
+                            outcomeText = "point";
+                            break;
+
+                        case PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints:
+                            outcomeText = "2 points";
+                            break;
+
+                        case PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree:
+                            outcomeText = "scored free";
+                            break;
+
+                        case PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover:
+                            outcomeText = "no score";
+                            break;
+
+                        case PosPhaseReport.PosPhase.PosPhaseOutcome.Wide:
+                            outcomeText = "no score";
+                            break;
+
+                        case PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree:
+                            outcomeText = "missed free";
+                            break;
+                    }
+                    grid = this.grdEvents;
+                    Utils.addRowToGrid(ref grid, 0x1a);
+                    this.grdEvents = grid;
+                    label = Utils.labelInGrid(this.grdEvents, 0, num, "Possession phase " + checked(num7 + 1).ToString() + " - " + phase.posCount.ToString() + " possessions - " + outcomeText + " (" + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)] + ")", false, 0, 0x15);
+                    label.FontSize = 11;
+                    if (Operators.CompareString(phase.correspondingKOEvent, "", false) != 0)
+                    {
+                        string scoreOutcome = phase.correspondingKOEvent.Substring(checked(phase.correspondingKOEvent.IndexOf("with ") + 5));
+                        if (this.isCorrectMatch(phase.lastEventType, scoreOutcome))
+                        {
+                            Utils.labelInGrid(this.grdEvents, 10, num, phase.correspondingKOEvent, false, 0, 15).FontSize = 11;
+                        }
+                        else
+                        {
+                            label = Utils.labelInGrid(this.grdEvents, 10, num, phase.correspondingKOEvent, false, 0, 15);
+                            label.FontSize = 11;
+                            label.ToolTip = "Error near event: " + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)];
+                            label.Background = Brushes.LightPink;
+                        }
+                    }
+                    num = checked(num + 1);
+                    num7 = checked(num7 + 1);
+                }
+            }
+        }
+        private List<PosPhaseReport.PosPhase> getPosPhases(List<MatchEvent> events)
+        {
+            PosPhaseReport.PosPhase item = new PosPhaseReport.PosPhase();
+            var dictionary = new Dictionary<int, List<double>>();
+            List<PosPhaseReport.PosPhase> list = new List<PosPhaseReport.PosPhase>();
+            List<string> correspondingKOEvent = new List<string>();
+            Dictionary<int, int> koCount = new Dictionary<int, int>();
+            foreach (int num2 in (from ev in events
+                                  select ev.matchId).Distinct<int>())
+            {
+                koCount.Add(num2, 0);
+            }
+            bool closeEnded = true;
+            int num3 = -1;
+            Match.GameTypeEnum gameType = Match.GameTypeEnum.MensFootball;
+            if (events.Count > 0)
+            {
+                gameType = DataStorage.getMatch(events[0].matchId).gameType;
+            }
+            SP_Kickouts kickouts = new SP_Kickouts();
+            foreach (int num4 in this.matchIdList)
+            {
+                int matchNumber = num4;
+                var list4 = (from ev in DataStorage.getAllEvents(false)
+                             where ((ev.matchId == matchNumber) & (ev.anType == 1))
+                             orderby ev.timeInVideo.getTimeForSorting()
+                             select ev).ToList<MatchEvent>();
+                if (Conversions.ToBoolean(Operators.AndObject(Operators.AndObject(this.chkPlayerFilter.IsChecked, Operators.CompareObjectNotEqual(this.cmbPlayerFilterName.SelectedValue, "", false)), Operators.CompareObjectNotEqual(this.cmbPlayerFilterOption.SelectedValue, "", false))))
+                {
+                    if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "playing", false))
+                    {
+                        list4 = (from ev in list4
+                                 where this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
+                                 select ev).ToList<MatchEvent>();
+                    }
+                    else if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "not playing", false))
+                    {
+                        list4 = (from ev in list4
+                                 where !this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
+                                 select ev).ToList<MatchEvent>();
+                    }
+                    else if (Operators.ConditionalCompareObjectNotEqual(this.cmbPlayerFilterOption.SelectedValue, "", false))
+                    {
+                        list4 = (from ev in list4
+                                 where this.isPlayersPosition(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo, Conversions.ToString(this.cmbPlayerFilterOption.SelectedValue))
+                                 select ev).ToList<MatchEvent>();
+                    }
+                }
+                dictionary.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref correspondingKOEvent, list4, this.teamIdx));
+            }
+            foreach (MatchEvent event2 in events)
+            {
+                if (((item.posCount > 0) & closeEnded) & (event2.timeInVideo.matchHalf == 2))
+                {
+                    item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                    list.Add(item);
+                    item = new PosPhaseReport.PosPhase();
+                    closeEnded = false;
+                }
+                if ((item.posCount > 0) & (event2.matchId != num3))
+                {
+                    item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                    list.Add(item);
+                    item = new PosPhaseReport.PosPhase();
+                    closeEnded = true;
+                }
+                if ((item.players.Count == 0) || (Operators.CompareString(item.players[checked(item.players.Count - 1)], event2.player, false) != 0))
+                {
+                    if ((gameType == Match.GameTypeEnum.MensFootball) | (gameType == Match.GameTypeEnum.LadiesFootball))
+                    {
+                        item.players.Add(event2.player);
+                    }
+                    else if (!((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0)))
+                    {
+                        item.players.Add(event2.player);
+                    }
+                }
+                PosPhaseReport.PosPhase objectValue = item;
+                objectValue.posCount = checked(objectValue.posCount + 1);
+                item.lastEventType = event2.eType;
+                num3 = event2.matchId;
+                if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
+                {
+                    if ((((Operators.CompareString(event2.eType, "PP G", false) == 0) || (Operators.CompareString(event2.eType, "PP SF G", false) == 0)) || (Operators.CompareString(event2.eType, "PP FP G", false) == 0)) || (Operators.CompareString(event2.eType, "GS 45 G", false) == 0))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
+                    }
+                    if ((Operators.CompareString(event2.eType, "PP P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP P", false) == 0))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
+                    }
+                    if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF 2P", false) == 0))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints;
+                    }
+                    if (((Operators.CompareString(event2.eType, "PP SF P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF", false) == 0)) || (Operators.CompareString(event2.eType, "GS 45 P", false) == 0))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
+                    }
+                    if ((Operators.CompareString(event2.eType, "NG", false) == 0) || (Operators.CompareString(event2.eType, "NG X", false) == 0))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                    }
+                    if (((((((Operators.CompareString(event2.eType, "W", false) == 0) || (Operators.CompareString(event2.eType, "SA", false) == 0)) || (Operators.CompareString(event2.eType, "PP SF S", false) == 0)) || (Operators.CompareString(event2.eType, "PP FP S", false) == 0)) || (Operators.CompareString(event2.eType, "GS L", false) == 0)) || (Operators.CompareString(event2.eType, "LB L", false) == 0)) || (Operators.CompareString(event2.eType, "OP L", false) == 0))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
+                    }
+                    if ((Operators.CompareString(event2.eType, "PP FP NS", false) == 0) || (Operators.CompareString(event2.eType, "PP SF NS", false) == 0))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
+                    }
+                }
+                else
+                {
+                    if (event2.eType.EndsWith("Sc G"))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
+                    }
+                    if (event2.eType.EndsWith("Sc P"))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
+                    }
+                    if (event2.eType.EndsWith("Sc F P"))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
+                    }
+                    if (((event2.eType.EndsWith("St L") | event2.eType.EndsWith("HP L")) | event2.eType.EndsWith("DP")) | event2.eType.EndsWith("FB"))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                    }
+                    if ((event2.eType.EndsWith("-L") | event2.eType.EndsWith("-LC")) | event2.eType.EndsWith("-LB"))
+                    {
+                        bool flag = (((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0)) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) |
+                                           ((Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0));
+                        if ((item.posCount == 1) & flag)
+                        {
+                            item.posCount = 0;
+                        }
+                        else
+                        {
+                            item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                        }
+                    }
+                    if (event2.eType.EndsWith("WM") | event2.eType.EndsWith("GSM"))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
+                    }
+                    if (event2.eType.EndsWith("Sc F NS"))
+                    {
+                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
+                    }
+                    if (event2.eType.EndsWith("Snig"))
+                    {
+                        objectValue = item;
+                        objectValue.posCount = checked(objectValue.posCount - 1);
+                    }
+                }
+                if (item.outcome != PosPhaseReport.PosPhase.PosPhaseOutcome.None)
+                {
+                    if (dictionary[event2.matchId].Count > koCount[event2.matchId])
+                    {
+                        item.expS = dictionary[event2.matchId][koCount[event2.matchId]];
+                        item.correspondingKOEvent = correspondingKOEvent[koCount[event2.matchId]];
+                    }
+                    Dictionary<int, int> dictionary3 = koCount;
+                    Dictionary<int, int> dictionary4 = dictionary3;
+                    int matchId = event2.matchId;
+                    dictionary4[matchId] = checked(dictionary3[matchId] + 1);
+                    list.Add(item);
+                    item = new PosPhaseReport.PosPhase();
+                }
+            }
+            if (item.posCount > 0)
+            {
+                item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                list.Add(item);
+            }
+            return list;
+        }
+
+        public PosPhaseReport.PosPhaseReportLine getReportLine(List<string> playerNames, List<PosPhaseReport.PosPhase> phases)
+        {
+            var line = new PosPhaseReport.PosPhaseReportLine();
+            line.playerNames = playerNames;
+            bool flag = false;
+            foreach (PosPhaseReport.PosPhase ph in phases)
+            {
+                PosPhaseReport.PosPhaseReportElement element;
+                if (playerNames == null)
+                {
+                    flag = true;
+                }
+                else
+                {
+                    flag = false;
+                    foreach (string pl in playerNames)
+                    {
+                        if (ph.players.Contains(pl))
+                        {
+                            flag = true;
+                            break;
+                        }
+                    }
+                }
+                if (flag)
+                {
+                    element = line.w;
+                }
+                else
+                {
+                    element = line.wo;
+                }
+                PosPhaseReport.PosPhaseReportElement element2;
+                switch (ph.outcome)
+                {
+                    case PosPhaseReport.PosPhase.PosPhaseOutcome.Goal:
+                        element2 = element;
+                        element2.G = checked(element2.G + 1);
+                        break;
+
+                    case PosPhaseReport.PosPhase.PosPhaseOutcome.Point:
+                        element2 = element;
+                        element2.P = checked(element2.P + 1);
+                        break;
+
+                    case PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints:
+                        element2 = element;
+                        element2.P2 = checked(element2.P2 + 1);
+                        break;
+
+                    case PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree:
+                        element2 = element;
+                        element2.SF = checked(element2.SF + 1);
+                        break;
+
+                    case PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover:
+                        element2 = element;
+                        element2.T = checked(element2.T + 1);
+                        break;
+
+                    case PosPhaseReport.PosPhase.PosPhaseOutcome.Wide:
+                        element2 = element;
+                        element2.WM = checked(element2.WM + 1);
+                        break;
+
+                    case PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree:
+                        element2 = element;
+                        element2.MF = checked(element2.MF + 1);
+                        break;
+                }
+                element2 = element;
+                element2.V += ph.expS;
+                element2 = element;
+                element2.total = checked(element2.total + 1);
+            }
+            line.makeSortingIndex();
+            return line;
+        }
+
+        public void showReportLine(PosPhaseReport.PosPhaseReportLine reportLine, int r, List<PosPhaseReport.PosPhaseReportLine> tooltipLines = null)
+        {
+            string text;
+            int color = 0;
+            if (reportLine.playerNames == null)
+            {
+                color = 0xdeae7f;
+                text = "Whole team";
+            }
+            else
+            {
+                text = string.Join(", ", reportLine.playerNames.ToArray());
+                if (reportLine.playerNames.Count > 2)
+                {
+                    text = ((reportLine.playerNames[0] + ", ") + reportLine.playerNames[1]) + ",\r" + reportLine.playerNames[2];
+                    if (reportLine.playerNames.Count > 3)
+                    {
+                        text = (text + ", ") + reportLine.playerNames[3];
+                    }
+                }
+            }
+            List<string> list = reportLine.makeReportRow();
+            if (tooltipLines != null)
+            {
+                List<List<string>> list2 = new List<List<string>>();
+                foreach (PosPhaseReport.PosPhaseReportLine line in tooltipLines)
+                {
+                    list2.Add(line.makeReportRow());
+                }
+                int index = 0;
+                int count = checked(list.Count - 1);
+                for (int num4 = 0; num4 <= count; num4 = checked(num4 + 1))
+                {
+                    if (Operators.CompareString(list[num4], "[]", false) != 0)
+                    {
+                        int num6 = checked(tooltipLines.Count - 1);
+                        for (int i = 0; i <= num6; i = checked(i + 1))
+                        {
+                            index = num4;
+                            if (i == 0)
+                            {
+                                list[index] += "|";
+                            }
+                            else
+                            {
+                                list[index] += "\r";
+                            }
+                            index = num4;
+                            list[index] = list[index] + tooltipLines[i].playerNames[0] + ": " + list2[i][num4];
+                        }
+                    }
+                }
+            }
+            if ((((reportLine.playerNames != null) && (reportLine.playerNames.Count == 2)) && (tooltipLines != null)) && (tooltipLines.Count >= 2))
+            {
+                int num = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
+                text = string.Concat(new string[] { text, "", Conversions.ToString(checked(tooltipLines[0].w.total - num)), " / ", Conversions.ToString(num), " / ", Conversions.ToString(checked(tooltipLines[1].w.total - num)) });
+            }
+            Utils.rowOfLabelsInGridColored(this.grdEvents, r, false, color, Utils.appendToList<string>(text, list).ToArray());
+            if ((((reportLine.playerNames != null) && (reportLine.playerNames.Count == 2)) && (tooltipLines != null)) && (tooltipLines.Count >= 2))
+            {
+                int num2 = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
+                checked
+                {
+                    this.smallBarChart(0, r, (double)(tooltipLines[0].w.total - num2), (double)num2, (double)(tooltipLines[1].w.total - num2));
+                }
+            }
+            if ((reportLine.playerNames != null) && (reportLine.playerNames.Count > 2))
+            {
+                this.grdEvents.RowDefinitions[r].Height = new GridLength(40.0);
+            }
+        }
+        private void smallBarChart(int x, int y, double v1, double v2, double v3)
+        {
+            double total = v1 + v2 + v3;
+            if (total == 0.0)
+            {
+                return;
+            }
+            Line element = Utils.lineInPanel(this.grdEvents, 0, 10, checked((int)Math.Round((v1 + v2) * 100.0 / total)), 10, 2, Brushes.Red);
+            Grid.SetColumn(element, x);
+            Grid.SetRow(element, y);
+            element = Utils.lineInPanel(this.grdEvents, checked((int)Math.Round(v1 * 100.0 / total)), 12, 100, 12, 2, Brushes.Blue);
+            Grid.SetColumn(element, x);
+            Grid.SetRow(element, y);
+        }
+
+        private void sortByLabel_Click(object sender, MouseButtonEventArgs e)
+        {
+            switch (Grid.GetColumn((UIElement)sender))
+            {
+                case 0:
+                    this.sortIndex = -1;
+                    break;
+
+                case 1:
+                    this.sortIndex = 0;
+                    break;
+
+                case 2:
+                    this.sortIndex = 1;
+                    break;
+
+                case 3:
+                    this.sortIndex = 3;
+                    break;
+
+                case 4:
+                    this.sortIndex = 4;
+                    break;
+
+                case 5:
+                    this.sortIndex = 5;
+                    break;
+
+                case 6:
+                    this.sortIndex = 6;
+                    break;
+
+                case 7:
+                    this.sortIndex = 9;
+                    break;
+
+                case 8:
+                    this.sortIndex = 0x1c;
+                    break;
+
+                case 9:
+                    this.sortIndex = 30;
+                    break;
+
+                case 10:
+                    this.sortIndex = 11;
+                    break;
+
+                case 11:
+                    this.sortIndex = 13;
+                    break;
+
+                case 13:
+                    this.sortIndex = 0x20;
+                    break;
+
+                case 14:
+                    this.sortIndex = 0x21;
+                    break;
+
+                case 15:
+                    this.sortIndex = 0x22;
+                    break;
+
+                case 0x10:
+                    this.sortIndex = 0x23;
+                    break;
+
+                case 0x11:
+                    this.sortIndex = 0x24;
+                    break;
+
+                case 0x13:
+                    this.sortIndex = 14;
+                    break;
+
+                case 20:
+                    this.sortIndex = 15;
+                    break;
+
+                case 0x15:
+                    this.sortIndex = 0x11;
+                    break;
+
+                case 0x16:
+                    this.sortIndex = 0x12;
+                    break;
+
+                case 0x17:
+                    this.sortIndex = 0x13;
+                    break;
+
+                case 0x18:
+                    this.sortIndex = 20;
+                    break;
+
+                case 0x19:
+                    this.sortIndex = 0x17;
+                    break;
+
+                case 0x1a:
+                    this.sortIndex = 0x1d;
+                    break;
+
+                case 0x1b:
+                    this.sortIndex = 0x1f;
+                    break;
+
+                case 0x1c:
+                    this.sortIndex = 0x19;
+                    break;
+
+                case 0x1d:
+                    this.sortIndex = 0x1b;
+                    break;
+            }
+            this.showEvents();
+        }
+
+        public static List<double> getEventsData(string playerName, int matchId, int teamIdx)
+        {
+            List<MatchEvent> list;
+            string str = "";
+            if (teamIdx == 0)
+            {
+                str = DataStorage.getMatch(matchId).team1;
+            }
+            else
+            {
+                str = DataStorage.getMatch(matchId).team2;
+            }
+            list = (from ev in DataStorage.getAllEvents(false)
+                    where ((ev.matchId == matchId) & (ev.anType == 2)) & (Operators.CompareString(ev.team, str, false) == 0)
+                    orderby ev.timeInVideo.getTimeForSorting()
+                    orderby ev.matchId
+                    select ev).ToList<MatchEvent>();
+            var expSByPosNumber = new Dictionary<int, List<double>>();
+            SP_Kickouts kickouts = new SP_Kickouts();
+            var list3 = new List<string>();
+            foreach (int num2 in Utils.makeList<int>(new int[] { matchId }))
+            {
+                int matchNumber = num2;
+                var list2 = (from ev in DataStorage.getAllEvents(false)
+                             where (ev.matchId == matchNumber) & (ev.anType == 1)
+                             orderby ev.timeInVideo.getTimeForSorting()
+                             select ev).ToList<MatchEvent>();
+                expSByPosNumber.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref list3, list2, teamIdx));
+            }
+
+            return PosPhaseReport.getDataForPlayer(playerName, list, expSByPosNumber);
+        }
+
+        public static List<double> getDataForPlayer(string playerName, List<MatchEvent> events, Dictionary<int, List<double>> expSByPosNumber)
+        {
+            int num2 = 0;
+            bool flag = false;
+            string text = "";
+            bool flag2 = false;
+            bool flag3 = true;
+            int num = -1;
+            Match.GameTypeEnum gameType = Match.GameTypeEnum.MensFootball;
+            if (events.Count > 0)
+            {
+                gameType = DataStorage.getMatch(events[0].matchId).gameType;
+            }
+            int num3 = 0;
+            int num4 = 0;
+            int num5 = 0;
+            int num6 = 0;
+            int num7 = 0;
+            int num8 = 0;
+            int num9 = 0;
+            int num10 = 0;
+            double num11 = 0.0;
+            int num12 = 0;
+            double num13 = 0.0;
+            int num14 = 0;
+            int num15 = 0;
+            int num17 = 0;
+            int num18 = 0;
+            int num19 = 0;
+            var dictionary = new Dictionary<int, int>();
+            foreach (int item in (from ev in events
+                                  select ev.matchId).Distinct<int>())
+            {
+                dictionary.Add(item, 0);
+            }
+            foreach (MatchEvent event2 in events)
+            {
+                if (((num2 > 0) & flag3) & (event2.timeInVideo.matchHalf == 2))
+                {
+                    text = "end of half";
+                    num2 = 0;
+                    flag = false;
+                    flag3 = false;
+                }
+                if ((num2 > 0) & (event2.matchId != num))
+                {
+                    text = "end of match";
+                    num2 = 0;
+                    flag = false;
+                    flag3 = true;
+                }
+                if ((Operators.CompareString(event2.player, playerName, false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0))
+                {
+                    if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
+                    {
+                        flag = true;
+                    }
+                    else if (!((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0)))
+                    {
+                        flag = true;
+                    }
+                }
+                num2 = checked(num2 + 1);
+                flag2 = false;
+                num = event2.matchId;
+                if ((Operators.CompareString(playerName, "", false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0) | (DataStorage.getMatch(event2.matchId).getPlayersInTeam(0).Contains(playerName) | DataStorage.getMatch(event2.matchId).getPlayersInTeam(1).Contains(playerName)))
+                {
+                    if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
+                    {
+                        if ((Operators.CompareString(event2.eType, "PP G", false) == 0) || (Operators.CompareString(event2.eType, "PP SF G", false) == 0) || (Operators.CompareString(event2.eType, "PP FP G", false) == 0) || (Operators.CompareString(event2.eType, "GS 45 G", false) == 0))
+                        {
+                            text = "goal";
+                            num4 = checked(num4 + 1);
+                            if (!flag)
+                            {
+                                num10 = checked(num10 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if ((Operators.CompareString(event2.eType, "PP P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP P", false) == 0))
+                        {
+                            text = "point";
+                            num5 = checked(num5 + 1);
+                            if (!flag)
+                            {
+                                num12 = checked(num12 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP 2P", false) == 0))
+                        {
+                            text = "point";
+                            num5 = checked(num5 + 2);
+                            if (!flag)
+                            {
+                                num12 = checked(num12 + 2);
+                            }
+                            flag2 = true;
+                        }
+                        if ((Operators.CompareString(event2.eType, "PP SF P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF", false) == 0) || (Operators.CompareString(event2.eType, "GS 45 P", false) == 0))
+                        {
+                            text = "scored free";
+                            num6 = checked(num6 + 1);
+                            if (!flag)
+                            {
+                                num14 = checked(num14 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if ((Operators.CompareString(event2.eType, "NG", false) == 0) || (Operators.CompareString(event2.eType, "NG X", false) == 0))
+                        {
+                            text = "no score";
+                            num8 = checked(num8 + 1);
+                            if (!flag)
+                            {
+                                num15 = checked(num15 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if ((Operators.CompareString(event2.eType, "W", false) == 0) || (Operators.CompareString(event2.eType, "SA", false) == 0) || (Operators.CompareString(event2.eType, "PP SF S", false) == 0) || (Operators.CompareString(event2.eType, "PP FP S", false) == 0) || (Operators.CompareString(event2.eType, "GS L", false) == 0) || (Operators.CompareString(event2.eType, "LB L", false) == 0) || (Operators.CompareString(event2.eType, "OP L", false) == 0))
+                        {
+                            text = "no score";
+                            num3 = checked(num3 + 1);
+                            if (!flag)
+                            {
+                                num18 = checked(num18 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if ((Operators.CompareString(event2.eType, "PP FP NS", false) == 0) || (Operators.CompareString(event2.eType, "PP SF NS", false) == 0))
+                        {
+                            text = "missed free";
+                            num7 = checked(num7 + 1);
+                            if (!flag)
+                            {
+                                num19 = checked(num19 + 1);
+                            }
+                            flag2 = true;
+                        }
+                    }
+                    else
+                    {
+                        if (event2.eType.EndsWith("Sc G"))
+                        {
+                            text = "goal";
+                            num4 = checked(num4 + 1);
+                            if (!flag)
+                            {
+                                num10 = checked(num10 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if (event2.eType.EndsWith("Sc P"))
+                        {
+                            text = "point";
+                            num5 = checked(num5 + 1);
+                            if (!flag)
+                            {
+                                num12 = checked(num12 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if (event2.eType.EndsWith("Sc F P"))
+                        {
+                            text = "scored free";
+                            num6 = checked(num6 + 1);
+                            if (!flag)
+                            {
+                                num14 = checked(num14 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if (((event2.eType.EndsWith("St L") | event2.eType.EndsWith("HP L")) | event2.eType.EndsWith("DP")) | event2.eType.EndsWith("FB"))
+                        {
+                            text = "no score";
+                            num8 = checked(num8 + 1);
+                            if (!flag)
+                            {
+                                num15 = checked(num15 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if ((event2.eType.EndsWith("-L") | event2.eType.EndsWith("-LC")) | event2.eType.EndsWith("-LB"))
+                        {
+                            bool flag4 = (((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0)) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) |
+                                               ((Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0));
+                            if ((num2 == 1) & flag4)
+                            {
+                                num2 = 0;
+                            }
+                            else
+                            {
+                                text = "no score";
+                                num8 = checked(num8 + 1);
+                                if (!flag)
+                                {
+                                    num15 = checked(num15 + 1);
+                                }
+                                flag2 = true;
+                            }
+                        }
+                        if (event2.eType.EndsWith("WM") | event2.eType.EndsWith("GSM"))
+                        {
+                            text = "no score";
+                            num3 = checked(num3 + 1);
+                            if (!flag)
+                            {
+                                num18 = checked(num18 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if (event2.eType.EndsWith("Sc F NS"))
+                        {
+                            text = "missed free";
+                            num7 = checked(num7 + 1);
+                            if (!flag)
+                            {
+                                num19 = checked(num19 + 1);
+                            }
+                            flag2 = true;
+                        }
+                        if (event2.eType.EndsWith("Snig"))
+                        {
+                            num2 = checked(num2 - 1);
+                        }
+                    }
+                    if (flag2)
+                    {
+                        if (expSByPosNumber[event2.matchId].Count > dictionary[event2.matchId])
+                        {
+                            num11 += expSByPosNumber[event2.matchId][dictionary[event2.matchId]];
+                            if (!flag)
+                            {
+                                num13 += expSByPosNumber[event2.matchId][dictionary[event2.matchId]];
+                            }
+                        }
+                        num9 = checked(num9 + 1);
+                        if (!flag)
+                        {
+                            num17 = checked(num17 + 1);
+                        }
+                        Dictionary<int, int> dictionary3 = dictionary;
+                        Dictionary<int, int> dictionary4 = dictionary3;
+                        int matchId = event2.matchId;
+                        dictionary4[matchId] = checked(dictionary3[matchId] + 1);
+                        num2 = 0;
+                        flag = false;
+                    }
+                }
+            }
+            if (num2 > 0)
+            {
+                text = "end of match";
+                num2 = 0;
+                flag = false;
+                flag3 = true;
+            }
+            return Utils.makeList<double>(new double[] { ((double)checked(num9 - num17)), ((double)checked(num4 - num10)), checked((num5 - num12) + (num6 - num14)), (num11 - num13), ((double)num17), ((double)num10), ((double)checked(num12 + num14)), num13 });
+        }
+
+        private void cmbLastNPossessions_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            int num = this.lastNPossessions;
+            try
+            {
+                num = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbLastNPossessions.SelectedItem).Tag));
+            }
+            catch (Exception exception1)
+            {
+                ProjectData.SetProjectError(exception1);
+                Exception exception = exception1;
+                ProjectData.ClearProjectError();
+            }
+            if (num != this.lastNPossessions)
+            {
+                this.lastNPossessions = num;
+                this.showEvents();
+            }
+        }
+
+        private void cmbPlayersInCombination_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            int num = this.numberOfPlayersInCombination;
+            try
+            {
+                num = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbPlayersInCombination.SelectedItem).Tag));
+            }
+            catch (Exception exception1)
+            {
+                ProjectData.SetProjectError(exception1);
+                Exception exception = exception1;
+                ProjectData.ClearProjectError();
+            }
+            if (num != this.numberOfPlayersInCombination)
+            {
+                this.numberOfPlayersInCombination = num;
+                this.showEvents();
+            }
+        }
+
+
+
+        private void chkCountEnds_Click(object sender, RoutedEventArgs e)
+        {
+            this.showEvents();
+        }
+
+
+
+
+        private void btnExport_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void grdEvents_MouseMove(object sender, MouseEventArgs e)
+        {
+            int num = Grid.GetColumn((UIElement)e.Source);
+            if (num > 0x12)
+            {
+                num = checked(num - 0x12);
+            }
+            if ((num > 0) & (num != this.oldColumn))
+            {
+                this.oldColumn = num;
+                this.setColumnsBold(this.grdEvents, num, checked(num + 0x12));
+            }
+        }
+
+        private void chkPlayerFilter_Click(object sender, RoutedEventArgs e)
+        {
+            if (this.chkPlayerFilter.IsChecked.GetValueOrDefault())
+            {
+                this.cmbPlayerFilterName.IsEnabled = true;
+                this.cmbPlayerFilterOption.IsEnabled = true;
+            }
+            else
+            {
+                this.cmbPlayerFilterName.IsEnabled = false;
+                this.cmbPlayerFilterOption.IsEnabled = false;
+            }
+        }
+
+        private void cmbPlayerFilterName_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            this.showEvents();
+        }
+
+        private void cmbPlayerFilterOption_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            this.showEvents();
+        }
+
+        private void PosDetails_Loaded(object sender, RoutedEventArgs e)
+        {
+            foreach (string current in this.playerList)
+            {
+                this.cmbPlayerFilterName.Items.Add(current);
+            }
+            this.cmbPlayerFilterOption.Items.Add("playing");
+            this.cmbPlayerFilterOption.Items.Add("not playing");
+            this.cmbPlayerFilterOption.Items.Add("GK  Goal Keeper");
+            this.cmbPlayerFilterOption.Items.Add("FB  Full back");
+            this.cmbPlayerFilterOption.Items.Add("WB  Wing back");
+            this.cmbPlayerFilterOption.Items.Add("CB  Corner back");
+            this.cmbPlayerFilterOption.Items.Add("CHB Centre half back");
+            this.cmbPlayerFilterOption.Items.Add("L   Libero");
+            this.cmbPlayerFilterOption.Items.Add("M   Midfield");
+            this.cmbPlayerFilterOption.Items.Add("WF  Wing forward");
+            this.cmbPlayerFilterOption.Items.Add("CF  Centre forward");
+            this.cmbPlayerFilterOption.Items.Add("CoF Corner forward");
+            this.cmbPlayerFilterOption.Items.Add("FF  Full forward");
+            this.cmbPlayerFilterOption.Items.Add("3MF Third midfielder / free role");
+        }
+
+
+
+        // Nested Types
+        public class PosPhase
+        {
+            // Fields
+            public PosPhase.PosPhaseOutcome outcome;
+            public List<string> players;
+            public double expS;
+            public int posCount;
+            public string lastEventType;
+            public string correspondingKOEvent;
+
+            // Methods
+            public PosPhase()
+            {
+                this.clear();
+            }
+
+            public void clear()
+            {
+                this.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.None;
+                this.players = new List<string>();
+                this.expS = 0.0;
+                this.posCount = 0;
+                this.lastEventType = "";
+                this.correspondingKOEvent = "";
+            }
+
+            public enum PosPhaseOutcome
+            {
+                None,
+                Goal,
+                Point,
+                TwoPoints,
+                ScoredFree,
+                MissedFree,
+                Turnover,
+                Wide,
+                EndOfMatch
+            }
+        }
+
+        public class PosPhaseReportElement
+        {
+            // Fields
+            public int total;
+            public int G;
+            public int P;
+            public int P2;
+            public int WM;
+            public int T;
+            public int SF;
+            public int MF;
+            public double V;
+
+            public PosPhaseReportElement()
+            {
+                this.total = 0;
+                this.G = 0;
+                this.P = 0;
+                this.P2 = 0;
+                this.WM = 0;
+                this.T = 0;
+                this.SF = 0;
+                this.MF = 0;
+                this.V = 0.0;
+            }
+        }
+
+        public class PosPhaseReportLine
+        {
+            // Fields
+            public PosPhaseReport.PosPhaseReportElement w;
+            public PosPhaseReport.PosPhaseReportElement wo;
+            public List<string> playerNames;
+            public double[] sortIndex;
+
+            // Methods
+            public PosPhaseReportLine()
+            {
+                this.sortIndex = new double[41];
+                this.w = new PosPhaseReport.PosPhaseReportElement();
+                this.wo = new PosPhaseReport.PosPhaseReportElement();
+                this.playerNames = new List<string>();
+            }
+
+            public List<string> makeReportRow()
+            {
+                string[] row = new string[29];
+                row[0] = "" + Conversions.ToString(this.w.total);
+                row[1] = "" + Conversions.ToString(this.w.G) + "-" + Conversions.ToString(checked(this.w.P + (2 * this.w.P2)));
+                row[2] = "" + Conversions.ToString(this.w.WM);
+                row[3] = "" + Conversions.ToString(this.w.T);
+                row[4] = "" + Conversions.ToString(this.w.SF);
+                row[5] = "" + Conversions.ToString(this.w.MF);
+                string[] strArray2 = new string[7];
+                strArray2[0] = "";
+                strArray2[1] = Conversions.ToString(this.w.G);
+                strArray2[2] = "-";
+                strArray2[3] = Conversions.ToString(checked(this.w.P + (this.w.P2 * 2) + this.w.SF));
+                strArray2[4] = " (";
+                strArray2[5] = Utils.formatDivide(checked(((((3 * this.w.G) + this.w.P) + (2 * this.w.P2)) + this.w.SF) * 100), (double)this.w.total, "0");
+                strArray2[6] = "%)";
+                row[6] = string.Concat(strArray2);
+                string[] strArray = new string[5];
+                strArray[0] = "";
+                strArray[1] = Conversions.ToString(checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF));
+                strArray[2] = " (";
+                strArray[3] = Utils.formatDivide(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100), (double)this.w.total, "0");
+                strArray[4] = "%)";
+                row[7] = string.Concat(strArray);
+                row[8] = Utils.makeRatioString(this.w.V, (double)this.w.total, 0);
+                string[] strArray3 = new string[5];
+                strArray3[0] = "";
+                strArray3[1] = Conversions.ToString(checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)));
+                strArray3[2] = " (";
+                strArray3[3] = Utils.formatDivide(checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * 100), (double)this.w.total, "0");
+                strArray3[4] = "%)";
+                row[9] = string.Concat(strArray3);
+                string[] strArray4 = new string[5];
+                strArray4[0] = "";
+                strArray4[1] = Conversions.ToString(checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF));
+                strArray4[2] = " (";
+                strArray4[3] = Utils.formatDivide(checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100), (double)this.w.total, "0");
+                strArray4[4] = "%)";
+                row[10] = string.Concat(strArray4);
+                row[11] = "[]";
+                row[12] = Utils.formatDivide(checked(((((3 * this.w.G) + this.w.P) + (2 * this.w.P2)) + this.w.SF) * 100 * this.wo.total), checked(this.w.total * ((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), "0.00");
+                row[13] = Utils.formatDivide(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 * this.wo.total), checked(this.w.total * (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), "0.00");
+                row[14] = Utils.formatDivide(this.w.V * 100.0 * this.wo.total, this.w.total * this.wo.V * 100.0, "0.00");
+                row[15] = Utils.formatDivide(checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * 100 * this.wo.total), checked(this.w.total * (this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), "0.00");
+                row[0x10] = Utils.formatDivide(checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 * this.wo.total), checked(this.w.total * (((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), "0.00");
+                row[0x11] = "[]";
+                row[0x12] = "" + Conversions.ToString(this.wo.total);
+                row[0x13] = "" + Conversions.ToString(this.wo.G) + "-" + Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2)));
+                row[20] = "" + Conversions.ToString(this.wo.WM);
+                row[0x15] = "" + Conversions.ToString(this.wo.T);
+                row[0x16] = "" + Conversions.ToString(this.wo.SF);
+                row[0x17] = "" + Conversions.ToString(this.wo.MF);
+                string[] strArray6 = new string[7];
+                strArray6[0] = "";
+                strArray6[1] = Conversions.ToString(this.wo.G);
+                strArray6[2] = "-";
+                strArray6[3] = Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2) + this.wo.SF));
+                strArray6[4] = " (";
+                strArray6[5] = Utils.formatDivide(checked(((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), (double)this.wo.total, "0");
+                strArray6[6] = "%)";
+                row[0x18] = string.Concat(strArray6);
+                string[] strArray5 = new string[5];
+                strArray5[0] = "";
+                strArray5[1] = Conversions.ToString(checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
+                strArray5[2] = " (";
+                strArray5[3] = Utils.formatDivide(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), (double)this.wo.total, "0");
+                strArray5[4] = "%)";
+                row[0x19] = string.Concat(strArray5);
+                row[0x1a] = Utils.makeRatioString(this.wo.V, (double)this.wo.total, 0);
+                string[] strArray7 = new string[5];
+                strArray7[0] = "";
+                strArray7[1] = Conversions.ToString(checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
+                strArray7[2] = " (";
+                strArray7[3] = Utils.formatDivide(checked((this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), (double)this.wo.total, "0");
+                strArray7[4] = "%)";
+                row[0x1b] = string.Concat(strArray7);
+                string[] strArray8 = new string[5];
+                strArray8[0] = "";
+                strArray8[1] = Conversions.ToString(checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF));
+                strArray8[2] = " (";
+                strArray8[3] = Utils.formatDivide(checked((((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), (double)this.wo.total, "0");
+                strArray8[4] = "%)";
+                row[0x1c] = string.Concat(strArray8);
+                return Utils.makeList<string>(row);
+            }
+
+            public void makeSortingIndex()
+            {
+                this.sortIndex[0] = (double)this.w.total;
+                this.sortIndex[1] = (double)this.w.G;
+                this.sortIndex[2] = (double)checked(this.w.P + (2 * this.w.P2));
+                this.sortIndex[3] = (double)this.w.WM;
+                this.sortIndex[4] = (double)this.w.T;
+                this.sortIndex[5] = (double)this.w.SF;
+                this.sortIndex[6] = (double)this.w.MF;
+                this.sortIndex[7] = (double)this.w.G;
+                this.sortIndex[8] = (double)checked(this.w.P + this.w.SF);
+                this.sortIndex[9] = (double)checked((checked(((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * 100) / (double)this.w.total;
+                this.sortIndex[10] = (double)checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF)));
+                this.sortIndex[11] = (double)checked(checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF))) * 100) / (double)this.w.total;
+                this.sortIndex[12] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF);
+                this.sortIndex[13] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 / (double)this.w.total;
+                this.sortIndex[14] = (double)this.wo.total;
+                this.sortIndex[15] = (double)this.wo.G;
+                this.sortIndex[0x10] = (double)checked(this.wo.P + (2 * (this.wo.P2 * 2)));
+                this.sortIndex[0x11] = (double)this.wo.WM;
+                this.sortIndex[0x12] = (double)this.wo.T;
+                this.sortIndex[0x13] = (double)this.wo.SF;
+                this.sortIndex[20] = (double)this.wo.MF;
+                this.sortIndex[0x15] = (double)this.wo.G;
+                this.sortIndex[0x16] = (double)checked(checked(this.wo.P + this.wo.P2) + this.wo.SF);
+                this.sortIndex[0x17] = (double)checked(checked(((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF) * 100 / (double)this.wo.total;
+                this.sortIndex[0x18] = (double)checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
+                this.sortIndex[0x19] = (double)checked(checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) * 100) / (double)this.wo.total;
+                this.sortIndex[0x1a] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
+                this.sortIndex[0x1b] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100 / (double)this.wo.total;
+                this.sortIndex[0x1c] = (double)(checked((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 / (double)this.w.total;
+                this.sortIndex[0x1d] = (double)(checked((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100 / (double)this.wo.total;
+                this.sortIndex[0x1e] = this.w.V / ((double)this.w.total);
+                this.sortIndex[0x1f] = this.wo.V / ((double)this.wo.total);
+                if (checked(this.w.total * (((3 * this.wo.G) + this.wo.P) + this.wo.SF)) != 0)
+                {
+                    this.sortIndex[0x20] = (double)checked(((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * this.wo.total) / (double)this.w.total / (double)checked((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF);
+                }
+                else if (this.w.total != 0)
+                {
+                    this.sortIndex[0x20] = (double)checked((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) / (double)this.w.total * 100000.0;
+                }
+                if (checked(this.w.total * (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) != 0)
+                {
+                    this.sortIndex[0x21] = (double)checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * this.wo.total) / (double)this.w.total / (double)checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF);
+                }
+                else if (this.w.total != 0)
+                {
+                    this.sortIndex[0x21] = (double)checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF) / (double)this.w.total * 100000.0;
+                }
+                if ((this.w.total * this.wo.V) != 0.0)
+                {
+                    this.sortIndex[0x22] = (this.w.V * this.wo.total) / ((double)this.w.total) / this.wo.V;
+                }
+                else if (this.w.total != 0)
+                {
+                    this.sortIndex[0x22] = this.w.V / ((double)this.w.total) * 100000.0;
+                }
+                if (checked(this.w.total * (this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) != 0)
+                {
+                    this.sortIndex[0x23] = (double)checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * this.wo.total) / (double)this.w.total / (double)checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
+                }
+                else if (this.w.total != 0)
+                {
+                    this.sortIndex[0x23] = (double)checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) / (double)this.w.total * 100000.0;
+                }
+                if (checked(this.w.total * (((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF)) != 0)
+                {
+                    this.sortIndex[0x24] = (double)checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * this.wo.total) / (double)this.w.total / (double)checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
+                }
+                else if (this.w.total != 0)
+                {
+                    this.sortIndex[0x24] = (double)checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) / (double)this.w.total * 100000.0;
+                }
+            }
+        }
+    }
+}

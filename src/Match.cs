@@ -49,6 +49,12 @@ namespace FootballStats
 		}
 		public int timeLimitInSeconds;
 
+		// minutes of one period (half) of the match
+		public int standardPeriodLength
+		{
+			get { return duration / 2; }
+		}
+
 		public Match()
 		{
 			id = -1;

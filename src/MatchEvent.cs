@@ -26,6 +26,70 @@ namespace FootballStats
 		{
 		}
 
+		// the restart codes that open a kick-out phase
+		public static List<string> groupers = new List<string> { "W", "L" };
+
+		public int getTimeForSorting()
+		{
+			return timeInVideo.getTimeForSorting();
+		}
+
+		public int getHalf()
+		{
+			return timeInVideo.matchHalf;
+		}
+
+		public int time
+		{
+			get { return getTimeForSorting(); }
+		}
+
+		public int timeInMatch
+		{
+			get
+			{
+				if (timeInVideo.matchHalf == 1)
+				{
+					return timeInVideo.timeInSeconds;
+				}
+				return timeInVideo.timeInSeconds + DataStorage.getMatch(matchId).firstHalfDuration * 60;
+			}
+		}
+
+		public string input
+		{
+			get { return eType.Split(' ')[0]; }
+		}
+
+		public MatchType mtype
+		{
+			get
+			{
+				string competition = DataStorage.getMatch(matchId).competition ?? "";
+				return competition.IndexOf("league", StringComparison.OrdinalIgnoreCase) >= 0 ? MatchType.LEAGUE : MatchType.CHAMPIONSHIP;
+			}
+		}
+
+		public int matchNR
+		{
+			get { return matchId; }
+		}
+
+		public int matchDay
+		{
+			get { return DataStorage.getMatch(matchId).localId; }
+		}
+
+		public bool isChampionshipFilterMeaningful()
+		{
+			return mtype == MatchType.CHAMPIONSHIP;
+		}
+
+		public bool isKickOutRelated()
+		{
+			return anType == (int)StatisticsPage.PageNames.Kickouts;
+		}
+
 
 		public static object compare(MatchEvent ev1, MatchEvent ev2)
 		{

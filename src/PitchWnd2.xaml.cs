@@ -630,11 +630,11 @@ namespace FootballStats
                                 {
                                     markerShape = 0;
                                 }
-                                drawMarkerColored((int)Math.Round(145 - ev.pitchX), (int)Math.Round(90 - ev.pitchY), dictNextMatchEvent[ev.id] == null ? 0: dictNextMatchEvent[ev.id].getColor(), ev.id, strTooltip, markerShape);
+                                drawMarkerColored((int)Math.Round((double)145 - ev.pitchX), (int)Math.Round((double)90 - ev.pitchY), dictNextMatchEvent[ev.id] == null ? 0: dictNextMatchEvent[ev.id].getColor(), ev.id, strTooltip, markerShape);
                             }
                             else
                             {
-                                drawMarkerColored((int)Math.Round(145 - ev.pitchX), (int)Math.Round(90 - ev.pitchY), ev.getColor(), ev.id, strTooltip, markerShape);
+                                drawMarkerColored((int)Math.Round((double)145 - ev.pitchX), (int)Math.Round((double)90 - ev.pitchY), ev.getColor(), ev.id, strTooltip, markerShape);
                             }
 
                             if (drawLines)
@@ -650,8 +650,8 @@ namespace FootballStats
                                     line.Stroke = Brushes.Black;
                                     cnvLines.Children.Add(line);
                                 }
-                                kox = (int)Math.Round(145 - ev.pitchX);
-                                koy = (int)Math.Round(90 - ev.pitchY);
+                                kox = (int)Math.Round((double)145 - ev.pitchX);
+                                koy = (int)Math.Round((double)90 - ev.pitchY);
                             }
                         }
                     }
@@ -682,7 +682,7 @@ namespace FootballStats
                                 {
                                     markerShape = 0;
                                 }
-                                drawMarkerColored((int)Math.Round(145 - ev.pitchX), (int)Math.Round(90 - ev.pitchY), dictNextMatchEvent[ev.id] == null ? 0 : dictNextMatchEvent[ev.id].getColor(), ev.id, strTooltip, markerShape);
+                                drawMarkerColored((int)Math.Round((double)145 - ev.pitchX), (int)Math.Round((double)90 - ev.pitchY), dictNextMatchEvent[ev.id] == null ? 0 : dictNextMatchEvent[ev.id].getColor(), ev.id, strTooltip, markerShape);
                             }
                             else
                             {

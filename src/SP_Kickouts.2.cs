@@ -105,11 +105,11 @@ namespace FootballStats
                 {
                     if (ev.pitchX < 72.5)
                     {
-                        ev.pitchX = 45.0;
+                        ev.pitchX = 45;
                     }
                     else
                     {
-                        ev.pitchX = 100.0;
+                        ev.pitchX = 100;
                     }
                     ev.eType = "45 " + PitchWnd2.zoneByCoords(ev.pitchX, ev.pitchY);
                     if (Window1.pitchWnd2 != null)

@@ -7,9 +7,9 @@ using Microsoft.Win32;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Controls.Primitives;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel;
-using PdfSharp.Pdf;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using PdfSharpCore.Pdf;
 using DrawingOld = System.Drawing;
 using System.Windows.Media.Animation;
 

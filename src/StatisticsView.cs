@@ -39,6 +39,10 @@ namespace FootballStats
             pageScConc = new SP_ScoreConcession();
             pageBrInt = new SP_BreachInterceptions();
         }
+
+        public void updatePage(StatisticsPage page, Grid grdLeftPanel, SuperGrid sgrMidPanel, SuperGrid sgrRightPanel, Grid grdVideoLeftPanel, bool keepLeftPanel, bool keepMidPanel, bool quickRightPanel)
+        {
+        }
      
         private static List<MatchEvent> filterEvents(List<MatchEvent> events)
         {

@@ -10,11 +10,11 @@ using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Controls;
 using System.Linq;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore;
+using PdfSharpCore.Pdf;
 using System.Windows.Interop;
 using System.Windows.Controls.Primitives;
 using Microsoft.VisualBasic;
@@ -48,6 +48,12 @@ public partial class StatsWnd : Window
         this.playerFilterOption = "";
         this.InitializeComponent();
     }
+    private void StatsWnd_Loaded(object sender, RoutedEventArgs e) {
+    }
+
+    public void showStatistics() {
+    }
+
     private void reloadPlayerList() {
                 this.lstPlayers.Items.Clear();
                 this.lstTeams.Items.Clear();
@@ -586,10 +592,10 @@ tableModeChange(Conversions.ToString(p), str); }, "", vals);
     
     public void exportToPDF() {
         Document doc = new Document();
-        MigraDoc.DocumentObjectModel.Section sec = doc.AddSection();
-        MigraDoc.DocumentObjectModel.Tables.Table tab = sec.AddTable();
+        MigraDocCore.DocumentObjectModel.Section sec = doc.AddSection();
+        MigraDocCore.DocumentObjectModel.Tables.Table tab = sec.AddTable();
         tab.Style = "Table";
-        tab.Borders.Color = MigraDoc.DocumentObjectModel.Colors.White;
+        tab.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.White;
         tab.Borders.Width = 0.25;
         tab.Borders.Left.Width = 0.5;
         tab.Borders.Right.Width = 0.5;
@@ -597,7 +603,7 @@ tableModeChange(Conversions.ToString(p), str); }, "", vals);
         Window1.exportGridToPDF(this.grdRightHeader, tab, 0, 0, false);
         tab = sec.AddTable();
         tab.Style = "Table";
-        tab.Borders.Color = MigraDoc.DocumentObjectModel.Colors.White;
+        tab.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.White;
         tab.Borders.Width = 0.25;
         tab.Borders.Left.Width = 0.5;
         tab.Borders.Right.Width = 0.5;

@@ -5,7 +5,7 @@ using System.Windows;
 using System.Windows.Controls;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using MigraDoc.Rendering;
+using MigraDocCore.Rendering;
 
 
 using Vlc.DotNet.Core;

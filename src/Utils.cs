@@ -22,6 +22,11 @@ namespace FootballStats
         public static DependencyProperty DefaultBackgroundProperty = DependencyProperty.RegisterAttached("DefaultBackground", typeof(Brush), typeof(Utils), new PropertyMetadata());
         public static DependencyProperty HighlightBackgroundProperty = DependencyProperty.RegisterAttached("HighlightBackground", typeof(Brush), typeof(Utils), new PropertyMetadata());
 
+        public static string toString(object o)
+        {
+            return o == null ? "" : o.ToString();
+        }
+
         public static string escape(string s)
         {
             if (s == null)
@@ -632,7 +637,7 @@ namespace FootballStats
             return newList;
         }
 
-        public static string makeRatioString(double W, double T, int ratioStringType)
+        public static string makeRatioString(double W, double T, int ratioStringType = 0)
         {
             return makeRatioString(W, T - W, T, ratioStringType);
         }

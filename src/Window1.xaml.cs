@@ -30,6 +30,13 @@ namespace FootballStats
         public static int timeFilterBegin = 0;
         public static int timeFilterEnd = 0;
         public static bool timeFilterEnabled = false;
+        public static int selectedLeagueGameday = 0;
+        public static int selectedChampionship = 0;
+        public static int selectedChampionshipRound = 0;
+        public static int standardPeriodLengthMinutes
+        {
+            get { return curMatch.standardPeriodLength; }
+        }
         private bool showQuickButtons = true;
 
         private static PitchWnd _pitchWnd = null;
@@ -937,11 +944,11 @@ namespace FootballStats
 
         public void exportOnePageToPDF()
         {
-            MigraDoc.DocumentObjectModel.Document document = new MigraDoc.DocumentObjectModel.Document();
-            MigraDoc.DocumentObjectModel.Section section = document.AddSection();
-            MigraDoc.DocumentObjectModel.Tables.Table table = section.AddTable();
+            MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
+            MigraDocCore.DocumentObjectModel.Section section = document.AddSection();
+            MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
             table.Style = "Table";
-            table.Borders.Color = MigraDoc.DocumentObjectModel.Colors.White;
+            table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.White;
             table.Borders.Width = 0.25;
             table.Borders.Left.Width = 0.5;
             table.Borders.Right.Width = 0.5;
@@ -1451,7 +1458,7 @@ namespace FootballStats
             updatePage(false, false, false, true);
         }
 
-        public static int exportGridToPDF(Grid pnl, MigraDoc.DocumentObjectModel.Tables.Table table, int x1, int y1, bool inStatsMode = false)
+        public static int exportGridToPDF(Grid pnl, MigraDocCore.DocumentObjectModel.Tables.Table table, int x1, int y1, bool inStatsMode = false)
         {
             int column = -1;
             int lastRow = -1;
@@ -1491,16 +1498,16 @@ namespace FootballStats
                     switch (align)
                     {
                         case System.Windows.HorizontalAlignment.Center:
-                            table.Rows[actualRow + y1].Cells[actualCol + x1].Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                            table.Rows[actualRow + y1].Cells[actualCol + x1].Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                             break;
                         case System.Windows.HorizontalAlignment.Left:
-                            table.Rows[actualRow + y1].Cells[actualCol + x1].Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                            table.Rows[actualRow + y1].Cells[actualCol + x1].Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
                             break;
                         case System.Windows.HorizontalAlignment.Right:
-                            table.Rows[actualRow + y1].Cells[actualCol + x1].Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                            table.Rows[actualRow + y1].Cells[actualCol + x1].Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                             break;
                         default:
-                            table.Rows[actualRow + y1].Cells[actualCol + x1].Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                            table.Rows[actualRow + y1].Cells[actualCol + x1].Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                             break;
                     }
 
@@ -1515,7 +1522,7 @@ namespace FootballStats
                         Color col = ((SolidColorBrush)((Label)obj).Background).Color;
                         if (Brushes.GreenYellow.Color != col)
                         {
-                            table.Rows[actualRow + y1].Cells[actualCol + x1].Shading.Color = new MigraDoc.DocumentObjectModel.Color(col.R, col.G, col.B);
+                            table.Rows[actualRow + y1].Cells[actualCol + x1].Shading.Color = new MigraDocCore.DocumentObjectModel.Color(col.R, col.G, col.B);
                         }
                     }
                     catch (Exception e1)
@@ -1526,9 +1533,9 @@ namespace FootballStats
             return column + 1;
         }
 
-        public static void finalizeAndSavePDF(MigraDoc.DocumentObjectModel.Document document, string suggestedName)
+        public static void finalizeAndSavePDF(MigraDocCore.DocumentObjectModel.Document document, string suggestedName)
         {
-            MigraDoc.Rendering.PdfDocumentRenderer renderer = new MigraDoc.Rendering.PdfDocumentRenderer(true, PdfSharp.Pdf.PdfFontEmbedding.Default);
+            MigraDocCore.Rendering.PdfDocumentRenderer renderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true);
             renderer.Document = document;
             renderer.RenderDocument();
             var wnd = new Microsoft.Win32.SaveFileDialog();

@@ -5,7 +5,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace FootballStats
 {
-    public class SP_Kickouts : StatisticsPage
+    public partial class SP_Kickouts : StatisticsPage
     {
         public static double getValue(string eType)
         {

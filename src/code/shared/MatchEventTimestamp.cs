@@ -104,5 +104,35 @@ namespace FootballStats
             }
             return ((int)Math.Round(Conversion.Int((timeInSeconds + 59) / 60.0) + match.firstHalfDuration));
         }
+
+        public static bool operator <(MatchEventTimestamp a, MatchEventTimestamp b)
+        {
+            return a.getTimeForSorting() < b.getTimeForSorting();
+        }
+
+        public static bool operator >(MatchEventTimestamp a, MatchEventTimestamp b)
+        {
+            return a.getTimeForSorting() > b.getTimeForSorting();
+        }
+
+        public static bool operator <(MatchEventTimestamp a, int b)
+        {
+            return a.getTimeForSorting() < b;
+        }
+
+        public static bool operator >(MatchEventTimestamp a, int b)
+        {
+            return a.getTimeForSorting() > b;
+        }
+
+        public static bool operator <=(MatchEventTimestamp a, int b)
+        {
+            return a.getTimeForSorting() <= b;
+        }
+
+        public static bool operator >=(MatchEventTimestamp a, int b)
+        {
+            return a.getTimeForSorting() >= b;
+        }
     }
 }

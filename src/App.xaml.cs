@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace FootballStats
+{
+    public partial class App : Application
+    {
+    }
+}

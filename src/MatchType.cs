@@ -1,0 +1,8 @@
+namespace FootballStats
+{
+    public enum MatchType
+    {
+        LEAGUE,
+        CHAMPIONSHIP
+    }
+}

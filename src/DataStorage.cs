@@ -95,34 +95,16 @@ namespace FootballStats
             }
         }
 
+        // The match Window1 opens when none is stored (as MatchDetails makes a new one).
         private static Match newFirstMatch()
         {
-            Match m = new Match();
-            m.team1 = "Team 1";
-            m.team2 = "Team 2";
-            m.duration = 70;
-            m.realDuration = 70;
-            m.firstHalfDuration = 35;
-            m.matchDate = DateTime.Today;
-            m.gameType = Match.GameTypeEnum.MensFootball;
-            m.location = "";
-            m.competition = "";
-            m.comment = "";
-            m.video1 = "";
-            m.video1b = "";
-            m.video1c = "";
-            m.video2 = "";
-            m.video2b = "";
-            m.video2c = "";
-            m.customPages1 = new List<string>();
-            m.customPages2 = new List<string>();
-            for (int i = 1; i <= 10; i++)
-            {
-                m.customPages1.Add("<Page " + i + ">");
-                m.customPages2.Add("<Page " + i + ">");
-            }
+            Match m = new Match { team1 = "Team 1", team2 = "Team 2", duration = 70, realDuration = 70, firstHalfDuration = 35, matchDate = DateTime.Today,
+                gameType = Match.GameTypeEnum.MensFootball, location = "", competition = "", comment = "",
+                video1 = "", video1b = "", video1c = "", video2 = "", video2b = "", video2c = "" };
+            m.customPages1 = Enumerable.Range(1, 10).Select(i => "<Page " + i + ">").ToList();
+            m.customPages2 = m.customPages1.ToList();
             m.firstHalfStart = 0;
-            m.secondHalfStart = 100000;
+            m.secondHalfStart = 100000; // after video2, whose setter changes it
             return m;
         }
 
@@ -307,12 +289,9 @@ namespace FootballStats
                         m.id = (int)conn.LastInsertRowId;
                     }
                     execute("delete from players where matchId=@p0", m.id);
-                    for (int teamIdx = 0; teamIdx <= 1; teamIdx++)
+                    foreach (Tuple<int, PlayerInTeam> pl in playersOf(m))
                     {
-                        foreach (PlayerInTeam pl in (teamIdx == 0 ? m.playersTeam1 : m.playersTeam2) ?? new List<PlayerInTeam>())
-                        {
-                            execute("insert into players (matchId, teamIdx, playerName, timePlayed) values (@p0, @p1, @p2, @p3)", m.id, teamIdx, pl.playerName, pl.timePlayed);
-                        }
+                        execute("insert into players (matchId, teamIdx, playerName, timePlayed) values (@p0, @p1, @p2, @p3)", m.id, pl.Item1, pl.Item2.playerName, pl.Item2.timePlayed);
                     }
                     tr.Commit();
                 }
@@ -320,16 +299,19 @@ namespace FootballStats
                 if (getSettingBoolean("sharedEditing"))
                 {
                     string sql = "update matches set " + literalAssignments(matchColumns, values) + " where id=" + m.id + ";delete from players where matchId=" + m.id;
-                    for (int teamIdx = 0; teamIdx <= 1; teamIdx++)
+                    foreach (Tuple<int, PlayerInTeam> pl in playersOf(m))
                     {
-                        foreach (PlayerInTeam pl in (teamIdx == 0 ? m.playersTeam1 : m.playersTeam2) ?? new List<PlayerInTeam>())
-                        {
-                            sql += ";insert into players (matchId,teamIdx,playerName,timePlayed) values (" + m.id + "," + teamIdx + "," + sqlLiteral(pl.playerName) + "," + pl.timePlayed + ")";
-                        }
+                        sql += ";insert into players (matchId,teamIdx,playerName,timePlayed) values (" + m.id + "," + pl.Item1 + "," + sqlLiteral(pl.Item2.playerName) + "," + pl.Item2.timePlayed + ")";
                     }
                     shareUpdate("m" + m.id, sql);
                 }
             }
+        }
+
+        private static List<Tuple<int, PlayerInTeam>> playersOf(Match m)
+        {
+            return (m.playersTeam1 ?? new List<PlayerInTeam>()).Select(pl => Tuple.Create(0, pl))
+                .Concat((m.playersTeam2 ?? new List<PlayerInTeam>()).Select(pl => Tuple.Create(1, pl))).ToList();
         }
 
         // The colour of the team in the most recent stored match where it has one; black otherwise.

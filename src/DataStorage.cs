@@ -314,6 +314,23 @@ namespace FootballStats
                 .Concat((m.playersTeam2 ?? new List<PlayerInTeam>()).Select(pl => Tuple.Create(1, pl))).ToList();
         }
 
+        // Deletes every match (players included) and every event, then stores and returns a fresh first match, as for a new database.
+        public static Match eraseData()
+        {
+            lock (dbLock)
+            {
+                openStorage();
+                execute("delete from matchEvents");
+                execute("delete from players");
+                execute("delete from matches");
+                getAllEvents(false).Clear();
+                getAllMatches(false).Clear();
+                Match m = newFirstMatch();
+                saveMatch(m);
+                return m;
+            }
+        }
+
         // The colour of the team in the most recent stored match where it has one; black otherwise.
         public static Color getTeamColor(string teamName)
         {

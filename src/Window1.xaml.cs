@@ -918,6 +918,7 @@ namespace FootballStats
             {
                 return;
             }
+            switchMatch(DataStorage.eraseData(), true);
             switchPage(0);
             vidWnd.Show();
         }

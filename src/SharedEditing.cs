@@ -45,7 +45,7 @@ namespace FootballStats
             }
             updateText = updateText.Replace("+", "^");
             updateText = updateText.Replace("&", "$");
-            DataStorage.seQueueAdd("http://stats-sync.example/licence/sharedEditingUpdate.php?account=" + DataStorage.getSetting("sharedEditingAccount", "no") + "&compId=" + LicenseMgr.getCompId() + "&itemId=" + updateId + "&content=" + updateText);
+            DataStorage.seQueueAdd(LicenseMgr.getServer() + "sharedEditingUpdate.php?account=" + DataStorage.getSetting("sharedEditingAccount", "no") + "&compId=" + LicenseMgr.getCompId() + "&itemId=" + updateId + "&content=" + updateText);
             return true;
         }
 
@@ -116,7 +116,7 @@ namespace FootballStats
             try
             {
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
-                System.Net.WebRequest requser = System.Net.WebRequest.Create("http://stats-sync.example/licence/sharedEditingPoll2.php?account=" + DataStorage.getSetting("sharedEditingAccount", "no") +
+                System.Net.WebRequest requser = System.Net.WebRequest.Create(LicenseMgr.getServer() + "sharedEditingPoll2.php?account=" + DataStorage.getSetting("sharedEditingAccount", "no") +
                     "&compId=" + LicenseMgr.getCompId() + "&timestamp=" + DataStorage.getSetting("sharedEditing_LastTimestamp", "0"));
                 System.Net.WebResponse objResponse = requser.GetResponse();
                 System.IO.Stream objStream = objResponse.GetResponseStream();

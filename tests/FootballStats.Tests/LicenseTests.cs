@@ -1,0 +1,114 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Http;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using FootballStats;
+using Xunit;
+
+namespace FootballStats.Tests
+{
+    // Starts the stand-in for the maker's server (stubs/SyncServer, copied beside the tests by the project reference)
+    // on a free loopback port, and points the setting "syncServer" at it in a fresh data folder.
+    public class SyncServerFixture : IDisposable
+    {
+        public static readonly HttpClient http = new HttpClient();
+        public readonly string address = freeAddress();
+        private readonly Process server;
+
+        public SyncServerFixture()
+        {
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
+            server = Process.Start(new ProcessStartInfo("dotnet")
+            {
+                ArgumentList = { Path.Combine(AppContext.BaseDirectory, "SyncServer.dll"), "--urls", address.TrimEnd('/'), "--Logging:LogLevel:Default=Warning" }
+            });
+            for (int i = 0; !server.HasExited; i++)
+            {
+                try
+                {
+                    http.GetStringAsync(address + "checkKey.php").Wait();
+                    break;
+                }
+                catch (AggregateException) when (i < 150)
+                {
+                    Thread.Sleep(200);
+                }
+            }
+            DataStorage.saveSetting("syncServer", address);
+        }
+
+        public static string freeAddress()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return "http://127.0.0.1:" + port + "/";
+        }
+
+        public void Dispose()
+        {
+            server.Kill();
+            server.WaitForExit();
+        }
+    }
+
+    public class LicenseTests : IClassFixture<SyncServerFixture>
+    {
+        private readonly SyncServerFixture fixture;
+
+        public LicenseTests(SyncServerFixture fixture)
+        {
+            this.fixture = fixture;
+        }
+
+        // A stored key refused by the stand-in, or a server that does not answer, leaves the trial; a server's acceptance sets the licence.
+        [Fact]
+        public async Task OnlyTheServersAcceptanceLiftsTheTrial()
+        {
+            DataStorage.saveSetting("licenceKey", "ABCD-1234");
+            LicenseMgr refused = new LicenseMgr();
+            refused.startupCheckKey();
+            Assert.Equal(("trial", "Trial", "", false, false), (refused.keyTypeName, refused.niceKeyTypeName, refused.expirationDate, refused.customOnly, refused.countIfInStats));
+
+            DataStorage.saveSetting("syncServer", SyncServerFixture.freeAddress());
+            LicenseMgr noAnswer = new LicenseMgr();
+            noAnswer.startupCheckKey();
+            Assert.Equal("trial", noAnswer.keyTypeName);
+
+            using (HttpListener accepting = new HttpListener())
+            {
+                accepting.Prefixes.Add(LicenseMgr.getServer());
+                accepting.Start();
+                Task<string> asked = Task.Run(() =>
+                {
+                    HttpListenerContext c = accepting.GetContext();
+                    c.Response.OutputStream.Write(Encoding.UTF8.GetBytes("OK\nfull\nFull\n2030-12-31\n1\n1\n"));
+                    c.Response.Close();
+                    return c.Request.Url.PathAndQuery;
+                });
+                LicenseMgr accepted = new LicenseMgr();
+                accepted.startupCheckKey();
+                Assert.Equal("/checkKey.php?key=ABCD-1234&compId=" + LicenseMgr.getCompId(), await asked);
+                Assert.Equal(("full", "Full", "2030-12-31", true, true), (accepted.keyTypeName, accepted.niceKeyTypeName, accepted.expirationDate, accepted.customOnly, accepted.countIfInStats));
+            }
+            DataStorage.saveSetting("syncServer", fixture.address);
+        }
+
+        // The worked exchange of SharedEditing's protocol: A's update reaches B's poll, not A's own, and each poll ends with LastTimestamp.
+        [Fact]
+        public async Task SharedEditingUpdateComesBackInAnotherComputersPoll()
+        {
+            string content = "update matchEvents set playerName='3 John Smith',anType='2',eType='PP P',ts='A754' where id=5012";
+            Assert.Equal("", await SyncServerFixture.http.GetStringAsync(fixture.address + "sharedEditingUpdate.php?account=club&compId=A1&itemId=5012&content=" + content));
+            Assert.Equal("5012\n" + content + "\nLastTimestamp:\n1\n", await SyncServerFixture.http.GetStringAsync(fixture.address + "sharedEditingPoll2.php?account=club&compId=B7&timestamp=0"));
+            Assert.Equal("LastTimestamp:\n1\n", await SyncServerFixture.http.GetStringAsync(fixture.address + "sharedEditingPoll2.php?account=club&compId=A1&timestamp=0"));
+            Assert.Equal("LastTimestamp:\n1\n", await SyncServerFixture.http.GetStringAsync(fixture.address + "sharedEditingPoll2.php?account=club&compId=B7&timestamp=1"));
+        }
+    }
+}

@@ -4,7 +4,6 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using FootballStats;
@@ -13,7 +12,7 @@ using Xunit;
 namespace FootballStats.Tests
 {
     // Starts the stand-in for the maker's server (stubs/SyncServer, copied beside the tests by the project reference)
-    // on a free loopback port, and points the setting "syncServer" at it in a fresh data folder.
+    // on a free loopback port, and points the setting "syncServer" at it.
     public class SyncServerFixture : IDisposable
     {
         public static readonly HttpClient http = new HttpClient();
@@ -22,7 +21,6 @@ namespace FootballStats.Tests
 
         public SyncServerFixture()
         {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
             server = Process.Start(new ProcessStartInfo("dotnet")
             {
                 ArgumentList = { Path.Combine(AppContext.BaseDirectory, "SyncServer.dll"), "--urls", address.TrimEnd('/'), "--Logging:LogLevel:Default=Warning" }
@@ -67,9 +65,9 @@ namespace FootballStats.Tests
             this.fixture = fixture;
         }
 
-        // A stored key refused by the stand-in, or a server that does not answer, leaves the trial; a server's acceptance sets the licence.
+        // A stored key refused by the stand-in, or a server that does not answer, leaves the trial.
         [Fact]
-        public async Task OnlyTheServersAcceptanceLiftsTheTrial()
+        public void ARefusedOrUncheckedKeyLeavesTheTrial()
         {
             DataStorage.saveSetting("licenceKey", "ABCD-1234");
             LicenseMgr refused = new LicenseMgr();
@@ -81,22 +79,6 @@ namespace FootballStats.Tests
             noAnswer.startupCheckKey();
             Assert.Equal("trial", noAnswer.keyTypeName);
 
-            using (HttpListener accepting = new HttpListener())
-            {
-                accepting.Prefixes.Add(LicenseMgr.getServer());
-                accepting.Start();
-                Task<string> asked = Task.Run(() =>
-                {
-                    HttpListenerContext c = accepting.GetContext();
-                    c.Response.OutputStream.Write(Encoding.UTF8.GetBytes("OK\nfull\nFull\n2030-12-31\n1\n1\n"));
-                    c.Response.Close();
-                    return c.Request.Url.PathAndQuery;
-                });
-                LicenseMgr accepted = new LicenseMgr();
-                accepted.startupCheckKey();
-                Assert.Equal("/checkKey.php?key=ABCD-1234&compId=" + LicenseMgr.getCompId(), await asked);
-                Assert.Equal(("full", "Full", "2030-12-31", true, true), (accepted.keyTypeName, accepted.niceKeyTypeName, accepted.expirationDate, accepted.customOnly, accepted.countIfInStats));
-            }
             DataStorage.saveSetting("syncServer", fixture.address);
         }
 

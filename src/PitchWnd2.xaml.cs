@@ -1478,6 +1478,7 @@ namespace FootballStats
             SP_Tackles tackles = new SP_Tackles();
             ev = StatisticsView.newEvent(tackles.getObjectList(match)[0].objectId, tackles.anType, "T", match);
             DataStorage.saveEvent(ev);
+            lblTackles1.Content = DataStorage.getAllEvents(false).Count(x => x.matchId == match.id & x.anType == tackles.anType & x.player.StartsWith("1"));
             StatisticsView.notifyDataUpdated();
         }
 
@@ -1487,6 +1488,7 @@ namespace FootballStats
             SP_Tackles tackles = new SP_Tackles();
             ev = StatisticsView.newEvent(tackles.getObjectList(match)[1].objectId, tackles.anType, "T", match);
             DataStorage.saveEvent(ev);
+            lblTackles2.Content = DataStorage.getAllEvents(false).Count(x => x.matchId == match.id & x.anType == tackles.anType & x.player.StartsWith("2"));
             StatisticsView.notifyDataUpdated();
         }
 
@@ -1496,6 +1498,7 @@ namespace FootballStats
             if (events.Count > 0)
             {
                 DataStorage.deleteEvent(events.Last());
+                lblTackles1.Content = events.Count - 1;
                 StatisticsView.notifyDataUpdated();
             }
         }
@@ -1506,6 +1509,7 @@ namespace FootballStats
             if (events.Count > 0)
             {
                 DataStorage.deleteEvent(events.Last());
+                lblTackles2.Content = events.Count - 1;
                 StatisticsView.notifyDataUpdated();
             }
         }

@@ -5,12 +5,17 @@ using Microsoft.VisualBasic;
 
 namespace FootballStats
 {
-    class SP_AttackingStyle : StatisticsPage
+    /// <summary>
+    /// the attacking-style marks of kick-out phases, shown as SP_Transitions shows the transition marks
+    /// </summary>
+    class SP_AttackingStyle : SP_Transitions
     {
         public SP_AttackingStyle()
         {
             pageName = "Attacking Style";
             anType = 17;
+            markers = new string[] { " as-m|Mod.|Moderate forward kick pass", " as-a|Aggr.|Aggressive forward kick pass",
+                " as2-m|Mod. v Z|Moderate forward kick pass against a zonal defense", " as2-a|Aggr. v Z|Aggressive forward kick pass against a zonal defense" };
         }
     }
 }

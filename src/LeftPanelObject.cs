@@ -2,6 +2,7 @@ namespace FootballStats
 {
     public class LeftPanelObject
     {
+        // the types up to DeadBallPlayerTotal are data rows, the others labels
         public enum LeftPanelObjectType
         {
             Player,

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FootballStats.Tests")]
+
 namespace FootballStats
 {
     public class ViewSettings
@@ -112,8 +114,25 @@ namespace FootballStats
             return new List<LeftPanelObject>();
         }
 
+        // the page's events of one left-panel object; callers pass events of every page (and sometimes of every match)
         public virtual List<MatchEvent> filterByObject(LeftPanelObject obj, List<MatchEvent> events)
         {
+            List<MatchEvent> pageEvents = events.Where(e => e.anType == anType).ToList();
+            switch (obj.objectType)
+            {
+                case LeftPanelObject.LeftPanelObjectType.Player:
+                    return pageEvents.Where(e => e.player == obj.objectId).ToList();
+                case LeftPanelObject.LeftPanelObjectType.Team:
+                case LeftPanelObject.LeftPanelObjectType.Average:
+                    return pageEvents.Where(e => e.team == obj.objectId).ToList();
+                case LeftPanelObject.LeftPanelObjectType.Total:
+                    return pageEvents.Where(e => e.player.StartsWith(obj.objectId)).ToList();
+                case LeftPanelObject.LeftPanelObjectType.DeadBallPlayerTotal:
+                    // "<player> - Total" = all zones of the player, "<player> - Total -close" = the same without "<player> - Close"
+                    string prefix = obj.objectId.Substring(0, obj.objectId.LastIndexOf(" - Total") + 3);
+                    bool withoutClose = obj.objectId.EndsWith("-close");
+                    return pageEvents.Where(e => e.player.StartsWith(prefix) && !(withoutClose && e.player == prefix + "Close")).ToList();
+            }
             return new List<MatchEvent>();
         }
 
@@ -124,39 +143,113 @@ namespace FootballStats
 
         public virtual string getEventUnabbreviated(string eType, string eSubType)
         {
-            return eType + " " + eSubType;
+            string longName = findLeftPanelButtonName(eType, true);
+            if (longName == null)
+            {
+                return eType + " " + eSubType;
+            }
+            return longName;
+        }
+
+        // "code|Long name^width" of getLeftPanelButtonNames: the long name of a code (toLongName) or the code of a long name
+        private string findLeftPanelButtonName(string name, bool toLongName)
+        {
+            foreach (string item in getLeftPanelButtonNames())
+            {
+                string value = item.Contains("^") ? item.Substring(0, item.IndexOf("^")) : item;
+                if (value.Contains("|"))
+                {
+                    string code = value.Substring(0, value.IndexOf("|"));
+                    string longName = value.Substring(value.IndexOf("|") + 1);
+                    if (toLongName && code == name)
+                    {
+                        return longName;
+                    }
+                    if (!toLongName && longName == name)
+                    {
+                        return code;
+                    }
+                }
+            }
+            return null;
         }
 
         public virtual void startMatchEvent(LeftPanelObject obj, string eType)
         {
+            askForPitch(StatisticsView.newEvent(obj.objectId, anType, eType, vs.inputMatch));
         }
 
         public virtual void continueAfterPitch(MatchEvent ev)
         {
+            StatisticsView.addEventFinal(ev);
         }
 
+        // finishes the half-entered event (pages that leave one for editing offer their own choices)
         public virtual void modifyMatchEvent(MatchEvent ev)
         {
+            StatisticsView.addEventFinal(ev);
         }
 
         public virtual void onEventRightClicked(object sender, MatchEvent e)
         {
+            if (e == null) // the last-event labels without an event
+            {
+                return;
+            }
+            Utils.makePopupMenu((ev, cmd) => modifyEvent_countOrNot((MatchEvent)ev, cmd), e, "Delete", "---", e.notCountReason == "" ? "Don't count" : "Count");
         }
 
+        protected void modifyEvent_countOrNot(MatchEvent e, string cmd)
+        {
+            if (cmd == "Delete")
+            {
+                DataStorage.deleteEvent(e);
+            }
+            else
+            {
+                e.notCountReason = cmd == "Count" ? "" : "not counted";
+                DataStorage.saveEvent(e);
+            }
+            StatisticsView.notifyDataUpdated();
+        }
+
+        // a click on an object's name offers the page's buttons
         public virtual void onLeftPanelObjectLeftClicked(LeftPanelObject obj)
         {
+            Utils.makePopupMenu((o, eType) => onLeftPanelButtonClicked((LeftPanelObject)o, eType), obj,
+                getLeftPanelButtonNames().Where(name => !name.StartsWith("[]")).ToList());
         }
 
         public virtual void onLeftPanelObjectRightClicked(LeftPanelObject obj)
         {
         }
 
+        // eType is a button's code, or its long name (the tooltip), which is turned back into the code
         public virtual void onLeftPanelButtonClicked(LeftPanelObject obj, string eType)
         {
+            startMatchEvent(obj, findLeftPanelButtonName(eType, false) ?? eType);
         }
 
+        // PitchWnd hands the click back to Window1.curPageClass.continueAfterPitch, so only the shown page asks for the pitch;
+        // the condition is the one of Window1's "View pitch" button
         public void askForPitch(MatchEvent ev)
         {
+            if (hasViewPitch && (this is SP_DeadBall || DataStorage.getSettingBoolean("recordOnPitch", false)) && Window1.curPageClass == this)
+            {
+                PitchWnd wnd = Window1.pitchWnd;
+                wnd.awaitingInput = true;
+                wnd.newEvent = ev;
+                wnd.currentAnType = ev.anType;
+                wnd.matchIdList = Utils.makeList(ev.matchId);
+                wnd.pitchReadOnly = false;
+                wnd.Show();
+                wnd.Activate();
+                wnd.prepareToDrawEvents();
+            }
+            else
+            {
+                continueAfterPitch(ev);
+            }
         }
     }
 }

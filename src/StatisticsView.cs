@@ -40,8 +40,202 @@ namespace FootballStats
             pageBrInt = new SP_BreachInterceptions();
         }
 
+        private const int nameColumnWidth = 120;
+        private const int buttonWidth = 30;
+        // the rows of the left panel (the objects of the page without the labels of the narrow panel), kept with keepLeftPanel
+        private List<LeftPanelObject> leftPanelObjects = new List<LeftPanelObject>();
+
+        // Row 0 of the left and right panels is the header row; row r of all three panels belongs to leftPanelObjects[r - 1].
         public void updatePage(StatisticsPage page, Grid grdLeftPanel, SuperGrid sgrMidPanel, SuperGrid sgrRightPanel, Grid grdVideoLeftPanel, bool keepLeftPanel, bool keepMidPanel, bool quickRightPanel)
         {
+            Match match = page.vs.inputMatch;
+            pageScConc.vs.inputMatch = match;
+            pageBrInt.vs.inputMatch = match;
+            List<MatchEvent> events = DataStorage.getAllEvents(false).Where(e => e.matchId == match.id).ToList();
+
+            if (!keepLeftPanel)
+            {
+                List<LeftPanelObject> objs = page.getObjectList(match);
+                leftPanelObjects = objs.Where(obj => obj.objectType != LeftPanelObject.LeftPanelObjectType.NarrowPanelLabel).ToList();
+                fillLeftPanel(page, grdLeftPanel, match);
+                fillVideoLeftPanel(objs, grdVideoLeftPanel);
+            }
+            if (!keepMidPanel)
+            {
+                fillMidPanel(page, sgrMidPanel, (int)Math.Round(grdLeftPanel.Margin.Top), events);
+            }
+
+            sgrRightPanel.clear(!quickRightPanel);
+            if (page.vs.showRightPanel)
+            {
+                sgrRightPanel.addColumn(nameColumnWidth);
+                foreach (int width in page.getRightPanelColWidths())
+                {
+                    sgrRightPanel.addColumn(width);
+                }
+                sgrRightPanel.rowOfLabelsInGrid(0, Utils.appendToList("", page.getRightPanelHeader()).ToArray());
+                for (int row = 1; row <= leftPanelObjects.Count; row++)
+                {
+                    LeftPanelObject obj = leftPanelObjects[row - 1];
+                    if (obj.objectType <= LeftPanelObject.LeftPanelObjectType.DeadBallPlayerTotal) // a data row
+                    {
+                        List<string> cells = page.getRightPanelRow(page.filterByObject(obj, events), getMultiplier(page, obj, match));
+                        sgrRightPanel.rowOfLabelsInGrid(row, Utils.appendToList(obj.readableName, cells).ToArray());
+                    }
+                    else
+                    {
+                        sgrRightPanel.addRow(rowHeight(obj));
+                    }
+                }
+            }
+            sgrRightPanel.finalizeUpdate();
+        }
+
+        private static int rowHeight(LeftPanelObject obj)
+        {
+            return obj.objectType == LeftPanelObject.LeftPanelObjectType.LabelSmall ? labelSmallHeight : 25;
+        }
+
+        private static PlayerInTeam findPlayerInTeam(Match m, string playerName)
+        {
+            return m.playersTeam1.Find(plt => plt.playerName == playerName) ?? m.playersTeam2.Find(plt => plt.playerName == playerName);
+        }
+
+        // "Full game average" scales a player to the whole match; "Average" is the team per player
+        private static double getMultiplier(StatisticsPage page, LeftPanelObject obj, Match m)
+        {
+            if (obj.objectType == LeftPanelObject.LeftPanelObjectType.Average)
+            {
+                List<PlayerInTeam> players = obj.objectId == m.team1 ? m.playersTeam1 : m.playersTeam2;
+                return page.vs.fullGameAverage ? (double)m.realDuration / players.Sum(plt => plt.timePlayed) : 1.0 / players.Count;
+            }
+            PlayerInTeam player = findPlayerInTeam(m, obj.objectId);
+            if (page.vs.fullGameAverage && obj.objectType == LeftPanelObject.LeftPanelObjectType.Player && player != null)
+            {
+                return (double)m.realDuration / player.timePlayed;
+            }
+            return 1.0;
+        }
+
+        private void fillLeftPanel(StatisticsPage page, Grid grd, Match match)
+        {
+            grd.Children.Clear();
+            grd.RowDefinitions.Clear();
+            grd.ColumnDefinitions.Clear();
+            List<string> buttons = page.vs.showQuickButtons ? page.getLeftPanelButtonNames() : new List<string>();
+            Utils.addColumnToGrid(ref grd, nameColumnWidth);
+            if (page.includeTimesInLeftPanel)
+            {
+                Utils.addColumnToGrid(ref grd, buttonWidth);
+            }
+            foreach (string name in buttons)
+            {
+                int width = buttonWidth;
+                if (name.Contains("^"))
+                {
+                    int.TryParse(name.Substring(name.IndexOf("^") + 1), out width);
+                }
+                Utils.addColumnToGrid(ref grd, width);
+            }
+            Utils.addRowToGrid(ref grd, 25);
+
+            for (int row = 1; row <= leftPanelObjects.Count; row++)
+            {
+                LeftPanelObject obj = leftPanelObjects[row - 1];
+                Utils.addRowToGrid(ref grd, rowHeight(obj));
+                if (obj.objectType == LeftPanelObject.LeftPanelObjectType.LabelSmall)
+                {
+                    continue;
+                }
+                Label lbl = Utils.labelInGrid(grd, 0, row, obj.objectType == LeftPanelObject.LeftPanelObjectType.MorePlayers ? "More players..." : obj.readableName);
+                lbl.Tag = obj;
+                if (obj.objectType == LeftPanelObject.LeftPanelObjectType.MorePlayers)
+                {
+                    lbl.MouseLeftButtonUp += onMorePlayers_LeftClicked;
+                }
+                else if (obj.objectType == LeftPanelObject.LeftPanelObjectType.Player)
+                {
+                    lbl.MouseLeftButtonUp += onLeftPanelObject_LeftClicked;
+                    lbl.MouseRightButtonUp += onLeftPanelObject_RightClicked;
+                    PlayerInTeam plt = findPlayerInTeam(match, obj.objectId);
+                    if (page.includeTimesInLeftPanel && plt != null)
+                    {
+                        // minutes played, read by "Full game average"
+                        TextBox txtTime = new TextBox();
+                        txtTime.Text = plt.timePlayed.ToString();
+                        txtTime.Tag = plt;
+                        txtTime.Margin = new Thickness(1);
+                        txtTime.KeyUp += playerTime_KeyUp;
+                        Grid.SetColumn(txtTime, 1);
+                        Grid.SetRow(txtTime, row);
+                        grd.Children.Add(txtTime);
+                    }
+                    Utils.addQuickButtons(grd, page.includeTimesInLeftPanel ? 2 : 1, row, obj, onLeftPanelButton_LeftClicked, buttons);
+                }
+            }
+        }
+
+        // the video window's narrow panel: the objects to record for, under the page's narrow-panel labels
+        private void fillVideoLeftPanel(List<LeftPanelObject> objs, Grid grd)
+        {
+            grd.Children.Clear();
+            grd.RowDefinitions.Clear();
+            grd.ColumnDefinitions.Clear();
+            Utils.addColumnToGrid(ref grd);
+            foreach (LeftPanelObject obj in objs)
+            {
+                if (obj.objectType == LeftPanelObject.LeftPanelObjectType.Player)
+                {
+                    Utils.addRowToGrid(ref grd, 25);
+                    Label lbl = Utils.labelInGrid(grd, 0, grd.RowDefinitions.Count - 1, Utils.nameToInitials(obj.shortName));
+                    lbl.Tag = obj;
+                    lbl.MouseLeftButtonUp += onLeftPanelObject_LeftClicked_Narrow;
+                }
+                else if (obj.objectType == LeftPanelObject.LeftPanelObjectType.NarrowPanelLabel || obj.objectType == LeftPanelObject.LeftPanelObjectType.Label)
+                {
+                    Utils.addRowToGrid(ref grd, 25);
+                    Utils.labelInGrid(grd, 0, grd.RowDefinitions.Count - 1, obj.readableName);
+                }
+            }
+        }
+
+        // each row holds the events of its object (time filter applied), the latest on the left: Window1 scrolls the panel home
+        private void fillMidPanel(StatisticsPage page, SuperGrid sgr, int sidePanelTop, List<MatchEvent> events)
+        {
+            sgr.clear(true);
+            // row 0 spans the side panels' buttons, border and header row
+            sgr.addRow(sidePanelTop + 1 + 25);
+            List<EventAndRow> eventsAndRows = new List<EventAndRow>();
+            for (int row = 1; row <= leftPanelObjects.Count; row++)
+            {
+                LeftPanelObject obj = leftPanelObjects[row - 1];
+                sgr.addRow(rowHeight(obj));
+                if (obj.objectType == LeftPanelObject.LeftPanelObjectType.Player)
+                {
+                    eventsAndRows.AddRange(filterEvents(page.filterByObject(obj, events)).Select(ev => new EventAndRow(ev, row)));
+                }
+            }
+            eventsAndRows.Sort((a, b) => (int)compareEventAndRow(b, a));
+
+            int[] nextColumn = new int[leftPanelObjects.Count + 1];
+            int columns = 0;
+            foreach (EventAndRow evAndRow in eventsAndRows)
+            {
+                int col = nextColumn[evAndRow.row]++;
+                if (col == columns)
+                {
+                    sgr.addColumn(page.midPanelColumnWidth);
+                    columns++;
+                }
+                Label lbl = sgr.setTextAt(col, evAndRow.row, evAndRow.ev.getDescription(true, false), false, (int)evAndRow.ev.getColor());
+                lbl.Tag = evAndRow.ev;
+                lbl.MouseLeftButtonUp += onMidPanelEvent_LeftClicked;
+                lbl.MouseRightButtonUp += onMidPanelEvent_RightClicked;
+                if (evAndRow.ev.id == Window1.wndMain.lastEventId)
+                {
+                    Window1.wndMain.markLastEvent(lbl);
+                }
+            }
         }
      
         private static List<MatchEvent> filterEvents(List<MatchEvent> events)

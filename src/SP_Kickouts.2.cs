@@ -74,7 +74,7 @@ namespace FootballStats
                 Utils.makePopupMenu(delegate(object callerObject, string eventType) {
                     continueInput3a((MatchEvent)callerObject, eventType);
                 }, newEvent, new string[] { 
-                    "PS (Point Shot)", ">PS CNP (Close No Pressure)", ">PS CMP (Close Moderate Pressure)", ">PS CHP (Close High Pressure)", ">---", ">PS MNP (Close/Mid No Pressure)", ">PS MMP (Close/Mid Moderate Pressure)", ">PS MHP (Close/Mid High Pressure)", ">---", ">PS FNP (Far/Mid No Pressure)", ">PS FMP (Far/Mid Moderate Pressure)", ">PS  FHP (Far/Mid High Pressure)", ">---", ">PS WNP (Wide Angle No Pressure)", ">PS WMP (Wide Angle Moderate Pressure)", ">PS WHP (Wide Angle High Pressure)", ">---", 
+                    "PS (Point Shot)", ">PS CNP (Close No Pressure)", ">PS CMP (Close Moderate Pressure)", ">PS CHP (Close High Pressure)", ">---", ">PS MNP (Close/Mid No Pressure)", ">PS MMP (Close/Mid Moderate Pressure)", ">PS MHP (Close/Mid High Pressure)", ">---", ">PS FNP (Far/Mid No Pressure)", ">PS FMP (Far/Mid Moderate Pressure)", ">PS FHP (Far/Mid High Pressure)", ">---", ">PS WNP (Wide Angle No Pressure)", ">PS WMP (Wide Angle Moderate Pressure)", ">PS WHP (Wide Angle High Pressure)", ">---", 
                     ">PS LNP (Long Range No Pressure)", ">PS LMP (Long Range Moderate Pressure)", ">PS LHP (Long Range High Pressure)", "GS (Goal Shot)", ">GS OG (Open Goal)", ">---", ">GS 1NP (One-on-one No Pressure)", ">GS 1MP (One-on-one Moderate Pressure)", ">GS 1HP (One-on-one High Pressure)", ">---", ">GS INP (Shot inside box No Pressure)", ">GS IMP (Shot inside box Moderate Pressure)", ">GS IHP (Shot inside box High Pressure)", ">---", ">GS ONP (Shot outside box No Pressure)", ">GS OMP (Shot outside box Moderate Pressure)", ">GS OHP (Shot outside box High Pressure)", 
                     "F (Free)", ">F C (Close)", ">F M (Close/Mid)", ">F F (Far/Mid)", ">F W (Wide Angle)", ">F L (Long Range)", "Pen (Penalty)", "T (Turnover)", "EL (Over Endline)", "45 (Out for 45)", "EP (End of Play)" });
             }
@@ -185,8 +185,8 @@ namespace FootballStats
 
         public void continueInput2(MatchEvent ev, string eType)
         {
-            bool flag = DataStorage.getSettingBoolean("kickoutsDeadball", Conversions.ToBoolean("no"));
-            bool flag2 = DataStorage.getSettingBoolean("kickoutsKillerQuarter", Conversions.ToBoolean("no"));
+            bool flag = DataStorage.getSettingBoolean("kickoutsDeadball", false);
+            bool flag2 = DataStorage.getSettingBoolean("kickoutsKillerQuarter", false);
             if (flag)
             {
                 Utils.makePopupMenu(delegate(object caller, string et) {

@@ -115,24 +115,25 @@ namespace FootballStats
             return a.getTimeForSorting() > b.getTimeForSorting();
         }
 
+        // compared with a number of seconds: the seconds into the event's half (getTimeForSorting adds 10000 in the 2nd half)
         public static bool operator <(MatchEventTimestamp a, int b)
         {
-            return a.getTimeForSorting() < b;
+            return a.timeInSeconds < b;
         }
 
         public static bool operator >(MatchEventTimestamp a, int b)
         {
-            return a.getTimeForSorting() > b;
+            return a.timeInSeconds > b;
         }
 
         public static bool operator <=(MatchEventTimestamp a, int b)
         {
-            return a.getTimeForSorting() <= b;
+            return a.timeInSeconds <= b;
         }
 
         public static bool operator >=(MatchEventTimestamp a, int b)
         {
-            return a.getTimeForSorting() >= b;
+            return a.timeInSeconds >= b;
         }
     }
 }

@@ -80,7 +80,7 @@ namespace FootballStats
         private static List<MatchEvent> getTeamEvents(Match m, int teamIdx, int timeForSorting, int anType)
         {
             string team = teamIdx == 0 ? m.team1 : m.team2;
-            return DataStorage.getAllEvents(false).Where(e => e.matchId == m.id && e.anType == anType && e.team == team && e.timeInVideo <= timeForSorting).ToList();
+            return DataStorage.getAllEvents(false).Where(e => e.matchId == m.id && e.anType == anType && e.team == team && e.timeInVideo.getTimeForSorting() <= timeForSorting).ToList();
         }
 
         /// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("FootballStats.Tests")]
-
 namespace FootballStats
 {
     public class ViewSettings

@@ -329,7 +329,7 @@ namespace FootballStats
 
         public static List<int> getScoreForTime(Match m, int matchSeconds)
         {
-            var eList = DataStorage.getAllEvents(false).Where(x => (x.timeInVideo <= matchSeconds)).ToList();
+            var eList = DataStorage.getAllEvents(false).Where(x => x.matchId == m.id && x.isKickOutRelated() && (x.timeInVideo <= matchSeconds)).ToList();
             bool teamIndicator;
 
             eList.Sort((a, b) => (int)((a.timeInVideo.getTimeForSorting() > b.timeInVideo.getTimeForSorting()) ? 1 : -1));
@@ -408,7 +408,7 @@ namespace FootballStats
         public List<KOReportEntry> getKOReport(Match m, ref List<string> res, bool rawExpScore = false)
         {
 
-            var eList = DataStorage.getAllEvents(false).Where(x => (x.timeInVideo <= m.standardPeriodLength * 60) || (x.timeInVideo <= m.standardPeriodLength * 120 && x.timeInVideo > m.standardPeriodLength * 60) || (x.timeInVideo <= m.standardPeriodLength * 180 && x.timeInVideo > m.standardPeriodLength * 120) || (x.timeInVideo <= m.standardPeriodLength * 240 && x.timeInVideo > m.standardPeriodLength * 180)).ToList();
+            var eList = DataStorage.getAllEvents(false).Where(x => x.matchId == m.id && x.anType == anType && ((x.timeInVideo <= m.standardPeriodLength * 60) || (x.timeInVideo <= m.standardPeriodLength * 120 && x.timeInVideo > m.standardPeriodLength * 60) || (x.timeInVideo <= m.standardPeriodLength * 180 && x.timeInVideo > m.standardPeriodLength * 120) || (x.timeInVideo <= m.standardPeriodLength * 240 && x.timeInVideo > m.standardPeriodLength * 180))).ToList();
 
             if (vs.tableMode2 == 1)
             {

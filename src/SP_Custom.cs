@@ -86,14 +86,15 @@ namespace FootballStats
         }
 
         /// <summary>
-        /// players and the team on "Custom" (9), only the team on "Custom Team" (10)
+        /// players and the team on "Custom" (9), only the team, recorded as one row, on "Custom Team" (10)
         /// </summary>
         public override List<LeftPanelObject> getObjectList(Match match)
         {
-            List<LeftPanelObject> objs = new List<LeftPanelObject>();
-            if (anType == 9)
-                objs = match.getPlayersInTeam(vs.teamIdx).Select(pl => new LeftPanelObject(pl)).ToList();
-            objs.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Team, vs.teamIdx == 0 ? match.team1 : match.team2, "Total"));
+            string team = vs.teamIdx == 0 ? match.team1 : match.team2;
+            if (anType == 10)
+                return Utils.makeList(new LeftPanelObject(team, "Team"));
+            List<LeftPanelObject> objs = match.getPlayersInTeam(vs.teamIdx).Select(pl => new LeftPanelObject(pl)).ToList();
+            objs.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Team, team, "Total"));
             return objs;
         }
     }

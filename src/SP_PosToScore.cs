@@ -5,69 +5,21 @@ using Microsoft.VisualBasic;
 
 namespace FootballStats
 {
-    class SP_PosToScore : StatisticsPage
+    /// <summary>
+    /// the selected team's possessions, by where they started (kick-out or open play), and how they ended:
+    /// the same rows, buttons, table modes and counts as the zonal defense page
+    /// </summary>
+    class SP_PosToScore : SP_ZonalDefense
     {
         public SP_PosToScore()
         {
             pageName = "Pos. to Score";
             anType = 7;
-            vs.hasTeamIdx = true;
-            vs.hasTableMode = true;
-            hasViewPitch = true;
-        }
-
-        public override string getEventUnabbreviated(string eType, string eSubType)
-        {
-            return Utils.getFullNameFromAbbreviation(eType, getLeftPanelButtonNames(), 0, eType + " " + eSubType);
-        }
-
-        public override List<string> getLeftPanelButtonNames()
-        {
-            return Utils.makeList("G|Goal", "P|Point", "NS|No Score", "MF|Missed Free");
-        }
-
-        public override List<string> getTableModeList()
-        {
-            return Utils.makeList("0 (Total Showing Kick-outs)", "1 (Total From Open Play)");
         }
 
         public override List<string> getRightPanelHeader()
         {
             return Utils.makeList("T|Possessions", "G|Goal", "P|Point", "NS|No Score", "MF|Missed Free", "Conv.|Possessions that scored");
-        }
-
-        public override List<int> getRightPanelColWidths()
-        {
-            return Utils.makeList(40, 40, 40, 40, 40, 50);
-        }
-
-        public override List<string> getRightPanelRow(List<MatchEvent> events, double multiplier = 1.0)
-        {
-            Dictionary<string, double> data = StatisticsView.countEventsByTypes(events, Utils.makeList("%|T", "G|G", "P|P", "NS|NS", "MF|MF"), multiplier);
-            return Utils.makeList(Strings.Format(data["T"], "0.#"), Strings.Format(data["G"], "0.#"), Strings.Format(data["P"], "0.#"),
-                Strings.Format(data["NS"], "0.#"), Strings.Format(data["MF"], "0.#"), Utils.makeRatioString(data["G"] + data["P"], data["T"], 0));
-        }
-
-        /// <summary>
-        /// the selected team's possessions, by where they started, and their total
-        /// </summary>
-        public override List<LeftPanelObject> getObjectList(Match match)
-        {
-            string team;
-            if (vs.teamIdx == 0)
-                team = match.team1;
-            else
-                team = match.team2;
-            return Utils.makeList(new LeftPanelObject(team + " - Kick-out", "Kick-out"), new LeftPanelObject(team + " - Open play", "Open play"),
-                new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Team, team, "Total"));
-        }
-
-        /// <summary>
-        /// Table mode 1 (Total From Open Play) leaves out the possessions won from kick-outs
-        /// </summary>
-        public override List<MatchEvent> filterByObject(LeftPanelObject obj, List<MatchEvent> events)
-        {
-            return base.filterByObject(obj, events).Where(e => vs.tableMode != 1 || !e.player.EndsWith(" - Kick-out")).ToList();
         }
     }
 }

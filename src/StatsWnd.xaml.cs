@@ -49,9 +49,97 @@ public partial class StatsWnd : Window
         this.InitializeComponent();
     }
     private void StatsWnd_Loaded(object sender, RoutedEventArgs e) {
+        this.optHurling.IsChecked = (this.gameType == Match.GameTypeEnum.Hurling) | (this.gameType == Match.GameTypeEnum.Camogie);
+        this.optFootball.IsChecked = !this.optHurling.IsChecked;
+        // the "Count if" choices of PosPhaseReport
+        foreach (string option in new string[] { "playing", "not playing", "GK  Goal Keeper", "FB  Full back", "WB  Wing back", "CB  Corner back", "CHB Centre half back", "L   Libero", "M   Midfield", "WF  Wing forward", "CF  Centre forward", "CoF Corner forward", "FF  Full forward", "3MF Third midfielder / free role" }) {
+            this.cmbPlayerFilterOption.Items.Add(option);
+        }
+        // the first tab, unless the tab control has already opened it
+        if (this.pageClass == null) {
+            this.tabSections.SelectedIndex = 0;
+        }
     }
 
+    // Per chosen player or team: a row over all its chosen matches, a row per match (unless "Hide details", with the
+    // time-limit button), and the average per match played (per full match for a player)
     public void showStatistics() {
+        foreach (Grid grd in new Grid[] { this.grdLeft, this.grdRight, this.grdLeftHeader, this.grdRightHeader }) {
+            grd.Children.Clear();
+            grd.RowDefinitions.Clear();
+            grd.ColumnDefinitions.Clear();
+        }
+        this.pageClass.vs.inStatsMode = true;
+        this.pageClass.vs.tableMode = this.tableMode;
+        this.pageClass.vs.newKO = this.chkNewKO.IsChecked.GetValueOrDefault();
+        if (this.pageClassN == 1) {
+            this.pageClass.vs.tableMode2 = this.cmbCustom.SelectedIndex;
+        }
+        if (this.pageClass is SP_CustomJustDisplay) {
+            // SelectedItem: the combo's Text still holds the previous name while its SelectionChanged runs
+            ((SP_CustomJustDisplay)this.pageClass).customPageName = Conversions.ToString(this.cmbCustom.SelectedItem);
+        }
+        List<Match> matches = this.lstMatches.SelectedItems.Cast<object>().Select(match => Conversions.ToString(match)).Select(match => DataStorage.getMatchByLocalId(int.Parse(match.Substring(0, match.IndexOf(" "))))).ToList();
+        List<MatchEvent> events = DataStorage.getAllEvents(false).Where(ev => matches.Exists(m => m.id == ev.matchId && (m.timeLimitInSeconds == 0 || ev.timeInVideo.getTimeForSorting() <= m.timeLimitInSeconds))).ToList();
+        bool countIf = this.chkPlayerFilter.IsChecked.GetValueOrDefault() & this.playerFilterName != "" & this.playerFilterOption != "";
+
+        List<int> widths = Utils.appendToList(250, this.pageClass.getRightPanelColWidths());
+        Utils.addColumnsToGrid(ref this.grdRightHeader, widths.ToArray());
+        Utils.addColumnsToGrid(ref this.grdRight, widths.ToArray());
+        Utils.addColumnsToGrid(ref this.grdLeftHeader, 60);
+        Utils.addColumnsToGrid(ref this.grdLeft, 60);
+        Utils.rowOfLabelsInGrid(this.grdLeftHeader, 0, "Time");
+        Utils.rowOfLabelsInGrid(this.grdRightHeader, 0, Utils.appendToList(this.tableModeName, this.pageClass.getRightPanelHeader()).ToArray());
+
+        int row = 0;
+        foreach (PlayerAndTeam plrAndTeam in this.lstPlayers.SelectedItems.Cast<PlayerAndTeam>().Where(p => p.playerName != "select all")) {
+            List<Match> plrMatches = matches.Where(m => (m.team1 == plrAndTeam.teamName & (plrAndTeam.playerName == "" || m.playersTeam1.Exists(plt => plt.playerName == plrAndTeam.playerName))) | (m.team2 == plrAndTeam.teamName & (plrAndTeam.playerName == "" || m.playersTeam2.Exists(plt => plt.playerName == plrAndTeam.playerName)))).ToList();
+            if (plrMatches.Count == 0) {
+                continue;
+            }
+            List<List<MatchEvent>> matchEvents = plrMatches.Select(m => this.pageClass.filterByObject(statsObject(plrAndTeam, m), events.Where(ev => ev.matchId == m.id).ToList()).Where(ev => !countIf || counted(m, ev)).ToList()).ToList();
+            double matchesPlayed = plrAndTeam.playerName == "" ? plrMatches.Count : plrMatches.Sum(m => this.getPlayerInMatchFraction(plrAndTeam.playerName, m));
+            addRow(plrAndTeam.playerName == "" ? plrAndTeam.teamName : plrAndTeam.playerName, matchEvents.SelectMany(evs => evs).ToList(), 1, null);
+            Utils.makeRowBold(this.grdRight, row - 1);
+            if (!this.chkHideDetails.IsChecked.GetValueOrDefault()) {
+                for (int i = 0; i < plrMatches.Count; i++) {
+                    addRow(plrMatches[i].getDescription(false), matchEvents[i], 1, plrMatches[i]);
+                }
+            }
+            addRow("Average", matchEvents.SelectMany(evs => evs).ToList(), 1 / matchesPlayed, null);
+        }
+
+        // the page's row for this player (a dead-ball player's total) or team (its own kick-outs on the kick-out page)
+        LeftPanelObject statsObject(PlayerAndTeam plrAndTeam, Match m) {
+            if (plrAndTeam.playerName != "") {
+                return this.pageClass is SP_DeadBall ? new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.DeadBallPlayerTotal, plrAndTeam.playerName + " - Total") : new LeftPanelObject(plrAndTeam.playerName);
+            }
+            if (this.pageClass is SP_Kickouts) {
+                return new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Total, m.team1 == plrAndTeam.teamName ? "1" : "2");
+            }
+            return new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Team, plrAndTeam.teamName);
+        }
+
+        // "Count if": only events while the chosen player plays, does not play, or plays the chosen position
+        bool counted(Match m, MatchEvent ev) {
+            if (this.playerFilterOption == "playing") {
+                return this.isPlayerPresentAt(m, this.playerFilterName, ev.timeInVideo);
+            }
+            if (this.playerFilterOption == "not playing") {
+                return !this.isPlayerPresentAt(m, this.playerFilterName, ev.timeInVideo);
+            }
+            return this.isPlayersPosition(m, this.playerFilterName, ev.timeInVideo, this.playerFilterOption);
+        }
+
+        // a match's row gets the button of its time limit (the end time in sorting seconds, 0 = all)
+        void addRow(string label, List<MatchEvent> rowEvents, double multiplier, Match m) {
+            Utils.rowOfLabelsInGrid(this.grdRight, row, Utils.appendToList(label, this.pageClass.getRightPanelRow(rowEvents, multiplier)).ToArray());
+            Utils.addRowToGrid(ref this.grdLeft, 25);
+            if (m != null) {
+                Utils.buttonInGrid(this.grdLeft, 0, row, m.timeLimitInSeconds == 0 ? "All" : new MatchEventTimestamp(m.timeLimitInSeconds % 10000, m.timeLimitInSeconds / 10000 + 1).getTimeMinutesString(m), this.onTimeButtonClick).Tag = m;
+            }
+            row++;
+        }
     }
 
     private void reloadPlayerList() {

@@ -204,5 +204,20 @@ namespace FootballStats
 
             Window1.finalizeAndSavePDF(document, m.team1 + " vs " + m.team2 + " " + m.competition + " - " + lstPlayers.SelectedItem);
         }
+
+        // every player of the list, each on its own page, shown in turn so that the grid has its column widths
+        private void btnExportAll_Click(object sender, RoutedEventArgs e)
+        {
+            var document = new Document();
+            foreach (var plr in lstPlayers.Items)
+            {
+                showReport(Convert.ToString(plr));
+                UpdateLayout();
+                Window1.exportGridToPDF((System.Windows.Controls.Grid)pnlReport.Children[0], Window1.newPDFTable(document.AddSection()), 0, 0, false);
+            }
+            Window1.finalizeAndSavePDF(document, m.team1 + " vs " + m.team2 + " " + m.competition + " - " + Title);
+            pnlReport.Children.Clear();
+            lstPlayers_SelectionChanged(null, null);
+        }
     }
 }

@@ -537,5 +537,12 @@ namespace FootballStats
         {
             showReport(Conversions.ToString(((RadioButton)e.Source).Content));
         }    
+
+        private void btnExport_Click(object sender, RoutedEventArgs e)
+        {
+            var document = new MigraDocCore.DocumentObjectModel.Document();
+            Window1.exportGridToPDF(grdEvents, Window1.newPDFTable(document.AddSection()), 0, 0);
+            Window1.finalizeAndSavePDF(document, m.team1 + " vs " + m.team2 + " " + m.competition + " - " + Title);
+        }
     }
 }

@@ -941,6 +941,35 @@ namespace FootballStats
 
         public void exportToPDF()
         {
+            TabItem tabWas = (TabItem)tabSections.SelectedItem;
+            MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
+            foreach (TabItem tab in tabSections.Items)
+            {
+                if (tab.Visibility != Visibility.Visible)
+                {
+                    continue;
+                }
+                tabSections.SelectedItem = tab;
+                UpdateLayout();
+                MigraDocCore.DocumentObjectModel.Section section = document.AddSection();
+                section.AddParagraph(curPageClass.pageName).Format.Font.Bold = true;
+                exportGridToPDF(((Grid)this.grdRightPanel.Children[0]), newPDFTable(section), 0, 0);
+            }
+            tabSections.SelectedItem = tabWas;
+            finalizeAndSavePDF(document, curMatch.team1 + " vs " + curMatch.team2 + " " + curMatch.competition);
+        }
+
+        // a table set up as exportOnePageToPDF sets up its own, for exportGridToPDF
+        public static MigraDocCore.DocumentObjectModel.Tables.Table newPDFTable(MigraDocCore.DocumentObjectModel.Section section)
+        {
+            MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
+            table.Style = "Table";
+            table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.White;
+            table.Borders.Width = 0.25;
+            table.Borders.Left.Width = 0.5;
+            table.Borders.Right.Width = 0.5;
+            table.Rows.LeftIndent = 0;
+            return table;
         }
 
         public void exportOnePageToPDF()
@@ -1280,7 +1309,8 @@ namespace FootballStats
                 "Player Report",
                 "Turnovers/Breaches report",
                 "Charts",
-                "Zonal Defense"
+                "Zonal Defense",
+                "Shot Statistics"
                 ));
         }
 

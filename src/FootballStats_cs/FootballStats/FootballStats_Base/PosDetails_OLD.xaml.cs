@@ -1364,6 +1364,9 @@ namespace FootballStats
 
         private void btnExport_Click(object sender, RoutedEventArgs e)
         {
+            MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
+            Window1.exportGridToPDF(this.grdEvents, Window1.newPDFTable(document.AddSection()), 0, 0);
+            Window1.finalizeAndSavePDF(document, this.Title);
         }
 
         private void grdEvents_MouseMove(object sender, MouseEventArgs e)

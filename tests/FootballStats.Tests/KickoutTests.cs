@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using Xunit;
 
 namespace FootballStats.Tests
@@ -9,13 +8,6 @@ namespace FootballStats.Tests
     // (curMatch, timeFilterEnabled), so they need WPF and are not run here.
     public class KickoutTests
     {
-        static KickoutTests()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), "kickout-tests-" + Guid.NewGuid());
-            Directory.CreateDirectory(folder);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", folder);
-        }
-
         private static void save(Match m, string player, string eType, int seconds, int half = 1)
         {
             DataStorage.saveEvent(new MatchEvent { id = -1, matchId = m.id, anType = 1, player = player, team = m.team1, eType = eType,

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using FootballStats;
 using Xunit;
 
@@ -8,11 +7,6 @@ namespace FootballStats.Tests
 {
     public class ScorePagesTests
     {
-        static ScorePagesTests()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "fstests-" + Guid.NewGuid().ToString("N")));
-        }
-
         private static Match newMatch()
         {
             Match m = new Match { id = -1, team1 = "Home", team2 = "Away", duration = 70, realDuration = 70, firstHalfDuration = 35,

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using FootballStats;
 using Xunit;
@@ -9,11 +8,6 @@ namespace FootballStats.Tests
 {
     public class TeamPagesTests
     {
-        static TeamPagesTests()
-        {
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "gps-teampages-" + Guid.NewGuid()));
-        }
-
         private static Match newMatch(string team1, string team2)
         {
             Match m = new Match { team1 = team1, team2 = team2, location = "", competition = "", comment = "", video1 = "", video2 = "" };

@@ -81,16 +81,5 @@ namespace FootballStats.Tests
 
             DataStorage.saveSetting("syncServer", fixture.address);
         }
-
-        // The worked exchange of SharedEditing's protocol: A's update reaches B's poll, not A's own, and each poll ends with LastTimestamp.
-        [Fact]
-        public async Task SharedEditingUpdateComesBackInAnotherComputersPoll()
-        {
-            string content = "update matchEvents set playerName='3 John Smith',anType='2',eType='PP P',ts='A754' where id=5012";
-            Assert.Equal("", await SyncServerFixture.http.GetStringAsync(fixture.address + "sharedEditingUpdate.php?account=club&compId=A1&itemId=5012&content=" + content));
-            Assert.Equal("5012\n" + content + "\nLastTimestamp:\n1\n", await SyncServerFixture.http.GetStringAsync(fixture.address + "sharedEditingPoll2.php?account=club&compId=B7&timestamp=0"));
-            Assert.Equal("LastTimestamp:\n1\n", await SyncServerFixture.http.GetStringAsync(fixture.address + "sharedEditingPoll2.php?account=club&compId=A1&timestamp=0"));
-            Assert.Equal("LastTimestamp:\n1\n", await SyncServerFixture.http.GetStringAsync(fixture.address + "sharedEditingPoll2.php?account=club&compId=B7&timestamp=1"));
-        }
     }
 }

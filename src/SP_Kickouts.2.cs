@@ -112,7 +112,7 @@ namespace FootballStats
                         ev.pitchX = 100;
                     }
                     ev.eType = "45 " + PitchWnd2.zoneByCoords(ev.pitchX, ev.pitchY);
-                    if (Window1.pitchWnd2 != null)
+                    if (Window1.pitchWnd2 != null && Window1.pitchWnd2.Visibility == Visibility.Visible)
                     {
                         Window1.pitchWnd2.drawEvents("", false);
                     }

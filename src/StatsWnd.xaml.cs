@@ -523,6 +523,7 @@ if (ev1.timeInVideo.getTimeForSorting() < ev2.timeInVideo.getTimeForSorting()) {
             this.pageClass = new SP_Transitions();
         }
         this.tableModeName = "";
+        this.tableMode = 0;
         if(((this.gameType == Match.GameTypeEnum.Hurling) | (this.gameType == Match.GameTypeEnum.Camogie)) & this.pageClassN == 2) {
             this.tableModeName = "Table 1: Total Possession Attempts";
         }
@@ -595,7 +596,7 @@ if (ev1.timeInVideo.getTimeForSorting() < ev2.timeInVideo.getTimeForSorting()) {
     }
     
     private void btnTableMode_Click(object sender, RoutedEventArgs e) {
-        int sel = Window1.curPageClass.settings.tableMode;
+        int sel = this.tableMode;
         List<string> vals = new List<string>();
         {
             if (((this.gameType == Match.GameTypeEnum.Hurling) | (this.gameType == Match.GameTypeEnum.Camogie)) & pageClassN == 2){

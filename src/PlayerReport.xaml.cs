@@ -192,15 +192,7 @@ namespace FootballStats
                 return;
             }
             var document = new Document();
-            var section = document.AddSection();
-            var table = section.AddTable();
-            table.Style = "Table";
-            table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.White;
-            table.Borders.Width = 0.25;
-            table.Borders.Left.Width = 0.5;
-            table.Borders.Right.Width = 0.5;
-            table.Rows.LeftIndent = 0;
-            Window1.exportGridToPDF((System.Windows.Controls.Grid)pnlReport.Children[0], table, 0, 0, false);
+            Window1.exportGridToPDF((System.Windows.Controls.Grid)pnlReport.Children[0], Window1.newPDFTable(document.AddSection()), 0, 0, false);
 
             Window1.finalizeAndSavePDF(document, m.team1 + " vs " + m.team2 + " " + m.competition + " - " + lstPlayers.SelectedItem);
         }

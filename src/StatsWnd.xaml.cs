@@ -682,22 +682,8 @@ tableModeChange(Conversions.ToString(p), str); }, "", vals);
     public void exportToPDF() {
         Document doc = new Document();
         MigraDocCore.DocumentObjectModel.Section sec = doc.AddSection();
-        MigraDocCore.DocumentObjectModel.Tables.Table tab = sec.AddTable();
-        tab.Style = "Table";
-        tab.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.White;
-        tab.Borders.Width = 0.25;
-        tab.Borders.Left.Width = 0.5;
-        tab.Borders.Right.Width = 0.5;
-        tab.Rows.LeftIndent = 0;
-        Window1.exportGridToPDF(this.grdRightHeader, tab, 0, 0, false);
-        tab = sec.AddTable();
-        tab.Style = "Table";
-        tab.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.White;
-        tab.Borders.Width = 0.25;
-        tab.Borders.Left.Width = 0.5;
-        tab.Borders.Right.Width = 0.5;
-        tab.Rows.LeftIndent = 0;
-        Window1.exportGridToPDF(this.grdRight, tab, 0, 0, false);
+        Window1.exportGridToPDF(this.grdRightHeader, Window1.newPDFTable(sec), 0, 0, false);
+        Window1.exportGridToPDF(this.grdRight, Window1.newPDFTable(sec), 0, 0, false);
         Window1.finalizeAndSavePDF(doc, this.pageClass.pageName);
     }
     

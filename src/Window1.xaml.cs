@@ -959,7 +959,7 @@ namespace FootballStats
             finalizeAndSavePDF(document, curMatch.team1 + " vs " + curMatch.team2 + " " + curMatch.competition);
         }
 
-        // a table set up as exportOnePageToPDF sets up its own, for exportGridToPDF
+        // a new table in the section, set up for exportGridToPDF
         public static MigraDocCore.DocumentObjectModel.Tables.Table newPDFTable(MigraDocCore.DocumentObjectModel.Section section)
         {
             MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
@@ -975,15 +975,7 @@ namespace FootballStats
         public void exportOnePageToPDF()
         {
             MigraDocCore.DocumentObjectModel.Document document = new MigraDocCore.DocumentObjectModel.Document();
-            MigraDocCore.DocumentObjectModel.Section section = document.AddSection();
-            MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
-            table.Style = "Table";
-            table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.White;
-            table.Borders.Width = 0.25;
-            table.Borders.Left.Width = 0.5;
-            table.Borders.Right.Width = 0.5;
-            table.Rows.LeftIndent = 0;
-            exportGridToPDF(((Grid)this.grdRightPanel.Children[0]), table, 0, 0);
+            exportGridToPDF(((Grid)this.grdRightPanel.Children[0]), newPDFTable(document.AddSection()), 0, 0);
             finalizeAndSavePDF(document, curMatch.team1 + " vs " + curMatch.team2 + " " + curMatch.competition + " - " + curPageClass.pageName);
         }
 

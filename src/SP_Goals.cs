@@ -20,11 +20,6 @@ namespace FootballStats
                 "A-G|Assist - Goal^40", "A-P|Assist - Point^40");
         }
 
-        public override string getEventUnabbreviated(string eType, string eSubType)
-        {
-            return Utils.getFullNameFromAbbreviation(eType, getLeftPanelButtonNames(), 0, eType + " " + eSubType);
-        }
-
         public override List<string> getRightPanelHeader()
         {
             return Utils.makeList("Score|Total scores", "Play|Scored from play", "SF|Fouled for scoreable free", "W|Wide", "SA|Short Attempt", "A|Assists");
@@ -66,7 +61,7 @@ namespace FootballStats
         }
 
         /// <summary>
-        /// players of the team (a small gap after the first 15) and the team's total; also the objects of SP_Scores and SP_ScoreConcession
+        /// players of the team (a small gap after the first 15) and the team's total; also the objects of SP_Scores, SP_ScoreConcession and SP_LongKickouts
         /// </summary>
         public static List<LeftPanelObject> getPlayersAndTotal(Match match, int teamIdx)
         {

@@ -20,11 +20,6 @@ namespace FootballStats
             return Utils.makeList("WC|Won Clean", "LC|Lost Clean", "WB|Won Break", "LB|Lost Break");
         }
 
-        public override string getEventUnabbreviated(string eType, string eSubType)
-        {
-            return Utils.getFullNameFromAbbreviation(eType, getLeftPanelButtonNames(), 0, eType + " " + eSubType);
-        }
-
         public override List<string> getRightPanelHeader()
         {
             List<string> hdr = Utils.makeList("T|Total", "WC|Won Clean", "LC|Lost Clean", "WB|Won Break", "LB|Lost Break", "W tot|Won Total", "L tot|Lost Total", "Ratio");
@@ -70,13 +65,7 @@ namespace FootballStats
 
         public override List<LeftPanelObject> getObjectList(Match match)
         {
-            List<LeftPanelObject> objs = match.getPlayersInTeam(vs.teamIdx).Select(pl => new LeftPanelObject(pl)).ToList();
-            if (objs.Count > 15)
-            {
-                objs.Insert(15, new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.LabelSmall, ""));
-            }
-            objs.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Team, vs.teamIdx == 0 ? match.team1 : match.team2, "Total"));
-            return objs;
+            return SP_Goals.getPlayersAndTotal(match, vs.teamIdx);
         }
     }
 }

@@ -14,11 +14,6 @@ namespace FootballStats
             anType = 15;
         }
 
-        public override string getEventUnabbreviated(string eType, string eSubType)
-        {
-            return Utils.getFullNameFromAbbreviation(eType, getLeftPanelButtonNames(), 0, eType + " " + eSubType);
-        }
-
         /// <summary>
         /// "P": this team has the ball from now on (keys F3/F4); "S": nobody has it (key F5)
         /// </summary>

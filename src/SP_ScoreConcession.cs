@@ -24,16 +24,9 @@ namespace FootballStats
             return Utils.makeList("G|Goal", "P|Point", "Pen|Penalty", "45|45", "SCF|Scoreable Free");
         }
 
-        public override string getEventUnabbreviated(string eType, string eSubType)
-        {
-            // by the ending: "Pen" starts with "P"
-            return Utils.getFullNameFromAbbreviation(eType, getLeftPanelButtonNames(), 2, eType + " " + eSubType);
-        }
-
         public override void startMatchEvent(LeftPanelObject obj, string eType)
         {
-            // Window1.curMatch: vs.inputMatch of StatisticsView.pageScConc is never set
-            MatchEvent ev = StatisticsView.newEvent(obj.objectId, anType, eType, Window1.curMatch);
+            MatchEvent ev = StatisticsView.newEvent(obj.objectId, anType, eType, vs.inputMatch);
             if (Window1.curPageClass == this)
             {
                 askForPitch(ev);

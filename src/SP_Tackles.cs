@@ -13,11 +13,6 @@ namespace FootballStats
             anType = 18;
         }
 
-        public override string getEventUnabbreviated(string eType, string eSubType)
-        {
-            return Utils.getFullNameFromAbbreviation(eType, getLeftPanelButtonNames(), 0, eType + " " + eSubType);
-        }
-
         public override List<string> getLeftPanelButtonNames()
         {
             return Utils.makeList("T|Tackle");

@@ -16,11 +16,6 @@ namespace FootballStats
             hasViewPitch = true;
         }
 
-        public override string getEventUnabbreviated(string eType, string eSubType)
-        {
-            return Utils.getFullNameFromAbbreviation(eType, getLeftPanelButtonNames(), 0, eType + " " + eSubType);
-        }
-
         public override List<string> getLeftPanelButtonNames()
         {
             return Utils.makeList("G|Goal", "P|Point", "NS|No Score", "MF|Missed Free");

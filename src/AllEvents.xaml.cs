@@ -38,16 +38,8 @@ namespace FootballStats
                     Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, m.getDescription(true) + "{5");
                     Utils.makeRowBold(grdEvents, grdEvents.RowDefinitions.Count - 1);
                 }
-                string description;
-                try
-                {
-                    description = ev.getDescription(false, true);
-                }
-                catch (NullReferenceException)
-                {
-                    // anTypes with no statistics page (11, 14, 16, 17) have no full description
-                    description = ev.getDescription(false, false);
-                }
+                // anType 11 has no statistics page, so no full description
+                string description = ev.getDescription(false, ev.anType != 11);
                 Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, ev.timeInVideo.getTimeMinutesString(m), ev.getAnTypeString(), ev.team, ev.player, description);
             }
         }

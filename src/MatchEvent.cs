@@ -209,8 +209,17 @@ namespace FootballStats
 					case 13:
 						statsPage = new SP_Goals();
 						break;
+					case 14:
+						statsPage = new SP_Scores();
+						break;
 					case 15:
 						statsPage = new SP_PosPercentage();
+						break;
+					case 16:
+						statsPage = new SP_Transitions();
+						break;
+					case 17:
+						statsPage = new SP_AttackingStyle();
 						break;
 					case 18:
 						statsPage = new SP_Tackles();

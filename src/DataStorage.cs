@@ -18,6 +18,7 @@ namespace FootballStats
         public static int seQueueLastPeekId = -1;
 
         private static readonly object dbLock = new object();
+        private static readonly Random random = new Random();
         private static SQLiteConnection conn = null;
         private static Dictionary<string, string> settings = null;
         private static List<Match> matches = null;
@@ -272,10 +273,11 @@ namespace FootballStats
         // Inserts a new match (id == -1; gives it its id and localId) or updates it, players included.
         public static void saveMatch(Match m)
         {
+            object[] values;
             lock (dbLock)
             {
                 List<Match> list = getAllMatches(false);
-                object[] values = matchValues(m);
+                values = matchValues(m);
                 using (SQLiteTransaction tr = conn.BeginTransaction())
                 {
                     if (m.id == -1 || execute("update matches set " + assignments(matchColumns) + " where id=" + m.id, values) == 0)
@@ -284,9 +286,12 @@ namespace FootballStats
                         {
                             m.localId = getNewMatchLocalId();
                         }
-                        execute("insert into matches (id, localId, " + string.Join(",", matchColumns) + ") values (" + (m.id == -1 ? "null" : m.id.ToString()) +
+                        if (m.id == -1)
+                        {
+                            m.id = newId("matches");
+                        }
+                        execute("insert into matches (id, localId, " + string.Join(",", matchColumns) + ") values (" + m.id +
                             ", @p" + values.Length + ", " + placeholders(values.Length) + ")", values.Concat(new object[] { m.localId }).ToArray());
-                        m.id = (int)conn.LastInsertRowId;
                     }
                     execute("delete from players where matchId=@p0", m.id);
                     foreach (Tuple<int, PlayerInTeam> pl in playersOf(m))
@@ -296,15 +301,15 @@ namespace FootballStats
                     tr.Commit();
                 }
                 keepInCache(list, m, x => x.id == m.id);
-                if (getSettingBoolean("sharedEditing"))
+            }
+            if (getSettingBoolean("sharedEditing"))
+            {
+                string sql = "update matches set " + literalAssignments(matchColumns, values) + " where id=" + m.id + ";delete from players where matchId=" + m.id;
+                foreach (Tuple<int, PlayerInTeam> pl in playersOf(m))
                 {
-                    string sql = "update matches set " + literalAssignments(matchColumns, values) + " where id=" + m.id + ";delete from players where matchId=" + m.id;
-                    foreach (Tuple<int, PlayerInTeam> pl in playersOf(m))
-                    {
-                        sql += ";insert into players (matchId,teamIdx,playerName,timePlayed) values (" + m.id + "," + pl.Item1 + "," + sqlLiteral(pl.Item2.playerName) + "," + pl.Item2.timePlayed + ")";
-                    }
-                    shareUpdate("m" + m.id, sql);
+                    sql += ";insert into players (matchId,teamIdx,playerName,timePlayed) values (" + m.id + "," + pl.Item1 + "," + sqlLiteral(pl.Item2.playerName) + "," + pl.Item2.timePlayed + ")";
                 }
+                shareUpdate("m" + m.id, sql);
             }
         }
 
@@ -325,10 +330,10 @@ namespace FootballStats
                 execute("delete from matches");
                 getAllEvents(false).Clear();
                 getAllMatches(false).Clear();
-                Match m = newFirstMatch();
-                saveMatch(m);
-                return m;
             }
+            Match m = newFirstMatch();
+            saveMatch(m);
+            return m;
         }
 
         // The colour of the team in the most recent stored match where it has one; black otherwise.
@@ -388,23 +393,26 @@ namespace FootballStats
         // Inserts a new event (id == -1; gives it its id) or updates it; then Window1.wndMain.lastEventId = ev.id.
         public static void saveEvent(MatchEvent ev)
         {
+            object[] values;
             lock (dbLock)
             {
                 List<MatchEvent> list = getAllEvents(false);
-                object[] values = new object[] { ev.player, ev.team, ev.anType, ev.eType, ev.subType,
+                values = new object[] { ev.player, ev.team, ev.anType, ev.eType, ev.subType,
                     ev.timeInVideo == null ? "" : ev.timeInVideo.getEncodedTimeString(), ev.timeOfEnd == null ? "" : ev.timeOfEnd.getEncodedTimeString(),
                     ev.notCountReason, ev.pitchX, ev.pitchY, ev.matchId };
                 if (ev.id == -1 || execute("update matchEvents set " + assignments(eventColumns) + " where id=" + ev.id, values) == 0)
                 {
-                    execute("insert into matchEvents (id, " + string.Join(",", eventColumns) + ") values (" + (ev.id == -1 ? "null" : ev.id.ToString()) +
-                        ", " + placeholders(values.Length) + ")", values);
-                    ev.id = (int)conn.LastInsertRowId;
+                    if (ev.id == -1)
+                    {
+                        ev.id = newId("matchEvents");
+                    }
+                    execute("insert into matchEvents (id, " + string.Join(",", eventColumns) + ") values (" + ev.id + ", " + placeholders(values.Length) + ")", values);
                 }
                 keepInCache(list, ev, x => x.id == ev.id);
-                if (getSettingBoolean("sharedEditing"))
-                {
-                    shareUpdate(ev.id.ToString(), "update matchEvents set " + literalAssignments(eventColumns, values) + " where id=" + ev.id);
-                }
+            }
+            if (getSettingBoolean("sharedEditing"))
+            {
+                shareUpdate(ev.id.ToString(), "update matchEvents set " + literalAssignments(eventColumns, values) + " where id=" + ev.id);
             }
             if (wpfLoaded("PresentationFramework"))
             {
@@ -419,10 +427,10 @@ namespace FootballStats
                 List<MatchEvent> list = getAllEvents(false);
                 execute("delete from matchEvents where id=@p0", ev.id);
                 list.RemoveAll(x => x == ev || x.id == ev.id);
-                if (getSettingBoolean("sharedEditing"))
-                {
-                    shareUpdate(ev.id.ToString(), "delete from matchEvents where id=" + ev.id);
-                }
+            }
+            if (getSettingBoolean("sharedEditing"))
+            {
+                shareUpdate(ev.id.ToString(), "delete from matchEvents where id=" + ev.id);
             }
         }
 
@@ -544,6 +552,18 @@ namespace FootballStats
                 s = s.Replace(ch.ToString(), "'||char(" + (int)ch + ")||'");
             }
             return s;
+        }
+
+        // A new id that another computer sharing edits will not also pick: a random positive int not yet in the table.
+        private static int newId(string table)
+        {
+            int id;
+            do
+            {
+                id = random.Next(1, int.MaxValue);
+            }
+            while (toInt(scalar("select count(*) from " + table + " where id=@p0", id)) > 0);
+            return id;
         }
 
         private static void keepInCache<T>(List<T> list, T item, Predicate<T> sameId) where T : class

@@ -489,7 +489,7 @@ namespace FootballStats
         {
             string folderPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             folderPath = folderPath + @"\GaaProstats";
-            Process.Start(folderPath);
+            Process.Start(new ProcessStartInfo(folderPath) { UseShellExecute = true });
         }
 
         private void btnNew_Click(object sender, RoutedEventArgs e)

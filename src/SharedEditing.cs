@@ -236,7 +236,7 @@ namespace FootballStats
             List<MatchEvent> events = DataStorage.getAllEvents(false).Select(ev => ev).Where(ev => ev.matchId == m.id).ToList();
             foreach (MatchEvent ev in events)
             {
-                sendUpdate(ev.id.ToString(), "update matchEvents set playerName='" + Utils.escape(ev.player) + "',anType='" + ev.anType +
+                sendUpdate(ev.id.ToString(), "update matchEvents set playerName='" + Utils.escape(ev.player) + "',team='" + Utils.escape(ev.team) + "',anType='" + ev.anType +
                     "',eType='" + Utils.escape(ev.eType) + "',eSubType='" + Utils.escape(ev.subType) +
                     "',ts='" + ev.timeInVideo.getEncodedTimeString() + "',ts2='" + ev.timeOfEnd.getEncodedTimeString() + "',eNotCount='" + Utils.escape(ev.notCountReason) +
                     "',pitchX=" + ev.pitchX + ",pitchY=" + ev.pitchY + ",matchId=" + ev.matchId +

@@ -3,7 +3,10 @@
 // sharedEditingUpdate.php and sharedEditingPoll2.php (SharedEditing.cs) relay updates between the computers of an
 // account, kept in memory only; checkKey.php (LicenseMgr.cs) refuses every licence key.
 // Start it on loopback: dotnet run --project stubs/SyncServer -- --urls http://127.0.0.1:5080
-var app = WebApplication.Create(args);
+var builder = WebApplication.CreateBuilder(args);
+// an update carries its whole SQL in the request line (a match with its players passes Kestrel's default 8 KB)
+builder.WebHost.ConfigureKestrel(o => o.Limits.MaxRequestLineSize = (int)o.Limits.MaxRequestBufferSize.Value);
+var app = builder.Build();
 var updates = new List<(string account, string compId, string itemId, string content)>(); // the sequence number is the index + 1
 
 // Stores one update; an empty body tells the client that it was accepted (any text is shown to the user).

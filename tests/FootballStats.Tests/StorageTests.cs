@@ -49,6 +49,21 @@ public class StorageTests
         Assert.Contains(DataStorage.getAllEvents(true), e => e.id == other.id);
     }
 
+    // Two computers sharing edits hold the same rows, so the next row number would give both the same new id.
+    [Fact]
+    public void NewMatchesAndEventsDoNotTakeTheNextRowNumber()
+    {
+        int nextMatchRow = DataStorage.getAllMatches(true).Max(x => x.id) + 1;
+        Match m = new Match { team1 = "Kerry", team2 = "Mayo" };
+        DataStorage.saveMatch(m);
+        int nextEventRow = DataStorage.getAllEvents(true).Select(e => e.id).DefaultIfEmpty(0).Max() + 1;
+        MatchEvent ev = makeEvent(m.id, "3 John Smith", "W");
+        DataStorage.saveEvent(ev);
+        Assert.NotEqual(nextMatchRow, m.id);
+        Assert.NotEqual(nextEventRow, ev.id);
+        Assert.Contains(DataStorage.getAllEvents(true), e => e.id == ev.id && e.matchId == m.id);
+    }
+
     [Fact]
     public void SettingsFallBackToTheirDefaults()
     {

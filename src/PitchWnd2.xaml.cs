@@ -886,6 +886,9 @@ namespace FootballStats
             }
             
             showImage();
+            SP_Tackles tackles = new SP_Tackles();
+            lblTackles1.Content = DataStorage.getAllEvents(false).Count(x => x.matchId == match.id & x.anType == tackles.anType & x.player.StartsWith("1"));
+            lblTackles2.Content = DataStorage.getAllEvents(false).Count(x => x.matchId == match.id & x.anType == tackles.anType & x.player.StartsWith("2"));
             timerForDrawingAfterLoaded.Interval = new System.TimeSpan(0,0,0,0,100);
             timerForDrawingAfterLoaded.Tick += delegate (object sender1, EventArgs e1)
             {

@@ -54,7 +54,9 @@ namespace FootballStats
             vs.hasTableMode2 = true;
             vs.hasNewKO = true;
             vs.hasFullTable = true;
-            vs.fullTableCaption = "Full table";
+            hasPitchZones = true;
+            pitchZonesFootball = "pitch-zones.png";
+            pitchZonesHurling = "pitch2-zones.png";
         }
 
         public override List<string> getLeftPanelButtonNames()

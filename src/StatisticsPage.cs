@@ -36,7 +36,7 @@ namespace FootballStats
         public bool hasFullTable2;
         public bool hasFullTable3;
         public bool hasNewKO;
-        public string fullTableCaption = "";
+        public string fullTableCaption = "Full table";
         public string fullTable2Caption = "";
         public string fullTable3Caption = "";
     }

@@ -104,13 +104,14 @@ namespace FootballStats
         // "Full game average" scales a player to the whole match; "Average" is the team per player
         private static double getMultiplier(StatisticsPage page, LeftPanelObject obj, Match m)
         {
+            bool fullGameAverage = page.vs.hasFullGameAverage && page.vs.fullGameAverage;
             if (obj.objectType == LeftPanelObject.LeftPanelObjectType.Average)
             {
                 List<PlayerInTeam> players = obj.objectId == m.team1 ? m.playersTeam1 : m.playersTeam2;
-                return page.vs.fullGameAverage ? (double)m.realDuration / players.Sum(plt => plt.timePlayed) : 1.0 / players.Count;
+                return fullGameAverage ? (double)m.realDuration / players.Sum(plt => plt.timePlayed) : 1.0 / players.Count;
             }
             PlayerInTeam player = findPlayerInTeam(m, obj.objectId);
-            if (page.vs.fullGameAverage && obj.objectType == LeftPanelObject.LeftPanelObjectType.Player && player != null)
+            if (fullGameAverage && obj.objectType == LeftPanelObject.LeftPanelObjectType.Player && player != null)
             {
                 return (double)m.realDuration / player.timePlayed;
             }

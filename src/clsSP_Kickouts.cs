@@ -79,11 +79,11 @@ namespace FootballStats
 					case 14:
 						if (vs.fullTable)
 						{
-							return Utils.makeList(40, 55, 55, 50, 50, 50, 50, 50, 50, 50, 50);
+							return Utils.makeList(40, 40, 40, 55, 55, 50, 50, 50, 50, 50, 50, 50, 50);
 						}
 						else
 						{
-							return Utils.makeList(40, 55, 55, 50, 50, 50, 50, 50);
+							return Utils.makeList(40, 40, 40, 55, 55, 50, 50, 50, 50, 50);
 						}
 					default:
 						if (vs.fullTable)

@@ -66,5 +66,21 @@ namespace FootballStats.Tests
             SP_Kickouts.KOReportEntry d = a - b;
             Assert.Equal(new object[] { 1, 3, 0, 6, 5, 5.25, 6 }, new object[] { d.G, d.P, d.P2, d.possessions, d.shots, d.expS, Convert.ToInt32(d.phasesWithShots) });
         }
+
+        [Fact]
+        public void KickoutTableModesGiveEachCellAColumn()
+        {
+            SP_Kickouts k = new SP_Kickouts();
+            k.vs.newKO = true;
+            foreach (int mode in new[] { 13, 14 })
+            {
+                foreach (bool full in new[] { false, true })
+                {
+                    k.vs.tableMode = mode;
+                    k.vs.fullTable = full;
+                    Assert.Equal(k.getRightPanelHeader().Count, k.getRightPanelColWidths().Count);
+                }
+            }
+        }
     }
 }

@@ -50,7 +50,9 @@ namespace FootballStats
             Utils.rowOfLabelsInGrid(grdChart, 0, "", Convert.ToString(cmbColumn.SelectedItem));
             for (int i = 0; i < objects.Count; i++)
             {
-                Utils.rowOfLabelsInGrid(grdChart, i + 1, objects[i].readableName, "[]", Strings.Format(values[i], "0.##"));
+                // a name other rows share (Dead Ball's "Total" of each player, a zone of both teams) gives way to the row's id
+                string label = objects.Count(obj => obj.readableName == objects[i].readableName) > 1 ? objects[i].objectId : objects[i].readableName;
+                Utils.rowOfLabelsInGrid(grdChart, i + 1, label, "[]", Strings.Format(values[i], "0.##"));
                 System.Windows.Shapes.Rectangle bar = Utils.rectInGrid(grdChart, 1, i + 1, 14593663, 2);
                 bar.HorizontalAlignment = HorizontalAlignment.Left;
                 bar.Width = maxValue == 0 ? 0 : Math.Abs(values[i]) * 400 / maxValue;

@@ -66,8 +66,8 @@ namespace FootballStats
             List<int> intCounters1 = TurnoverReport.getReportData(plrName, m.id, "Int");
             List<int> disCounters = TurnoverReport.getReportData(plrName, m.id, "Dis");
             List<int> totCounters = TurnoverReport.getReportData(plrName, m.id, "MI+Dis+Int");
-            List<double> posPhData = PosPhaseReport.getEventsData(plrName, m.id, 0);
-            List<double> wtData = PosPhaseReport.getEventsData("Whole team", m.id, 0);
+            List<double> posPhData = PosPhaseReport.getEventsData(plrName, m.id, teamIdx);
+            List<double> wtData = PosPhaseReport.getEventsData("Whole team", m.id, teamIdx);
             double timePlayedPart;
             if (teamIdx == 0)
             {

@@ -236,6 +236,9 @@ public partial class StatsWnd : Window
             this.lstPlayers.Items.Insert(1, new PlayerAndTeam("select all", Conversions.ToString(0)));
         }
         this.reloadMatchList();
+        if ((this.lstPlayers.SelectedItems.Count > 0)) {
+            this.showStatistics();
+        }
     }
     
     private void reloadMatchList() {
@@ -656,8 +659,8 @@ tableModeChange(Conversions.ToString(p), str); }, "", vals);
     private void chkPlayerFilter_Click(object sender, RoutedEventArgs e) {
         if (this.chkPlayerFilter.IsChecked.GetValueOrDefault()) {
             this.pnlCountIfDetails.Visibility = Visibility.Visible;
-            this.playerFilterName = this.cmbPlayerFilterName.Text;
-            this.playerFilterOption = this.cmbPlayerFilterOption.Text;
+            this.playerFilterName = Convert.ToString(this.cmbPlayerFilterName.SelectedItem);
+            this.playerFilterOption = Convert.ToString(this.cmbPlayerFilterOption.SelectedItem);
             this.showStatistics();
         } else {
             this.pnlCountIfDetails.Visibility = Visibility.Collapsed;
@@ -668,14 +671,14 @@ tableModeChange(Conversions.ToString(p), str); }, "", vals);
     }
     
     private void cmbPlayerFilterName_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-        this.playerFilterName = this.cmbPlayerFilterName.Text;
-        this.playerFilterOption = this.cmbPlayerFilterOption.Text;
+        this.playerFilterName = Convert.ToString(this.cmbPlayerFilterName.SelectedItem);
+        this.playerFilterOption = Convert.ToString(this.cmbPlayerFilterOption.SelectedItem);
         this.showStatistics();
     }
     
     private void cmbPlayerFilterOption_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-        this.playerFilterName = this.cmbPlayerFilterName.Text;
-        this.playerFilterOption = this.cmbPlayerFilterOption.Text;
+        this.playerFilterName = Convert.ToString(this.cmbPlayerFilterName.SelectedItem);
+        this.playerFilterOption = Convert.ToString(this.cmbPlayerFilterOption.SelectedItem);
         this.showStatistics();
     }
     

@@ -281,10 +281,14 @@ namespace FootballStats {
             set {
                 string videoFile;
                 int newTime;
-                if ((value.matchHalf == 2) & !(StringType.StrCmp(this.video2, "", false)==0))
+                if ((value.matchHalf == 2) & !(StringType.StrCmp(this.video2, "", false)==0)) {
                     videoFile = this.video2;
-                else
+                    this.currentVideoHalfN = 2;
+                }
+                else {
                     videoFile = this.video1;
+                    this.currentVideoHalfN = 1;
+                }
                 if (value.matchHalf == 1)
                     newTime = value.timeInSeconds + this.firstHalfStart;
                 else

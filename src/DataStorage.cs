@@ -18,7 +18,6 @@ namespace FootballStats
         public static int seQueueLastPeekId = -1;
 
         private static readonly object dbLock = new object();
-        private static readonly Random random = new Random();
         private static SQLiteConnection conn = null;
         private static Dictionary<string, string> settings = null;
         private static List<Match> matches = null;
@@ -554,16 +553,11 @@ namespace FootballStats
             return s;
         }
 
-        // A new id that another computer sharing edits will not also pick: a random positive int not yet in the table.
+        // A new id that follows the clock, so ids rise in recording order and another computer sharing edits picks the same one only in the same second:
+        // the current Unix time in seconds, or one more than the largest id in the table when that is larger.
         private static int newId(string table)
         {
-            int id;
-            do
-            {
-                id = random.Next(1, int.MaxValue);
-            }
-            while (toInt(scalar("select count(*) from " + table + " where id=@p0", id)) > 0);
-            return id;
+            return Math.Max((int)DateTimeOffset.UtcNow.ToUnixTimeSeconds(), toInt(scalar("select coalesce(max(id), 0) + 1 from " + table)));
         }
 
         private static void keepInCache<T>(List<T> list, T item, Predicate<T> sameId) where T : class

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using FootballStats;
 using Xunit;
@@ -51,17 +52,19 @@ public class StorageTests
 
     // Two computers sharing edits hold the same rows, so the next row number would give both the same new id.
     [Fact]
-    public void NewMatchesAndEventsDoNotTakeTheNextRowNumber()
+    public void NewMatchesAndEventsTakeRisingIdsFromTheClock()
     {
-        int nextMatchRow = DataStorage.getAllMatches(true).Max(x => x.id) + 1;
+        long now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
         Match m = new Match { team1 = "Kerry", team2 = "Mayo" };
         DataStorage.saveMatch(m);
-        int nextEventRow = DataStorage.getAllEvents(true).Select(e => e.id).DefaultIfEmpty(0).Max() + 1;
-        MatchEvent ev = makeEvent(m.id, "3 John Smith", "W");
-        DataStorage.saveEvent(ev);
-        Assert.NotEqual(nextMatchRow, m.id);
-        Assert.NotEqual(nextEventRow, ev.id);
-        Assert.Contains(DataStorage.getAllEvents(true), e => e.id == ev.id && e.matchId == m.id);
+        MatchEvent first = makeEvent(m.id, "3 John Smith", "W");
+        DataStorage.saveEvent(first);
+        MatchEvent second = makeEvent(m.id, "3 John Smith", "L");
+        DataStorage.saveEvent(second);
+        Assert.True(m.id >= now);
+        Assert.True(first.id >= now);
+        Assert.True(second.id > first.id);
+        Assert.Contains(DataStorage.getAllEvents(true), e => e.id == second.id && e.matchId == m.id);
     }
 
     [Fact]

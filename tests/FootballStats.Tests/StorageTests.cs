@@ -50,7 +50,7 @@ public class StorageTests
         Assert.Contains(DataStorage.getAllEvents(true), e => e.id == other.id);
     }
 
-    // Two computers sharing edits hold the same rows, so the next row number would give both the same new id.
+    // New ids follow the clock: they rise in recording order, and two computers sharing edits pick the same one only in the same second.
     [Fact]
     public void NewMatchesAndEventsTakeRisingIdsFromTheClock()
     {

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
 using System.Windows.Media;
 
 namespace FootballStats
@@ -30,6 +31,16 @@ namespace FootballStats
             "firstHalfDuration", "customPages1", "customPages2", "timeLimitInSeconds" };
         private static readonly string[] eventColumns = { "playerName", "team", "anType", "eType", "eSubType", "ts", "ts2", "eNotCount",
             "pitchX", "pitchY", "matchId" };
+        // The tables and columns that updates from other computers may change (execQuerySE).
+        private static readonly Dictionary<string, string[]> sharedColumns = new Dictionary<string, string[]> {
+            { "matches", matchColumns.Concat(new string[] { "id", "localId" }).ToArray() }, { "matchEvents", eventColumns.Concat(new string[] { "id" }).ToArray() },
+            { "players", new string[] { "matchId", "teamIdx", "playerName", "timePlayed" } } };
+        // A value as sqlLiteral and SharedEditing.shareMatch write it: null, an integer, or quoted text joined with char(n).
+        private const string sharedValue = @"(?:null|-?[0-9]+|(?:'(?:[^']|'')*'|char\([0-9]+\))(?:\|\|(?:'(?:[^']|'')*'|char\([0-9]+\)))*)";
+        // One statement of the forms that saveMatch, saveEvent, deleteEvent and SharedEditing send, then ";" or the end.
+        private static readonly Regex sharedStatement = new Regex(@"\G(?:(?<update>update (?<table>matches|matchEvents) set (?<col>\w+)=(?<val>" + sharedValue + @")(?:,(?<col>\w+)=(?<val>" + sharedValue +
+            @"))* where (?<where>id)=(?<val>-?[0-9]+))|(?<delete>delete from (?<table>matchEvents|players) where (?<where>id|matchId)=(?<val>-?[0-9]+))|" +
+            @"insert into (?<table>matches|matchEvents|players) \((?<col>\w+)(?:,(?<col>\w+))*\) values \((?<val>" + sharedValue + @")(?:,(?<val>" + sharedValue + @"))*\))(?:;|\z)");
 
         private static string getDataFolder()
         {
@@ -473,7 +484,8 @@ namespace FootballStats
             }
         }
 
-        // Runs SQL received from another computer; errors are ignored and nothing is sent on.
+        // Runs SQL received from another computer, with its values as parameters, when all its statements are of the forms that are shared
+        // (sharedStatements); errors are ignored and nothing is sent on.
         public static void execQuerySE(string sql)
         {
             lock (dbLock)
@@ -481,12 +493,55 @@ namespace FootballStats
                 openStorage();
                 try
                 {
-                    execute(sql);
+                    foreach (Tuple<string, object[]> statement in sharedStatements(sql))
+                    {
+                        execute(statement.Item1, statement.Item2);
+                    }
                 }
                 catch (Exception)
                 {
                 }
             }
+        }
+
+        // The statements of an update from another computer, each as SQL with parameters and its values; a FormatException
+        // when one is not of a shared form (sharedStatement) or names a table or column that is not shared.
+        private static List<Tuple<string, object[]>> sharedStatements(string sql)
+        {
+            List<Tuple<string, object[]>> list = new List<Tuple<string, object[]>>();
+            for (int pos = 0; pos < sql.Length; )
+            {
+                System.Text.RegularExpressions.Match st = sharedStatement.Match(sql, pos);
+                string table = st.Groups["table"].Value, where = st.Groups["where"].Value;
+                string[] columns = st.Groups["col"].Captures.Cast<Capture>().Select(c => c.Value).ToArray();
+                object[] values = st.Groups["val"].Captures.Cast<Capture>().Select(c => fromSqlLiteral(c.Value)).ToArray();
+                if (!st.Success || !columns.Concat(new string[] { where }).All(c => c == "" || sharedColumns[table].Contains(c)) ||
+                    (!st.Groups["update"].Success && !st.Groups["delete"].Success && columns.Length != values.Length))
+                {
+                    throw new FormatException("not a shared update: " + sql.Substring(pos));
+                }
+                list.Add(Tuple.Create(st.Groups["update"].Success ? "update " + table + " set " + assignments(columns) + " where " + where + "=@p" + columns.Length :
+                    st.Groups["delete"].Success ? "delete from " + table + " where " + where + "=@p0" :
+                    "insert into " + table + " (" + string.Join(",", columns) + ") values (" + placeholders(values.Length) + ")", values));
+                pos += st.Length;
+            }
+            return list;
+        }
+
+        // The value of a literal of sharedValue's forms.
+        private static object fromSqlLiteral(string literal)
+        {
+            long number;
+            if (literal == "null")
+            {
+                return null;
+            }
+            if (long.TryParse(literal, NumberStyles.Integer, CultureInfo.InvariantCulture, out number))
+            {
+                return number;
+            }
+            return string.Concat(Regex.Matches(literal, @"'((?:[^']|'')*)'|char\(([0-9]+)\)").Cast<System.Text.RegularExpressions.Match>()
+                .Select(m => m.Groups[1].Success ? m.Groups[1].Value.Replace("''", "'") : ((char)int.Parse(m.Groups[2].Value)).ToString()));
         }
 
         // ---------- helpers ----------

@@ -106,5 +106,11 @@ public class StorageTests
         MatchEvent ev = DataStorage.getAllEvents(true).Single(e => e.id == 5012);
         Assert.Equal("PP P", ev.eType);
         Assert.Equal(754, ev.timeInVideo.timeInSeconds);
+
+        // text as sent, quotes doubled and characters the URL cannot carry as char(n); a statement of no shared form runs not at all
+        DataStorage.execQuerySE("update matchEvents set eNotCount='O''Neill'||char(9)||'1;2' where id=5012");
+        Assert.Equal("O'Neill\t1;2", DataStorage.getAllEvents(true).Single(e => e.id == 5012).notCountReason);
+        DataStorage.execQuerySE("update matchEvents set eType='W'");
+        Assert.Equal("PP P", DataStorage.getAllEvents(true).Single(e => e.id == 5012).eType);
     }
 }

@@ -588,8 +588,8 @@ namespace FootballStats
             return string.Join(",", columns.Select((c, i) => c + "=" + sqlLiteral(values[i])));
         }
 
-        // A value as SQL text for shared editing. Characters that the update URL or the poll lines cannot carry
-        // (line breaks, tab, #, %, and ^ $ which sendUpdate uses for + &) are written as char(n).
+        // A value as SQL text for shared editing. Characters that the poll lines cannot carry (line breaks, tab,
+        // and ^ $ which sendUpdate uses for + &), and # %, are written as char(n).
         private static string sqlLiteral(object value)
         {
             if (value == null)

@@ -19,6 +19,7 @@ namespace FootballStats
         public static bool sharedEditingOn = true;
         private static System.Windows.Threading.DispatcherTimer timerForSharedEditing = new System.Windows.Threading.DispatcherTimer();
         private static Dictionary<string, string> newEventsSE = new Dictionary<string, string>();
+        private static System.Threading.Thread childThread = null;
 
 
         public SharedEditing()
@@ -45,7 +46,7 @@ namespace FootballStats
             }
             updateText = updateText.Replace("+", "^");
             updateText = updateText.Replace("&", "$");
-            DataStorage.seQueueAdd(LicenseMgr.getServer() + "sharedEditingUpdate.php?account=" + DataStorage.getSetting("sharedEditingAccount", "no") + "&compId=" + LicenseMgr.getCompId() + "&itemId=" + updateId + "&content=" + updateText);
+            DataStorage.seQueueAdd(LicenseMgr.getServer() + "sharedEditingUpdate.php?account=" + DataStorage.getSetting("sharedEditingAccount", "no") + "&compId=" + LicenseMgr.getCompId() + "&itemId=" + updateId + "&content=" + Uri.EscapeDataString(updateText));
             return true;
         }
 
@@ -56,10 +57,12 @@ namespace FootballStats
             {
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
                 System.Net.WebRequest requser = System.Net.WebRequest.Create(strReq);
-                System.Net.WebResponse objResponse = requser.GetResponse();
-                System.IO.Stream objStream = objResponse.GetResponseStream();
-                objReader = new System.IO.StreamReader(objStream);
-                string lResult = objReader.ReadToEnd();
+                string lResult;
+                using (System.Net.WebResponse objResponse = requser.GetResponse())
+                using (objReader = new System.IO.StreamReader(objResponse.GetResponseStream()))
+                {
+                    lResult = objReader.ReadToEnd();
+                }
                 if (lResult != "")
                 {
                     Interaction.MsgBox(lResult, MsgBoxStyle.OkOnly, null);
@@ -126,15 +129,24 @@ namespace FootballStats
             {
                 return retVal;
             }
+            using (objReader)
             while (!objReader.EndOfStream)
             {
                 string itemId = objReader.ReadLine();
+                if (itemId == "")
+                {
+                    continue;
+                }
                 if (itemId[0].ToString() == "<") // there was an error return empty dictionary
                 {
                     return retVal;
                 }
 
                 string itemText = objReader.ReadLine();
+                if (itemText == null) // an id without its text: the answer was cut short
+                {
+                    break;
+                }
                 itemText = itemText.Replace("^", "+");
                 itemText = itemText.Replace("$", "&");
                 if (itemId.StartsWith("LastTimestamp:"))
@@ -155,6 +167,10 @@ namespace FootballStats
 
         private static void timerForSharedEditingHandler()
         {
+            if (childThread != null && childThread.IsAlive) // the last poll still runs: its updates are taken at a later tick
+            {
+                return;
+            }
             bool refreshMatches = false;
             bool refreshEvents = false;
 
@@ -211,7 +227,7 @@ namespace FootballStats
             }
 
             // reload
-            System.Threading.Thread childThread = new System.Threading.Thread(pollForUpdatesWrapper);
+            childThread = new System.Threading.Thread(pollForUpdatesWrapper);
             childThread.Start();
         }
 

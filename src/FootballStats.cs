@@ -67,6 +67,8 @@ namespace FootballStats
             Width = bmpSize.X + 30;
             Height = bmpSize.Y + 70;
             btnUndo.IsEnabled = false;
+            lastPics.ForEach(pic => pic.Dispose());
+            lastPics.Clear();
 
             // striped texture used to fill shapes
             var stripes = new BitmapImage(new Uri("pack://application:,,,/FootballStats;component/Images/stripes.png"));
@@ -75,6 +77,8 @@ namespace FootballStats
             var stream = new MemoryStream();
             encoder.Save(stream);
             stream.Flush();
+            stream.Position = 0;
+            fillBrush?.Dispose();
             fillBrush = new Drawing.TextureBrush(new Drawing.Bitmap(stream));
         }
 
@@ -84,6 +88,7 @@ namespace FootballStats
             bmp = new Drawing.Bitmap(bmp);
             while (lastPics.Count > 10)
             {
+                lastPics[0].Dispose();
                 lastPics.RemoveAt(0);
             }
             btnUndo.IsEnabled = true;
@@ -225,7 +230,7 @@ namespace FootballStats
                                     var sectorPath = new Drawing2D.GraphicsPath();
                                     sectorPath.AddLine(origin, new Drawing.Point((int)Math.Round(origin.X + ax), (int)Math.Round(origin.Y + ay)));
                                     sectorPath.AddArc((float)(centerX - radius + origin.X), (float)(centerY - radius + origin.Y),
-                                        (float)(2 * radius), (float)(2 * radius), startAngle, endAngle - startAngle);
+                                        (float)(2 * radius), (float)(2 * radius), startAngle, (endAngle - startAngle + 540) % 360 - 180);
                                     sectorPath.AddLine(new Drawing.Point((int)Math.Round(origin.X + bx), (int)Math.Round(origin.Y + by)), origin);
                                     g.FillPath(new Drawing.SolidBrush(Drawing.Color.FromArgb(alphas[i], 128, 128, 128)), sectorPath);
                                 }
@@ -264,6 +269,7 @@ namespace FootballStats
                         }
                         break;
                 }
+                g.Dispose();
                 updatePicture();
                 clickPoints.Clear();
             }
@@ -319,6 +325,7 @@ namespace FootballStats
         {
             if (lastPics.Count > 0)
             {
+                bmp.Dispose();
                 bmp = lastPics[lastPics.Count - 1];
                 lastPics.RemoveAt(lastPics.Count - 1);
                 updatePicture();

@@ -326,6 +326,8 @@ namespace FootballStats
 
     public void shutDown()
     {
+      timerForScroll.Stop();
+      timerForScroll.Tick -= timerForScroll_Tick;
       plr.MediaPlayer.Stop();
       plr.Dispose();
       plr = null;

@@ -535,7 +535,7 @@ namespace FootballStats {
                 this.brdHalf1.Visibility = System.Windows.Visibility.Visible;
                 bHalf1 = true;
             }
-            if (this.currentVideoHalfN == 2 | StringType.StrCmp(this.currentMatch.video2, "", false)==0) {
+            if (this.currentVideoHalfN == 2 | StringType.StrCmp(this.video2, "", false)==0) {
                 this.brdHalf2.Margin = new Thickness((double)(realWidth * this.secondHalfStart) / this.sldVideo.Maximum + border + this.sldVideo.Margin.Left, 0, 0, 0);
                 if (this.currentMatch.realDuration > this.currentMatch.firstHalfDuration) {
                     this.brdHalf2.Width = (double)(realWidth * (this.currentMatch.realDuration - this.currentMatch.firstHalfDuration) * 60) / this.sldVideo.Maximum;

@@ -37,6 +37,7 @@ public partial class VideoSave : Window
 		if (currentProcess != null)
 		{
 			currentProcess.Kill();
+			currentProcess.Dispose();
 			currentProcess = null;
 		}
 		this.Hide();
@@ -71,7 +72,19 @@ public partial class VideoSave : Window
 	{
 		if (currentProcess != null && currentProcess.HasExited)
 		{
+			int exitCode = currentProcess.ExitCode;
+			currentProcess.Dispose();
 			currentProcess = null;
+			if (exitCode != 0)
+			{
+				// the next steps rest on this one, so the rest of the queue is dropped
+				string failed = lstVideos.Items[0].ToString();
+				commandLines.Clear();
+				lstVideos.Items.Clear();
+				Microsoft.VisualBasic.Interaction.MsgBox("Saving failed: " + failed);
+				Hide();
+				return;
+			}
 			commandLines.RemoveAt(0);
 			lstVideos.Items.RemoveAt(0);
 			if (commandLines.Count == 0)

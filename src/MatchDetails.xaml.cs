@@ -79,6 +79,10 @@ namespace FootballStats
             {
                 txtDurationReal.Text = txtDuration.Text;
             }
+            if (int.TryParse(txtDurationFirstHalf.Text, out dur) == false)
+            {
+                txtDurationFirstHalf.Text = "0";
+            }
             bool bDurChanged = editingMatch.duration != Convert.ToDouble(txtDuration.Text) ||
                                 editingMatch.realDuration != Convert.ToDouble(txtDurationReal.Text) ||
                                 editingMatch.firstHalfDuration != Convert.ToDouble(txtDurationFirstHalf.Text);

@@ -33,12 +33,17 @@ namespace FootballStats
 
         public override bool Equals(object obj)
         {
-            if (obj == null)
+            if (!(obj is PlayerAndTeam))
             {
                 return false;
             }
             PlayerAndTeam other = (PlayerAndTeam)obj;
             return ((playerName ?? "") == (other.playerName ?? "") && (teamName ?? "") == (other.teamName ?? ""));
+        }
+
+        public override int GetHashCode()
+        {
+            return System.HashCode.Combine(playerName ?? "", teamName ?? "");
         }
     }
 }

@@ -84,4 +84,13 @@ public class StatisticsPageTests
         Assert.Equal(new[] { 7, 9 }, ids(deadBall, new LeftPanelObject(ObjType.DeadBallPlayerTotal, "3 John Smith - Total -close", "Total -close", "Tot -cl")));
         Assert.Equal(new[] { 6 }, ids(deadBall, new LeftPanelObject("3 John Smith - Close", "Close", "Close")));
     }
+
+    [Fact]
+    public void APlayerOfTheStatisticsWindowEqualsOnlyTheSamePlayerAndTeam()
+    {
+        PlayerAndTeam player = new PlayerAndTeam("3 John Smith", "Kerry");
+        Assert.True(player.Equals(new PlayerAndTeam("3 John Smith", "Kerry")));
+        Assert.False(player.Equals(new PlayerAndTeam("3 John Smith", "Dublin")));
+        Assert.False(player.Equals("Kerry"));
+    }
 }

@@ -110,6 +110,10 @@ namespace FootballStats
             {
                 Utils.addRowToGrid(ref grd, size);
             }
+            while (labels.Count < (maxY + 1) * itemsPerRow)
+            {
+                labels.Add(null);
+            }
 
             maxY++;
         }

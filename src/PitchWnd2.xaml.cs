@@ -682,7 +682,7 @@ namespace FootballStats
                                 {
                                     markerShape = 0;
                                 }
-                                drawMarkerColored((int)Math.Round((double)145 - ev.pitchX), (int)Math.Round((double)90 - ev.pitchY), dictNextMatchEvent[ev.id] == null ? 0 : dictNextMatchEvent[ev.id].getColor(), ev.id, strTooltip, markerShape);
+                                drawMarkerColored(ev.pitchX, ev.pitchY, dictNextMatchEvent[ev.id] == null ? 0 : dictNextMatchEvent[ev.id].getColor(), ev.id, strTooltip, markerShape);
                             }
                             else
                             {
@@ -889,6 +889,8 @@ namespace FootballStats
             SP_Tackles tackles = new SP_Tackles();
             lblTackles1.Content = DataStorage.getAllEvents(false).Count(x => x.matchId == match.id & x.anType == tackles.anType & x.player.StartsWith("1"));
             lblTackles2.Content = DataStorage.getAllEvents(false).Count(x => x.matchId == match.id & x.anType == tackles.anType & x.player.StartsWith("2"));
+            timerForDrawingAfterLoaded.Stop();
+            timerForDrawingAfterLoaded = new DispatcherTimer();
             timerForDrawingAfterLoaded.Interval = new System.TimeSpan(0,0,0,0,100);
             timerForDrawingAfterLoaded.Tick += delegate (object sender1, EventArgs e1)
             {
@@ -940,6 +942,7 @@ namespace FootballStats
 
         private void closeMeLaterEvent()
         { 
+            timerCloseMeLater.Stop();
             Close();
         }
 
@@ -1128,6 +1131,7 @@ namespace FootballStats
             {
                 bitmap.Save(dlg.FileName);
             }
+            bitmap.Dispose();
         }
 
         private System.Drawing.Bitmap getPitchBitmap()
@@ -1159,6 +1163,7 @@ namespace FootballStats
                 new System.Drawing.Point((int)Math.Round(point.X), (int)Math.Round(point.Y)), 
                 new System.Drawing.Point(0,0), 
                 new System.Drawing.Size(bitmap.Width, bitmap.Height));
+            graphics.Dispose();
             return bitmap;
         }
         private void cnvMain_SizeChanged(object sender, SizeChangedEventArgs e)

@@ -51,7 +51,7 @@ namespace FootballStats
             int clickY = checked((int)Math.Round(lastClick.Y));
             string tooltip = newEvent.player + " " + newEvent.getDescription(true, true);
             if (currentAnType == 8)
-                drawMarker(clickX, clickY, checked((int)newEvent.getColor()), newMarkerColor, tooltip);
+                drawMarker(clickX, clickY, newMarkerColor, newEvent.id, tooltip);
             else
                 drawMarkerColored(clickX, clickY, newEvent.getColor(), newEvent.id, tooltip);
 
@@ -244,6 +244,8 @@ namespace FootballStats
             foreach (UIElement marker in cnvMain.Children.OfType<Ellipse>().ToList())
                 cnvMain.Children.Remove(marker);
             showImage();
+            timerForDrawingAfterLoaded.Stop();
+            timerForDrawingAfterLoaded = new DispatcherTimer();
             timerForDrawingAfterLoaded.Interval = TimeSpan.FromMilliseconds(100);
             timerForDrawingAfterLoaded.Tick += (s, args) => drawEventsAfterLoaded();
             timerForDrawingAfterLoaded.Start();
@@ -342,6 +344,7 @@ namespace FootballStats
 
         private void closeMeLaterEvent()
         {
+            timerCloseMeLater.Stop();
             Close();
         }
 
@@ -376,6 +379,7 @@ namespace FootballStats
             dialog.FileName = Window1.curPageClass.pageName + "." + dialog.DefaultExt;
             if (dialog.ShowDialog().GetValueOrDefault())
                 bitmap.Save(dialog.FileName);
+            bitmap.Dispose();
         }
 
         private System.Drawing.Bitmap getPitchBitmap()
@@ -388,6 +392,7 @@ namespace FootballStats
             Point screenPos = imgPitch.PointToScreen(new Point(0, 0));
             System.Drawing.Point source = new System.Drawing.Point(checked((int)Math.Round(screenPos.X)), checked((int)Math.Round(screenPos.Y)));
             graphics.CopyFromScreen(source, new System.Drawing.Point(0, 0), new System.Drawing.Size(bitmap.Width, bitmap.Height));
+            graphics.Dispose();
             return bitmap;
         }
     }

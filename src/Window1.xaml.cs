@@ -685,6 +685,8 @@ namespace FootballStats
                         chk2FullTable2.Content = chkFullTable2.Content;
                         chk2FullTable3.Visibility = chkFullTable3.Visibility;
                         chk2FullTable3.Content = chkFullTable3.Content;
+                        this.timerForFullScreenScale.Stop();
+                        this.timerForFullScreenScale = new System.Windows.Threading.DispatcherTimer();
                         this.timerForFullScreenScale.Interval = new TimeSpan(0, 0, 0, 0, 100);
                         timerForFullScreenScale.Tick += (a, b) =>
                         {
@@ -834,11 +836,11 @@ namespace FootballStats
 
         public void scrollToEvent(int id)
         {
-            foreach (var obj in this.grdMidPanel.Children)
+            foreach (var obj in ((Grid)this.grdMidPanel.Children[0]).Children)
             {
                 if (obj is Label)
                 {
-                    if (((MatchEvent)((Label)obj).Tag).id != id)
+                    if (!(((Label)obj).Tag is MatchEvent) || ((MatchEvent)((Label)obj).Tag).id != id)
                     {
                         continue;
                     }
@@ -847,7 +849,7 @@ namespace FootballStats
                     int ofs = 0;
                     for (int i = 0; i <= gridC - 1; i += 1)
                     {
-                        ofs = (int)Math.Round(ofs + this.grdMidPanel.ColumnDefinitions[i].Width.Value);
+                        ofs = (int)Math.Round(ofs + ((Grid)this.grdMidPanel.Children[0]).ColumnDefinitions[i].Width.Value);
                     }
 
                     this.scrMidPanel.ScrollToHorizontalOffset(ofs);

@@ -508,8 +508,9 @@ namespace FootballStats
         {
             double num;
             double num2;
+            double num3;
             bool flag = true;
-            if ((double.TryParse(this.txtSpeed1.Text, out num) & double.TryParse(this.txtSpeed2.Text, out num2)) && ((((num >= 0.2) && (num <= 10.0)) && (num2 >= 0.2)) && (num2 <= 10.0)))
+            if ((double.TryParse(this.txtSpeed1.Text, out num) & double.TryParse(this.txtSpeed2.Text, out num2) & double.TryParse(this.txtSpeed3.Text, out num3)) && ((((num >= 0.2) && (num <= 10.0)) && (num2 >= 0.2)) && (num2 <= 10.0) && (num3 >= 0.2) && (num3 <= 10.0)))
             {
                 flag = false;
             }

@@ -918,7 +918,7 @@ namespace FootballStats
                         menuValue = menuValue.Replace("|", " (") + ")";
                     }
 
-                    if (menuValue.Contains("("))
+                    if (menuValue.Contains(" ("))
                     {
                         mi.Tag = menuValue.Substring(0, menuValue.IndexOf(" ("));
                         menuValue = menuValue.Substring(menuValue.IndexOf(" (") + 2);

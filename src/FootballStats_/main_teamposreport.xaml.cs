@@ -146,6 +146,7 @@ namespace FootballStats
             {
                 pitch.Save(dlg.FileName);
             }
+            pitch.Dispose();
         }
 
         private System.Drawing.Bitmap getPitchBitmap()
@@ -158,7 +159,7 @@ namespace FootballStats
             X = (int)Math.Round((int)Math.Round(pitchAbsPtBottomRightDevice.X) * 1.5);
             Y = (int)Math.Round((int)Math.Round(pitchAbsPtBottomRightDevice.Y) * 1.5);
             bm = new System.Drawing.Bitmap(X, Y);
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm);
+            using System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm);
             Point topLeft = grdEvents.PointToScreen(new Point(0,0));
             g.CopyFromScreen(new System.Drawing.Point((int)Math.Round(topLeft.X),(int)Math.Round(topLeft.Y)), new System.Drawing.Point(0, 0), new System.Drawing.Size(bm.Width, bm.Height));
             return bm;
@@ -482,7 +483,7 @@ namespace FootballStats
                                     SP_Kickouts.KOReportEntry rep1g, SP_Kickouts.KOReportEntry rep1opg, SP_Kickouts.KOReportEntry rep1dbg,
                                     string strTeam, string strSource)
         {
-            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { strTeam, strSource, "[]", "" + rep1.possessions, "[]", "" + rep1.phasesWithShots, Utils.makeRatioString(Convert.ToDouble(rep1.phasesWithShots), rep1.possessions, 0), "[]", "" + rep1.shots, Utils.makeRatioString(rep1.shots, rep1.possessions, 0), "[]", "" + rep1.G + "-" + rep1.P2 + "-" + rep1.P, Utils.makeRatioString(rep1.G * 3 + rep1.P2 * 2 + rep1.P, rep1.possessions, 0), "[]", Utils.makeRatioString(rep1.G + rep1.P2 + rep1.P, rep1.possessions, 0), "[]", rep1.expS.ToString("0.00"), Utils.makeRatioString(rep1.expS, rep1.possessions, 0), "[]", Utils.makeRatioString((rep1db.G-rep1dbg.G)*3 + (rep1db.P-rep1dbg.P), (rep1db.shots-rep1dbg.shots), 0), Utils.makeRatioString((rep1op.G-rep1opg.G)*3 + (rep1op.P-rep1opg.P), (rep1op.shots-rep1opg.shots), 0), Utils.makeRatioString(rep1g.G + rep1g.P2 + rep1g.P, rep1g.shots, 0), Utils.makeRatioString(rep1.G * 3 + rep1.P2 + rep1.P, rep1.shots, 0) });
+            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { strTeam, strSource, "[]", "" + rep1.possessions, "[]", "" + rep1.phasesWithShots, Utils.makeRatioString(Convert.ToDouble(rep1.phasesWithShots), rep1.possessions, 0), "[]", "" + rep1.shots, Utils.makeRatioString(rep1.shots, rep1.possessions, 0), "[]", "" + rep1.G + "-" + rep1.P2 + "-" + rep1.P, Utils.makeRatioString(rep1.G * 3 + rep1.P2 * 2 + rep1.P, rep1.possessions, 0), "[]", Utils.makeRatioString(rep1.G + rep1.P2 + rep1.P, rep1.possessions, 0), "[]", rep1.expS.ToString("0.00"), Utils.makeRatioString(rep1.expS, rep1.possessions, 0), "[]", Utils.makeRatioString((rep1db.G-rep1dbg.G)*3 + (rep1db.P2-rep1dbg.P2)*2 + (rep1db.P-rep1dbg.P), (rep1db.shots-rep1dbg.shots), 0), Utils.makeRatioString((rep1op.G-rep1opg.G)*3 + (rep1op.P2-rep1opg.P2)*2 + (rep1op.P-rep1opg.P), (rep1op.shots-rep1opg.shots), 0), Utils.makeRatioString(rep1g.G + rep1g.P2 + rep1g.P, rep1g.shots, 0), Utils.makeRatioString(rep1.G * 3 + rep1.P2 * 2 + rep1.P, rep1.shots, 0) });
         }
 
         private void chkImpliedOdds_Click(object sender, System.Windows.RoutedEventArgs e)

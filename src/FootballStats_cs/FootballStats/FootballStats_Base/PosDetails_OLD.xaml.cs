@@ -82,7 +82,7 @@ namespace FootballStats
             {
                 return koEvent.EndsWith(" G");
             }
-            if ((Operators.CompareString(key, "PP P", false) == 0) || (Operators.CompareString(key, "PP FP P", false) == 0) || (Operators.CompareString(key, "PP 2P", false) == 0))
+            if ((Operators.CompareString(key, "PP P", false) == 0) || (Operators.CompareString(key, "PP FP P", false) == 0) || (Operators.CompareString(key, "PP 2P", false) == 0) || (Operators.CompareString(key, "PP FP 2P", false) == 0))
             {
                 return koEvent.EndsWith(" P");
             }
@@ -561,6 +561,7 @@ namespace FootballStats
             List<PosPhaseReport.PosPhase> list = new List<PosPhaseReport.PosPhase>();
             List<string> correspondingKOEvent = new List<string>();
             Dictionary<int, int> koCount = new Dictionary<int, int>();
+            Dictionary<int, int> koOffset = new Dictionary<int, int>();
             foreach (int num2 in (from ev in events
                                   select ev.matchId).Distinct<int>())
             {
@@ -602,6 +603,7 @@ namespace FootballStats
                                  select ev).ToList<MatchEvent>();
                     }
                 }
+                koOffset.Add(matchNumber, correspondingKOEvent.Count);
                 dictionary.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref correspondingKOEvent, list4, this.teamIdx));
             }
             foreach (MatchEvent event2 in events)
@@ -645,7 +647,7 @@ namespace FootballStats
                     {
                         item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
                     }
-                    if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF 2P", false) == 0))
+                    if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP 2P", false) == 0))
                     {
                         item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints;
                     }
@@ -716,7 +718,7 @@ namespace FootballStats
                     if (dictionary[event2.matchId].Count > koCount[event2.matchId])
                     {
                         item.expS = dictionary[event2.matchId][koCount[event2.matchId]];
-                        item.correspondingKOEvent = correspondingKOEvent[koCount[event2.matchId]];
+                        item.correspondingKOEvent = correspondingKOEvent[koOffset[event2.matchId] + koCount[event2.matchId]];
                     }
                     Dictionary<int, int> dictionary3 = koCount;
                     Dictionary<int, int> dictionary4 = dictionary3;
@@ -1141,7 +1143,7 @@ namespace FootballStats
                             }
                             flag2 = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP 2P", false) == 0))
+                        if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF 2P", false) == 0))
                         {
                             text = "point";
                             num5 = checked(num5 + 2);
@@ -1621,7 +1623,7 @@ namespace FootballStats
                 this.sortIndex[13] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 / (double)this.w.total;
                 this.sortIndex[14] = (double)this.wo.total;
                 this.sortIndex[15] = (double)this.wo.G;
-                this.sortIndex[0x10] = (double)checked(this.wo.P + (2 * (this.wo.P2 * 2)));
+                this.sortIndex[0x10] = (double)checked(this.wo.P + (2 * this.wo.P2));
                 this.sortIndex[0x11] = (double)this.wo.WM;
                 this.sortIndex[0x12] = (double)this.wo.T;
                 this.sortIndex[0x13] = (double)this.wo.SF;
@@ -1637,7 +1639,7 @@ namespace FootballStats
                 this.sortIndex[0x1d] = (double)(checked((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100 / (double)this.wo.total;
                 this.sortIndex[0x1e] = this.w.V / ((double)this.w.total);
                 this.sortIndex[0x1f] = this.wo.V / ((double)this.wo.total);
-                if (checked(this.w.total * (((3 * this.wo.G) + this.wo.P) + this.wo.SF)) != 0)
+                if (checked(this.w.total * ((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF)) != 0)
                 {
                     this.sortIndex[0x20] = (double)checked(((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * this.wo.total) / (double)this.w.total / (double)checked((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF);
                 }

@@ -291,6 +291,8 @@ public partial class StatsWnd : Window
         evList.Sort( (MatchEvent ev1, MatchEvent ev2) => {
 if (ev1.timeInVideo.getTimeForSorting() < ev2.timeInVideo.getTimeForSorting()) {
                 return -1;
+            } else if (ev1.timeInVideo.getTimeForSorting() > ev2.timeInVideo.getTimeForSorting()) {
+                return 1;
             } else {
                 return 0;
             }
@@ -333,6 +335,8 @@ if (ev1.timeInVideo.getTimeForSorting() < ev2.timeInVideo.getTimeForSorting()) {
         evList.Sort( (MatchEvent ev1, MatchEvent ev2) => {
 if (ev1.timeInVideo.getTimeForSorting() < ev2.timeInVideo.getTimeForSorting()) {
                 return -1;
+            } else if (ev1.timeInVideo.getTimeForSorting() > ev2.timeInVideo.getTimeForSorting()) {
+                return 1;
             } else {
                 return 0;
             }
@@ -771,6 +775,10 @@ statsShowReportHandler(Conversions.ToString(p), str); }, "", Utils.makeList<stri
             Interaction.MsgBox("Please select players");
             return;
         }
+        if ((this.lstMatches.SelectedItems.Count == 0)) {
+            Interaction.MsgBox("Please select matches");
+            return;
+        }
         List<int> matchIdList = new List<int>();
         foreach (object match in this.lstMatches.SelectedItems) {
             string stringIndex = Conversions.ToString(match);
@@ -807,6 +815,10 @@ statsShowReportHandler(Conversions.ToString(p), str); }, "", Utils.makeList<stri
     private void statsShowTurnoverReport() {
         if ((this.lstPlayers.SelectedItems.Count == 0)) {
             Interaction.MsgBox("Please select players");
+            return;
+        }
+        if ((this.lstMatches.SelectedItems.Count == 0)) {
+            Interaction.MsgBox("Please select matches");
             return;
         }
         List<int> matchIdList = new List<int>();

@@ -237,9 +237,9 @@ namespace FootballStats
 
         public void addShotStatLine(List<MatchEvent> e, string eType)
         {
-            int allShots = e.Where(ev => ev.eType.StartsWith(eType)).Count();
-            int scored = e.Where(ev => ev.eType.StartsWith(eType) & (ev.eType.EndsWith(" P") | ev.eType.EndsWith(" G"))).Count();
-            int wides = e.Where(ev => ev.eType.StartsWith(eType) & ev.eType.EndsWith(" W")).Count();
+            int allShots = e.Where(ev => (ev.eType + " ").StartsWith(eType + " ")).Count();
+            int scored = e.Where(ev => (ev.eType + " ").StartsWith(eType + " ") & (ev.eType.EndsWith(" P") | ev.eType.EndsWith(" G"))).Count();
+            int wides = e.Where(ev => (ev.eType + " ").StartsWith(eType + " ") & ev.eType.EndsWith(" W")).Count();
             // add the row
             
             Utils.rowOfLabelsInGrid(grdEvents,grdEvents.RowDefinitions.Count,eType , "" + allShots, "" + scored,"" + wides,Utils.makeRatioString(scored,allShots,0),"" + SP_Kickouts.getValue(eType));
@@ -247,7 +247,7 @@ namespace FootballStats
 
         private void savePitch()
         {
-            DrawingOld.Bitmap bmp = getPitchBitmap();
+            using DrawingOld.Bitmap bmp = getPitchBitmap();
             Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog();
             dlg.Title = "Save image as";
             dlg.DefaultExt = "png";
@@ -264,10 +264,10 @@ namespace FootballStats
 
             Point canvasSize = new Point(Convert.ToInt32(Math.Round(grdEvents.ActualWidth)), Convert.ToInt32(Math.Round(grdEvents.ActualHeight)));
             Point size = m.Transform(canvasSize);
-            int width = (int)Math.Round(Math.Round(size.X) * 1.5);
-            int height = (int)Math.Round(Math.Round(size.Y) * 1.5);
+            int width = (int)Math.Round(Math.Round(size.X));
+            int height = (int)Math.Round(Math.Round(size.Y));
             DrawingOld.Bitmap bmp = new DrawingOld.Bitmap(width, height);
-            DrawingOld.Graphics memoryGraphics = DrawingOld.Graphics.FromImage(bmp);
+            using DrawingOld.Graphics memoryGraphics = DrawingOld.Graphics.FromImage(bmp);
             Point p =  grdEvents.PointToScreen(new Point(0, 0));
             memoryGraphics.CopyFromScreen(new DrawingOld.Point(Convert.ToInt32(Math.Round(p.X)), Convert.ToInt32(Math.Round(p.Y))), new DrawingOld.Point(0, 0), new DrawingOld.Size(bmp.Width, bmp.Height));
             return bmp;

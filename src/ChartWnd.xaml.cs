@@ -46,7 +46,7 @@ namespace FootballStats
             List<double> values = objects.Select(obj => page.filterByObject(obj, events)).Select(objEvents => useRowData
                 ? page.getRightPanelRowData(objEvents, 1d)[Convert.ToString(cmbColumn.SelectedItem)]
                 : Conversion.Val(page.getRightPanelRow(objEvents, 1d)[cmbColumn.SelectedIndex].TrimStart('!'))).ToList();
-            double maxValue = values.Max(value => Math.Abs(value));
+            double maxValue = values.Count == 0 ? 0 : values.Max(value => Math.Abs(value));
             Utils.rowOfLabelsInGrid(grdChart, 0, "", Convert.ToString(cmbColumn.SelectedItem));
             for (int i = 0; i < objects.Count; i++)
             {

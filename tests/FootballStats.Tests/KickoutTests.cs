@@ -46,6 +46,22 @@ namespace FootballStats.Tests
         }
 
         [Fact]
+        public void KickoutScoreSortsEventsThatShareAVideoTime()
+        {
+            Match m = new Match { team1 = "Home", team2 = "Away" };
+            DataStorage.saveMatch(m);
+            for (int i = 0; i < 8; i++)
+            {
+                save(m, "1 - F Back +9.5", "W ", 10 + i * 10);
+                save(m, "Throw in", "PS C1NP G", 15 + i * 10);
+            }
+            // recorded last, at the second of the first kickout (more than sixteen events take the sort's partitioning path)
+            save(m, "Throw in", "PS C1NP ShW", 10);
+
+            Assert.Equal(new List<int> { 8, 0, 0, 0 }, SP_Kickouts.getScoreForTime(m, 1000));
+        }
+
+        [Fact]
         public void PuckoutObjectsSitWherePitchWindowLooksForThem()
         {
             List<LeftPanelObject> objs = new SP_Puckouts().getObjectList(new Match { team1 = "Home", team2 = "Away" });

@@ -17,7 +17,7 @@ namespace FootballStats
             var eList = DataStorage.getAllEvents(false).Where(x => ((x.player == "1" || x.player.StartsWith("Th") || x.player == "2") && (x.timeInVideo < ev.timeInVideo) && (x.eType.StartsWith("W") || x.eType.StartsWith("L"))) || (ev.eType.StartsWith("W") && x.player == ev.player && x.eType.StartsWith("T") && x.timeInVideo < ev.timeInVideo)).ToList();
             eList.Sort((a, b) =>
             {
-                return (int)((a.timeInVideo.getTimeForSorting() > b.timeInVideo.getTimeForSorting()) ? 1 : -1);
+                return a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting());
             });
             if (eList.Count == 0) return ev;
             return eList.Last();
@@ -28,7 +28,7 @@ namespace FootballStats
             var eList = DataStorage.getAllEvents(false).Where(x => ((x.player == "1" || x.player.StartsWith("Th") || x.player == "2") && (x.timeInVideo > ev.timeInVideo) && (x.eType.StartsWith("W") || x.eType.StartsWith("L"))) || (ev.eType.StartsWith("W") && x.player == ev.player && (x.eType.StartsWith("T") || x.eType.EndsWith("SB")) && x.timeInVideo > ev.timeInVideo)).ToList();
             eList.Sort((a, b) =>
             {
-                return (int)((a.timeInVideo.getTimeForSorting() > b.timeInVideo.getTimeForSorting()) ? 1 : -1);
+                return a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting());
             });
             if (eList.Count == 0) return ev;
             return eList.First();
@@ -101,7 +101,7 @@ namespace FootballStats
             var res = StatisticsView.countEventsByTypes(eList, Utils.makeList(new string[2] { "W%|W", "L%|L" }), n);
             eList.Sort((a, b) =>
             {
-                return (int)((a.timeInVideo.getTimeForSorting() > b.timeInVideo.getTimeForSorting()) ? 1 : -1);
+                return a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting());
             });
 
             bool isW = true;
@@ -332,7 +332,7 @@ namespace FootballStats
             var eList = DataStorage.getAllEvents(false).Where(x => x.matchId == m.id && x.isKickOutRelated() && (x.timeInVideo <= matchSeconds)).ToList();
             bool teamIndicator;
 
-            eList.Sort((a, b) => (int)((a.timeInVideo.getTimeForSorting() > b.timeInVideo.getTimeForSorting()) ? 1 : -1));
+            eList.Sort((a, b) => a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting()));
 
             teamIndicator = true;
 
@@ -449,7 +449,7 @@ namespace FootballStats
 
             eList.Sort((a, b) =>
             {
-                return (int)((a.timeInVideo.getTimeForSorting() > b.timeInVideo.getTimeForSorting()) ? 1 : -1);
+                return a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting());
             });
             var K = new System.Collections.Generic.List<KOReportEntry>();
 
@@ -548,7 +548,7 @@ namespace FootballStats
                     {
                         skipEvent = true;
                     }
-                    else
+                    else if (!skipEvent)
                     {
                         K[kind1 + 0].possessions++;
                         K[kind2 + 0].possessions++;
@@ -630,7 +630,7 @@ namespace FootballStats
                     {
                         skipEvent = true;
                     }
-                    else
+                    else if (!skipEvent)
                     {
                         K[kind1 + 0].possessions++;
                         K[kind2 + 0].possessions++;

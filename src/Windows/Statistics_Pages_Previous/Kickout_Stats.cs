@@ -355,32 +355,6 @@ namespace FootballStats
                     return 0.0;
                 if (eType.StartsWith("PS L5W2BL"))
                     return 0.0;
-                if (eType.StartsWith("F C1"))
-                    return 0.99;
-                if (eType.StartsWith("F C2"))
-                    return 0.99;
-                if (eType.StartsWith("F M1"))
-                    return 0.99;
-                if (eType.StartsWith("F M2"))
-                    return 0.93;
-                if (eType.StartsWith("F M3"))
-                    return 0.87;
-                if (eType.StartsWith("F F1"))
-                    return 0.79;
-                if (eType.StartsWith("F F2"))
-                    return 0.71;
-                if (eType.StartsWith("F F3"))
-                    return 0.64;
-                if (eType.StartsWith("F L1"))
-                    return 0.55;
-                if (eType.StartsWith("F L2"))
-                    return 0.38;
-                if (eType.StartsWith("F L3"))
-                    return 0.22;
-                if (eType.StartsWith("F L4"))
-                    return 0.13;
-                if (eType.StartsWith("F L5"))
-                    return 0.07;
                 if (eType.StartsWith("F C1W1"))
                     return 0.0;
                 if (eType.StartsWith("F C2W1"))
@@ -433,6 +407,32 @@ namespace FootballStats
                     return 0.0;
                 if (eType.StartsWith("F L5W2"))
                     return 0.0;
+                if (eType.StartsWith("F C1"))
+                    return 0.99;
+                if (eType.StartsWith("F C2"))
+                    return 0.99;
+                if (eType.StartsWith("F M1"))
+                    return 0.99;
+                if (eType.StartsWith("F M2"))
+                    return 0.93;
+                if (eType.StartsWith("F M3"))
+                    return 0.87;
+                if (eType.StartsWith("F F1"))
+                    return 0.79;
+                if (eType.StartsWith("F F2"))
+                    return 0.71;
+                if (eType.StartsWith("F F3"))
+                    return 0.64;
+                if (eType.StartsWith("F L1"))
+                    return 0.55;
+                if (eType.StartsWith("F L2"))
+                    return 0.38;
+                if (eType.StartsWith("F L3"))
+                    return 0.22;
+                if (eType.StartsWith("F L4"))
+                    return 0.13;
+                if (eType.StartsWith("F L5"))
+                    return 0.07;
                 if (eType.StartsWith("GS 1NP"))
                     return 1.8;
                 if (eType.StartsWith("GS 1MP"))
@@ -784,32 +784,6 @@ namespace FootballStats
                     return 0.0;
                 if (eType.StartsWith("PS L5W2BL"))
                     return 0.0;
-                if (eType.StartsWith("F C1"))
-                    return 0.95;
-                if (eType.StartsWith("F C2"))
-                    return 0.9;
-                if (eType.StartsWith("F M1"))
-                    return 0.8;
-                if (eType.StartsWith("F M2"))
-                    return 0.7;
-                if (eType.StartsWith("F M3"))
-                    return 0.6;
-                if (eType.StartsWith("F F1"))
-                    return 0.5;
-                if (eType.StartsWith("F F2"))
-                    return 0.38;
-                if (eType.StartsWith("F F3"))
-                    return 0.2;
-                if (eType.StartsWith("F L1"))
-                    return 0.1;
-                if (eType.StartsWith("F L2"))
-                    return 0.05;
-                if (eType.StartsWith("F L3"))
-                    return 0.0;
-                if (eType.StartsWith("F L4"))
-                    return 0.0;
-                if (eType.StartsWith("F L5"))
-                    return 0.00;
                 if (eType.StartsWith("F C1W1"))
                     return 0.9;
                 if (eType.StartsWith("F C2W1"))
@@ -862,6 +836,32 @@ namespace FootballStats
                     return 0.0;
                 if (eType.StartsWith("F L5W2"))
                     return 0.0;
+                if (eType.StartsWith("F C1"))
+                    return 0.95;
+                if (eType.StartsWith("F C2"))
+                    return 0.9;
+                if (eType.StartsWith("F M1"))
+                    return 0.8;
+                if (eType.StartsWith("F M2"))
+                    return 0.7;
+                if (eType.StartsWith("F M3"))
+                    return 0.6;
+                if (eType.StartsWith("F F1"))
+                    return 0.5;
+                if (eType.StartsWith("F F2"))
+                    return 0.38;
+                if (eType.StartsWith("F F3"))
+                    return 0.2;
+                if (eType.StartsWith("F L1"))
+                    return 0.1;
+                if (eType.StartsWith("F L2"))
+                    return 0.05;
+                if (eType.StartsWith("F L3"))
+                    return 0.0;
+                if (eType.StartsWith("F L4"))
+                    return 0.0;
+                if (eType.StartsWith("F L5"))
+                    return 0.00;
                 if (eType.StartsWith("GS 1NP"))
                     return 2;
                 if (eType.StartsWith("GS 1MP"))

@@ -404,7 +404,13 @@ namespace FootballStats
         {
                 if (pageType == "Possessions")
                 {
-                    Window1.curPageClass.onLeftPanelObjectLeftClicked(obj);
+                    StatisticsPage page = Window1.curPageClass;
+                    if (page.anType != (int)StatisticsPage.PageNames.Possession)
+                    {
+                        page = page.vs.inputMatch.isFootball() ? new SP_Possessions() : DataStorage.getSettingBoolean("hurlingPosSimple") ? new SP_PossessionsHurlingSimple() : new SP_PossessionsHurling();
+                        page.vs.inputMatch = Window1.curPageClass.vs.inputMatch;
+                    }
+                    page.onLeftPanelObjectLeftClicked(obj);
                 }
                 else if (pageType == "Score Concessions")
                 {
@@ -537,6 +543,8 @@ namespace FootballStats
         {
             //event pair   
             setEventForEditing(null);
+            Window1.wndMain.setEventTimestamps(ev1);
+            Window1.wndMain.setEventTimestamps(ev2);
             DataStorage.saveEvent(ev1);
             int id1 = Window1.wndMain.lastEventId;
             ev2.subType = Convert.ToString(id1);
@@ -545,8 +553,6 @@ namespace FootballStats
             ev1.subType = Convert.ToString(id2);
             DataStorage.saveEvent(ev1);
 
-            Window1.wndMain.setEventTimestamps(ev1);
-            Window1.wndMain.setEventTimestamps(ev2);
             notifyNewEvent();
         }
 

@@ -254,7 +254,7 @@ namespace FootballStats
 				{
 					return Information.RGB(60, 255, 60);
 				}
-				if (Operators.CompareString(eType, "P", false) == 0)
+				if (Operators.CompareString(eType, "S", false) == 0)
 				{
 					return Information.RGB(170, 170, 170);
 				}
@@ -530,7 +530,15 @@ namespace FootballStats
 				case 13:
 					return "Goals";
 				case 14:
-					return "Positions";
+					return "Scores";
+				case 15:
+					return "Possession %";
+				case 16:
+					return "Transitions";
+				case 17:
+					return "Attacking Style";
+				case 18:
+					return "Tackles";
 				default:
 					return "???";
 			}
@@ -549,6 +557,8 @@ namespace FootballStats
 			e1.subType = this.subType;
 			e1.notCountReason = this.notCountReason;
 			e1.id = this.id;
+			e1.pitchX = this.pitchX;
+			e1.pitchY = this.pitchY;
 			return e1;
 		}
 	}

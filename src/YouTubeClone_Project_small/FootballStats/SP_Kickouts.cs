@@ -36,7 +36,7 @@ namespace FootballStats
 
         public double getExpScoreForTime(Match m, string team, int matchSeconds, int whichV)
         {
-            var eList = DataStorage.getAllEvents(false).Where(x => x.getTimeForSorting() >= matchSeconds).ToList();
+            var eList = DataStorage.getAllEvents(false).Where(x => x.matchId == m.id && x.getTimeForSorting() >= matchSeconds).ToList();
             LeftPanelObject lpo;
             if (team == "1")
             {

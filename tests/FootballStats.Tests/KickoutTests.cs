@@ -62,6 +62,22 @@ namespace FootballStats.Tests
         }
 
         [Fact]
+        public void PreviousKickoutIsTheMatchsOwn()
+        {
+            Match m = new Match { team1 = "Home", team2 = "Away" };
+            Match other = new Match { team1 = "Home", team2 = "Away" };
+            DataStorage.saveMatch(m);
+            DataStorage.saveMatch(other);
+            save(m, "Throw in", "W ", 20);
+            save(m, "Throw in", "L CNM", 30);
+            save(other, "Throw in", "W ", 40);
+            save(m, "Throw in", "PS C1NP G", 60);
+
+            MatchEvent shot = DataStorage.getAllEvents(false).FindLast(e => e.matchId == m.id);
+            Assert.Equal("L CNM", SP_Kickouts.getPreviousEvent(shot).eType);
+        }
+
+        [Fact]
         public void PuckoutObjectsSitWherePitchWindowLooksForThem()
         {
             List<LeftPanelObject> objs = new SP_Puckouts().getObjectList(new Match { team1 = "Home", team2 = "Away" });

@@ -14,7 +14,7 @@ namespace FootballStats
     {
         public static MatchEvent getPreviousEvent(MatchEvent ev)
         {
-            var eList = DataStorage.getAllEvents(false).Where(x => ((x.player == "1" || x.player.StartsWith("Th") || x.player == "2") && (x.timeInVideo < ev.timeInVideo) && (x.eType.StartsWith("W") || x.eType.StartsWith("L"))) || (ev.eType.StartsWith("W") && x.player == ev.player && x.eType.StartsWith("T") && x.timeInVideo < ev.timeInVideo)).ToList();
+            var eList = DataStorage.getAllEvents(false).Where(x => x.matchId == ev.matchId && (((x.player == "1" || x.player.StartsWith("Th") || x.player == "2") && (x.timeInVideo < ev.timeInVideo) && (x.eType.StartsWith("W") || x.eType.StartsWith("L"))) || (ev.eType.StartsWith("W") && x.player == ev.player && x.eType.StartsWith("T") && x.timeInVideo < ev.timeInVideo))).ToList();
             eList.Sort((a, b) =>
             {
                 return a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting());
@@ -25,7 +25,7 @@ namespace FootballStats
 
         public static MatchEvent getNextEvent(MatchEvent ev)
         {
-            var eList = DataStorage.getAllEvents(false).Where(x => ((x.player == "1" || x.player.StartsWith("Th") || x.player == "2") && (x.timeInVideo > ev.timeInVideo) && (x.eType.StartsWith("W") || x.eType.StartsWith("L"))) || (ev.eType.StartsWith("W") && x.player == ev.player && (x.eType.StartsWith("T") || x.eType.EndsWith("SB")) && x.timeInVideo > ev.timeInVideo)).ToList();
+            var eList = DataStorage.getAllEvents(false).Where(x => x.matchId == ev.matchId && (((x.player == "1" || x.player.StartsWith("Th") || x.player == "2") && (x.timeInVideo > ev.timeInVideo) && (x.eType.StartsWith("W") || x.eType.StartsWith("L"))) || (ev.eType.StartsWith("W") && x.player == ev.player && (x.eType.StartsWith("T") || x.eType.EndsWith("SB")) && x.timeInVideo > ev.timeInVideo))).ToList();
             eList.Sort((a, b) =>
             {
                 return a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting());

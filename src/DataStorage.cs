@@ -35,8 +35,10 @@ namespace FootballStats
         private static readonly Dictionary<string, string[]> sharedColumns = new Dictionary<string, string[]> {
             { "matches", matchColumns.Concat(new string[] { "id", "localId" }).ToArray() }, { "matchEvents", eventColumns.Concat(new string[] { "id" }).ToArray() },
             { "players", new string[] { "matchId", "teamIdx", "playerName", "timePlayed" } } };
-        // A value as sqlLiteral and SharedEditing.shareMatch write it: null, an integer, or quoted text joined with char(n).
-        private const string sharedValue = @"(?:null|-?[0-9]+|(?:'(?:[^']|'')*'|char\([0-9]+\))(?:\|\|(?:'(?:[^']|'')*'|char\([0-9]+\)))*)";
+        // A piece of text as sqlLiteral writes it: quoted, with '' for ', or char(n).
+        private const string sharedText = @"'((?:[^']|'')*)'|char\(([0-9]+)\)";
+        // A value as sqlLiteral and SharedEditing.shareMatch write it: null, an integer, or pieces of text joined with ||.
+        private const string sharedValue = @"(?:null|-?[0-9]+|(?:" + sharedText + @")(?:\|\|(?:" + sharedText + @"))*)";
         // One statement of the forms that saveMatch, saveEvent, deleteEvent and SharedEditing send, then ";" or the end.
         private static readonly Regex sharedStatement = new Regex(@"\G(?:(?<update>update (?<table>matches|matchEvents) set (?<col>\w+)=(?<val>" + sharedValue + @")(?:,(?<col>\w+)=(?<val>" + sharedValue +
             @"))* where (?<where>id)=(?<val>-?[0-9]+))|(?<delete>delete from (?<table>matchEvents|players) where (?<where>id|matchId)=(?<val>-?[0-9]+))|" +
@@ -540,7 +542,7 @@ namespace FootballStats
             {
                 return number;
             }
-            return string.Concat(Regex.Matches(literal, @"'((?:[^']|'')*)'|char\(([0-9]+)\)").Cast<System.Text.RegularExpressions.Match>()
+            return string.Concat(Regex.Matches(literal, sharedText).Cast<System.Text.RegularExpressions.Match>()
                 .Select(m => m.Groups[1].Success ? m.Groups[1].Value.Replace("''", "'") : ((char)int.Parse(m.Groups[2].Value)).ToString()));
         }
 

@@ -836,7 +836,8 @@ namespace FootballStats
 
         public void scrollToEvent(int id)
         {
-            foreach (var obj in ((Grid)this.grdMidPanel.Children[0]).Children)
+            Grid midGrid = (Grid)this.grdMidPanel.Children[0]; // the page's own grid, which switchPage puts there
+            foreach (var obj in midGrid.Children)
             {
                 if (obj is Label)
                 {
@@ -849,7 +850,7 @@ namespace FootballStats
                     int ofs = 0;
                     for (int i = 0; i <= gridC - 1; i += 1)
                     {
-                        ofs = (int)Math.Round(ofs + ((Grid)this.grdMidPanel.Children[0]).ColumnDefinitions[i].Width.Value);
+                        ofs = (int)Math.Round(ofs + midGrid.ColumnDefinitions[i].Width.Value);
                     }
 
                     this.scrMidPanel.ScrollToHorizontalOffset(ofs);

@@ -165,28 +165,27 @@ namespace FootballStats
 			{
 				return GameTypeEnum.Hurling;
 			}
-			string a = s;
-			if (string.Compare(a, "Football", false) == 0)
+			if (string.Compare(s, "Football", false) == 0)
 			{
 				return GameTypeEnum.MensFootball;
 			}
-			if (string.Compare(a, "Men's Football", false) == 0)
+			if (string.Compare(s, "Men's Football", false) == 0)
 			{
 				return GameTypeEnum.MensFootball;
 			}
-			if (string.Compare(a, "Hurling", false) == 0)
+			if (string.Compare(s, "Hurling", false) == 0)
 			{
 				return GameTypeEnum.Hurling;
 			}
-			if (string.Compare(a, "Ladies' Football", false) == 0)
+			if (string.Compare(s, "Ladies' Football", false) == 0)
 			{
 				return GameTypeEnum.LadiesFootball;
 			}
-			if (string.Compare(a, "Ladies Football", false) == 0)
+			if (string.Compare(s, "Ladies Football", false) == 0)
 			{
 				return GameTypeEnum.LadiesFootball;
 			}
-			if (string.Compare(a, "Camogie", false) == 0)
+			if (string.Compare(s, "Camogie", false) == 0)
 			{
 				return GameTypeEnum.Camogie;
 			}
@@ -264,8 +263,7 @@ namespace FootballStats
 
 		public string getDescription(bool includeGameType = true)
 		{
-			string desc = "";
-			desc = localId + " " + team1 + " vs " + team2;
+			string desc = localId + " " + team1 + " vs " + team2;
 			if (Operators.CompareString(competition, "", false) != 0)
 			{
 				desc = desc + ", " + competition;

@@ -20,7 +20,7 @@ namespace FootballStats
 		public int id;
 		public int pitchX;
 		public int pitchY;
-		private static Dictionary<string, long> testColors;
+		private static Dictionary<string, long> possessionColors;
 
 		public MatchEvent()
 		{
@@ -414,64 +414,64 @@ namespace FootballStats
 			{
 				return 0L;
 			}
-			if (testColors == null)
+			if (possessionColors == null)
 			{
-				testColors = new Dictionary<string, long>();
-				testColors.Add(" Sc P", Information.RGB(70, 240, 70));
-				testColors.Add(" Sc G", Information.RGB(70, 240, 70));
-				testColors.Add(" Sc Fr", Information.RGB(70, 240, 70));
-				testColors.Add(" 65", Information.RGB(70, 240, 70));
-				testColors.Add(" FB", Information.RGB(70, 240, 70));
-				testColors.Add(" St Fr", Information.RGB(70, 240, 70));
-				testColors.Add(" HP Fr", Information.RGB(70, 240, 70));
-				testColors.Add(" HP BL", Information.RGB(70, 240, 70));
-				testColors.Add(" FF", Information.RGB(70, 240, 70));
-				testColors.Add("-WC", Information.RGB(70, 240, 70));
-				testColors.Add("-WB", Information.RGB(70, 240, 70));
-				testColors.Add(" L50/50", Information.RGB(40, 195, 195));
-				testColors.Add(" HP Pr", Information.RGB(40, 195, 195));
-				testColors.Add(" St L", Information.RGB(20, 20, 220));
-				testColors.Add(" SB", Information.RGB(20, 20, 220));
-				testColors.Add(" DP", Information.RGB(20, 20, 220));
-				testColors.Add(" HP L", Information.RGB(20, 20, 220));
-				testColors.Add(" WM", Information.RGB(20, 20, 220));
-				testColors.Add("-L", Information.RGB(20, 20, 220));
-				testColors.Add("-LC", Information.RGB(20, 20, 220));
-				testColors.Add("-LB", Information.RGB(20, 20, 220));
-				testColors.Add("NG", Information.RGB(20, 20, 220));
-				testColors.Add("NG X", Information.RGB(90, 90, 255));
-				testColors.Add("N", Information.RGB(40, 195, 195));
-				testColors.Add("MP", Information.RGB(0, 240, 240));
-				testColors.Add("LP", Information.RGB(10, 230, 10));
-				testColors.Add("PP", Information.RGB(60, 255, 60));
-				testColors.Add("W", Information.RGB(90, 90, 255));
-				testColors.Add("SA", Information.RGB(90, 90, 255));
-				testColors.Add("GS W", Information.RGB(90, 90, 255));
-				testColors.Add("GS L", Information.RGB(90, 90, 255));
-				testColors.Add("LB W", Information.RGB(10, 230, 10));
-				testColors.Add("LB L", Information.RGB(10, 230, 10));
-				testColors.Add("OP W", Information.RGB(10, 230, 10));
-				testColors.Add("OP L", Information.RGB(10, 230, 10));
-				testColors.Add("FF", Information.RGB(0, 180, 0));
-				testColors.Add("PP G", Information.RGB(60, 255, 60));
-				testColors.Add("G", Information.RGB(60, 255, 60));
-				testColors.Add("PP P", Information.RGB(60, 255, 60));
-				testColors.Add("P", Information.RGB(60, 255, 60));
-				testColors.Add("PP SF", Information.RGB(60, 255, 60));
-				testColors.Add("NS", Information.RGB(40, 195, 195));
-				testColors.Add("PP FP", Information.RGB(60, 255, 60));
-				testColors.Add("GS 45", Information.RGB(60, 255, 60));
+				possessionColors = new Dictionary<string, long>();
+				possessionColors.Add(" Sc P", Information.RGB(70, 240, 70));
+				possessionColors.Add(" Sc G", Information.RGB(70, 240, 70));
+				possessionColors.Add(" Sc Fr", Information.RGB(70, 240, 70));
+				possessionColors.Add(" 65", Information.RGB(70, 240, 70));
+				possessionColors.Add(" FB", Information.RGB(70, 240, 70));
+				possessionColors.Add(" St Fr", Information.RGB(70, 240, 70));
+				possessionColors.Add(" HP Fr", Information.RGB(70, 240, 70));
+				possessionColors.Add(" HP BL", Information.RGB(70, 240, 70));
+				possessionColors.Add(" FF", Information.RGB(70, 240, 70));
+				possessionColors.Add("-WC", Information.RGB(70, 240, 70));
+				possessionColors.Add("-WB", Information.RGB(70, 240, 70));
+				possessionColors.Add(" L50/50", Information.RGB(40, 195, 195));
+				possessionColors.Add(" HP Pr", Information.RGB(40, 195, 195));
+				possessionColors.Add(" St L", Information.RGB(20, 20, 220));
+				possessionColors.Add(" SB", Information.RGB(20, 20, 220));
+				possessionColors.Add(" DP", Information.RGB(20, 20, 220));
+				possessionColors.Add(" HP L", Information.RGB(20, 20, 220));
+				possessionColors.Add(" WM", Information.RGB(20, 20, 220));
+				possessionColors.Add("-L", Information.RGB(20, 20, 220));
+				possessionColors.Add("-LC", Information.RGB(20, 20, 220));
+				possessionColors.Add("-LB", Information.RGB(20, 20, 220));
+				possessionColors.Add("NG", Information.RGB(20, 20, 220));
+				possessionColors.Add("NG X", Information.RGB(90, 90, 255));
+				possessionColors.Add("N", Information.RGB(40, 195, 195));
+				possessionColors.Add("MP", Information.RGB(0, 240, 240));
+				possessionColors.Add("LP", Information.RGB(10, 230, 10));
+				possessionColors.Add("PP", Information.RGB(60, 255, 60));
+				possessionColors.Add("W", Information.RGB(90, 90, 255));
+				possessionColors.Add("SA", Information.RGB(90, 90, 255));
+				possessionColors.Add("GS W", Information.RGB(90, 90, 255));
+				possessionColors.Add("GS L", Information.RGB(90, 90, 255));
+				possessionColors.Add("LB W", Information.RGB(10, 230, 10));
+				possessionColors.Add("LB L", Information.RGB(10, 230, 10));
+				possessionColors.Add("OP W", Information.RGB(10, 230, 10));
+				possessionColors.Add("OP L", Information.RGB(10, 230, 10));
+				possessionColors.Add("FF", Information.RGB(0, 180, 0));
+				possessionColors.Add("PP G", Information.RGB(60, 255, 60));
+				possessionColors.Add("G", Information.RGB(60, 255, 60));
+				possessionColors.Add("PP P", Information.RGB(60, 255, 60));
+				possessionColors.Add("P", Information.RGB(60, 255, 60));
+				possessionColors.Add("PP SF", Information.RGB(60, 255, 60));
+				possessionColors.Add("NS", Information.RGB(40, 195, 195));
+				possessionColors.Add("PP FP", Information.RGB(60, 255, 60));
+				possessionColors.Add("GS 45", Information.RGB(60, 255, 60));
 			}
 			try
 			{
-				return testColors[eType];
+				return possessionColors[eType];
 			}
 			catch (Exception ex2)
 			{
 				ProjectData.SetProjectError(ex2);
 				try
 				{
-					foreach (KeyValuePair<string, long> item in testColors)
+					foreach (KeyValuePair<string, long> item in possessionColors)
 					{
 						if (eType.EndsWith(item.Key))
 						{

@@ -247,7 +247,6 @@ namespace FootballStats
 
 		public long getColor()
 		{
-			long xOld;
 			if (anType == 15)
 			{
 				if (Operators.CompareString(eType, "P", false) == 0)
@@ -387,9 +386,7 @@ namespace FootballStats
 				int i1 = 3;
 				int i2 = 7;
 				int i3 = 5;
-				int j = 1;
-				int toJ = eType.Length;
-				for (; j <= toJ; ++j)
+				for (int j = 1; j <= eType.Length; ++j)
 				{
 					rVal = checked(rVal + eType[j - 1] * i1);
 					gVal = checked(gVal + eType[j - 1] * i2);
@@ -475,9 +472,8 @@ namespace FootballStats
 					{
 						if (eType.EndsWith(item.Key))
 						{
-							xOld = item.Value;
 							ProjectData.ClearProjectError();
-							return xOld;
+							return item.Value;
 						}
 					}
 				}

@@ -210,9 +210,9 @@ namespace FootballStats
                     {
                         lbl.FontWeight = FontWeights.Bold;
                     }
-                    int span = 11;
+                    int fontSize = 11;
                     var txtObj = new FormattedText(txt, System.Globalization.CultureInfo.CurrentUICulture, FlowDirection.LeftToRight,
-                  lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), span, Brushes.Black);
+                  lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), fontSize, Brushes.Black);
                     txtObj.SetFontWeight(lbl.FontWeight);
 
                     var w2 = (int)Math.Round(txtObj.Width);
@@ -220,9 +220,8 @@ namespace FootballStats
 
                     if (w2 > f)
                     {
-                        var flag = true;
                         var q = (int)Math.Round((lbl.Padding.Left + lbl.Padding.Right) / 2.0);
-                        while (flag & w2 > f & q > 1)
+                        while (w2 > f & q > 1)
                         {
                             f = f + 2;
                             q = q - 1;
@@ -232,15 +231,15 @@ namespace FootballStats
                         lbl.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
 
                         txtObj = new FormattedText(txt, System.Globalization.CultureInfo.CurrentUICulture, FlowDirection.LeftToRight,
-                      lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), span, Brushes.Black);
+                      lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), fontSize, Brushes.Black);
                         txtObj.SetFontWeight(lbl.FontWeight);
                         w2 = (int)Math.Round(txtObj.Width);
 
-                        while (span>7 & w2 > f)
+                        while (fontSize>7 & w2 > f)
                         {
-                            span = span - 1;
+                            fontSize = fontSize - 1;
                             txtObj = new FormattedText(txt, System.Globalization.CultureInfo.CurrentUICulture, FlowDirection.LeftToRight,
-                          lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), span, Brushes.Black);
+                          lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), fontSize, Brushes.Black);
                             txtObj.SetFontWeight(lbl.FontWeight);
                             w2 = (int)Math.Round(txtObj.Width);
 
@@ -248,11 +247,10 @@ namespace FootballStats
                     }
 
 
-                    lbl.FontSize = span;
+                    lbl.FontSize = fontSize;
 
-                    var txt2 = txt;
                     double n2=0;
-                    if (double.TryParse(txt2, out n2) && !txt.StartsWith("+"))
+                    if (double.TryParse(txt, out n2) && !txt.StartsWith("+"))
                     {
                         lbl.HorizontalContentAlignment = System.Windows.HorizontalAlignment.Right;
                     }
@@ -496,7 +494,7 @@ namespace FootballStats
                 {
                     if (grd.RowDefinitions[y].Height.Value>=10 && cellsFree[x, y])
                     {
-                        Label c = labelInGrid(grd, x, y, "");
+                        labelInGrid(grd, x, y, "");
                     }
                 }
             }

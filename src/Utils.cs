@@ -185,7 +185,7 @@ namespace FootballStats
                 {
 
                     Grid g = (Grid)lbl.Parent;
-                    var f = 0.0;
+                    var availableWidth = 0.0;
                     for (int i = col; i <= col + nCol - 1; i++)
                     {
                         double w;
@@ -201,10 +201,10 @@ namespace FootballStats
                         {
                             w = 1000;
                         }
-                        f = f + w;
+                        availableWidth = availableWidth + w;
                     }
 
-                    f = f - (lbl.Padding.Left + lbl.Padding.Right + lbl.Margin.Left + lbl.Margin.Right);
+                    availableWidth = availableWidth - (lbl.Padding.Left + lbl.Padding.Right + lbl.Margin.Left + lbl.Margin.Right);
 
                     if (row == 0)
                     {
@@ -215,33 +215,33 @@ namespace FootballStats
                   lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), fontSize, Brushes.Black);
                     txtObj.SetFontWeight(lbl.FontWeight);
 
-                    var w2 = (int)Math.Round(txtObj.Width);
+                    var textWidth = (int)Math.Round(txtObj.Width);
 
 
-                    if (w2 > f)
+                    if (textWidth > availableWidth)
                     {
-                        var q = (int)Math.Round((lbl.Padding.Left + lbl.Padding.Right) / 2.0);
-                        while (w2 > f & q > 1)
+                        var sidePadding = (int)Math.Round((lbl.Padding.Left + lbl.Padding.Right) / 2.0);
+                        while (textWidth > availableWidth & sidePadding > 1)
                         {
-                            f = f + 2;
-                            q = q - 1;
+                            availableWidth = availableWidth + 2;
+                            sidePadding = sidePadding - 1;
                         }
 
-                        lbl.Padding = new Thickness(q, lbl.Padding.Top, q, lbl.Padding.Bottom);
+                        lbl.Padding = new Thickness(sidePadding, lbl.Padding.Top, sidePadding, lbl.Padding.Bottom);
                         lbl.VerticalContentAlignment = System.Windows.VerticalAlignment.Center;
 
                         txtObj = new FormattedText(txt, System.Globalization.CultureInfo.CurrentUICulture, FlowDirection.LeftToRight,
                       lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), fontSize, Brushes.Black);
                         txtObj.SetFontWeight(lbl.FontWeight);
-                        w2 = (int)Math.Round(txtObj.Width);
+                        textWidth = (int)Math.Round(txtObj.Width);
 
-                        while (fontSize>7 & w2 > f)
+                        while (fontSize>7 & textWidth > availableWidth)
                         {
                             fontSize = fontSize - 1;
                             txtObj = new FormattedText(txt, System.Globalization.CultureInfo.CurrentUICulture, FlowDirection.LeftToRight,
                           lbl.FontFamily.GetTypefaces().ElementAtOrDefault(0), fontSize, Brushes.Black);
                             txtObj.SetFontWeight(lbl.FontWeight);
-                            w2 = (int)Math.Round(txtObj.Width);
+                            textWidth = (int)Math.Round(txtObj.Width);
 
                         }
                     }

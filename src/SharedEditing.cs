@@ -249,7 +249,7 @@ namespace FootballStats
                 return;
             }
             DataStorage.saveMatch(m);
-            List<MatchEvent> events = DataStorage.getAllEvents(false).Select(ev => ev).Where(ev => ev.matchId == m.id).ToList();
+            List<MatchEvent> events = DataStorage.getAllEvents(false).Where(ev => ev.matchId == m.id).ToList();
             foreach (MatchEvent ev in events)
             {
                 sendUpdate(ev.id.ToString(), "update matchEvents set playerName='" + Utils.escape(ev.player) + "',team='" + Utils.escape(ev.team) + "',anType='" + ev.anType +

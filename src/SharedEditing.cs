@@ -50,7 +50,7 @@ namespace FootballStats
             return true;
         }
 
-        private static bool sendThread(string strReq)
+        private static bool sendRequest(string strReq)
         {
             StreamReader objReader;
             try
@@ -100,7 +100,7 @@ namespace FootballStats
             int updateStrId = DataStorage.seQueueLastPeekId;
             while (updateStr != "" & i < 7)
             {
-                if (sendThread(updateStr))
+                if (sendRequest(updateStr))
                 {
                     DataStorage.seQueueRemove(updateStrId);
                 }

@@ -37,7 +37,7 @@ namespace FootballStats
         public int currentAnType = 8;
         public Match match = null;
         public bool pitchReadOnly = false;
-        public SP_Kickouts kk = null;
+        public SP_Kickouts kickouts = null;
         public int heatMapMode = 0; // 0 - All; 1 - kickouts for team 1; 2 - kickouts for team 2; 3- shot map for team 1; 4 - shot map for team 2;
         DispatcherTimer timerForDrawingAfterLoaded = new DispatcherTimer();
         public bool drawLines = false;
@@ -134,7 +134,7 @@ namespace FootballStats
         
         private void cnvLines_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
             
             // remove all lines
             drawEvents("");
@@ -149,11 +149,11 @@ namespace FootballStats
             {
                 if (match.isFootball())
                 {
-                    obj = kk.getObjectList(match)[18];
+                    obj = kickouts.getObjectList(match)[18];
                 }
                 else
                 {
-                    obj = kk.getObjectList(match)[24];
+                    obj = kickouts.getObjectList(match)[24];
                 }
             }
             else if (kp.isResolved)
@@ -163,29 +163,29 @@ namespace FootballStats
                 {
                     if (kp.team1HasTheBall)
                     {
-                        obj = kk.getObjectList(match)[iZone * 2 + 2];
+                        obj = kickouts.getObjectList(match)[iZone * 2 + 2];
                     }
                     else
                     {
-                        obj = kk.getObjectList(match)[iZone * 2 + 11];
+                        obj = kickouts.getObjectList(match)[iZone * 2 + 11];
                     }
                 }
                 else
                 {
                     if (kp.team1HasTheBall)
                     {
-                        obj = kk.getObjectList(match)[iZone * 3 + 2];
+                        obj = kickouts.getObjectList(match)[iZone * 3 + 2];
                     }
                     else
                     {
-                        obj = kk.getObjectList(match)[iZone * 3 + 14];
+                        obj = kickouts.getObjectList(match)[iZone * 3 + 14];
                     }
                 }
             }
             else
             {
                 String restart = kp.firstEvent.player;
-                foreach (LeftPanelObject lpo in kk.getObjectList(match))
+                foreach (LeftPanelObject lpo in kickouts.getObjectList(match))
                 {
                     if ((lpo.objectId.Length > 0 && String.Compare(lpo.objectId, restart) == 0) | ((restart.EndsWith("Thr") & lpo.objectId.Contains("F Back +")) && String.Compare(lpo.objectId.Substring(0, 1), restart.Substring(0, 1)) == 0))
                     {
@@ -195,7 +195,7 @@ namespace FootballStats
                 }
             }
 
-            newEvent = StatisticsView.newEvent(obj.objectId, kk.anType, "W", match);
+            newEvent = StatisticsView.newEvent(obj.objectId, kickouts.anType, "W", match);
             double x = lastClick.X;
             double y = lastClick.Y;
 
@@ -252,7 +252,7 @@ namespace FootballStats
 
                 pnlInput.Children.Clear();
 
-                kk.fillSpecialPitchPanel(pnlInput);
+                kickouts.fillSpecialPitchPanel(pnlInput);
             }
             else
             {
@@ -262,7 +262,7 @@ namespace FootballStats
 
                 if (kp != null && kp.lastEvent.eType.EndsWith("45"))
                 {
-                    kk.continueInput3a(newEvent, "45");
+                    kickouts.continueInput3a(newEvent, "45");
                 }
                 else
                 {
@@ -298,7 +298,7 @@ namespace FootballStats
                         "EP (End of Play)"
                     };
 
-                    Action<object, string> makeChoice = (param1, cmd) => kk.continueInput3a((MatchEvent)param1, cmd);
+                    Action<object, string> makeChoice = (param1, cmd) => kickouts.continueInput3a((MatchEvent)param1, cmd);
                     Utils.makePopupMenu(makeChoice, newEvent, items);
 
                     
@@ -308,12 +308,12 @@ namespace FootballStats
         
         public virtual void onLeftPanelButtonClicked2(LeftPanelObject obj, string eType)
         {
-            kk.startMatchEvent2(newEvent, obj, eType);
+            kickouts.startMatchEvent2(newEvent, obj, eType);
         }
 
         public virtual void onLeftPanelButtonClicked(LeftPanelObject obj, string eType)
         {
-            kk.startMatchEvent2(newEvent, obj, eType);
+            kickouts.startMatchEvent2(newEvent, obj, eType);
         }
 
         private void drawMarkerColored2(int x, int y, long markerColor, int id = -1, string strTooltip = "", int markerShape = 0)
@@ -504,16 +504,16 @@ namespace FootballStats
             {
                 events = events.Where(ev => ev.timeInVideo.getTimeForSorting() <= Window1.timeFilterEnd & ev.timeInVideo.getTimeForSorting() >= Window1.timeFilterBegin).ToList();
             }
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
             if (!Window1.vidWnd.videoPlayer.isPaused())
             {
                 events = events.Where(ev => ev.timeInVideo.getTimeForSorting() <= Window1.vidWnd.currentTimestamp.getTimeForSorting()).ToList();
             }
-            List<int> idTeam1 = kk.getTeam1EventIds(match);
+            List<int> idTeam1 = kickouts.getTeam1EventIds(match);
             Dictionary<int, MatchEvent> dictNextMatchEvent = new Dictionary<int, MatchEvent>();
             int lastId = -1;
             foreach (MatchEvent ev in events)
@@ -990,7 +990,7 @@ namespace FootballStats
                     marker2.Visibility=System.Windows.Visibility.Hidden;
                     pnlInput.Children.Clear();
 
-                    kk.fillSpecialPitchPanel(pnlInput);
+                    kickouts.fillSpecialPitchPanel(pnlInput);
                     break;
 
                 case "Show all":
@@ -1230,7 +1230,7 @@ namespace FootballStats
                 return;
             }
 
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
             if (kp.lastEvent != null)
             {
 
@@ -1260,12 +1260,12 @@ namespace FootballStats
                 return;
             }
             pnlZonalDefense.Visibility = System.Windows.Visibility.Collapsed;
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
 
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
 
             kp.lastEvent.eType = kp.lastEvent.eType + " z-bl";
             DataStorage.saveEvent(kp.lastEvent);
@@ -1279,12 +1279,12 @@ namespace FootballStats
                 return;
             }
             pnlZonalDefense.Visibility = System.Windows.Visibility.Collapsed;
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
 
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
 
             kp.lastEvent.eType = kp.lastEvent.eType + " z-mm";
             DataStorage.saveEvent(kp.lastEvent);
@@ -1298,12 +1298,12 @@ namespace FootballStats
                 return;
             }
             pnlZonalDefense.Visibility = System.Windows.Visibility.Collapsed;
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
 
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
 
             kp.lastEvent.eType = kp.lastEvent.eType + " z-ov";
             DataStorage.saveEvent(kp.lastEvent);
@@ -1317,12 +1317,12 @@ namespace FootballStats
                 return;
             }
             pnlZonalDefense.Visibility = System.Windows.Visibility.Collapsed;
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
 
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
 
             kp.lastEvent.eType = kp.lastEvent.eType + " z-p1";
             DataStorage.saveEvent(kp.lastEvent);
@@ -1335,11 +1335,11 @@ namespace FootballStats
             {
                 return;
             }
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
             bool zonal = kp.lastEvent.eType.Contains("z-");
             if (!zonal)
             {
@@ -1361,11 +1361,11 @@ namespace FootballStats
             {
                 return;
             }
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
             bool zonal = kp.lastEvent.eType.Contains("z-");
             if (!zonal)
             {
@@ -1387,11 +1387,11 @@ namespace FootballStats
             {
                 return;
             }
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
 
             bool zonal = kp.lastEvent.eType.Contains("z-");
             if (!zonal)
@@ -1414,11 +1414,11 @@ namespace FootballStats
             {
                 return;
             }
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
             kp.lastEvent.eType = kp.lastEvent.eType.Replace(" mt", "");
             kp.lastEvent.eType = kp.lastEvent.eType.Replace(" kq", "");
             kp.lastEvent.eType = kp.lastEvent.eType + " kq";
@@ -1432,11 +1432,11 @@ namespace FootballStats
             {
                 return;
             }
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
             kp.lastEvent.eType = kp.lastEvent.eType.Replace(" mt", "");
             kp.lastEvent.eType = kp.lastEvent.eType.Replace(" kq", "");
             kp.lastEvent.eType = kp.lastEvent.eType + " mt";
@@ -1450,11 +1450,11 @@ namespace FootballStats
             {
                 return;
             }
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
             kp.lastEvent.eType = kp.lastEvent.eType.Replace(" mt", "");
             kp.lastEvent.eType = kp.lastEvent.eType.Replace(" kq", "");
             DataStorage.saveEvent(kp.lastEvent);
@@ -1468,12 +1468,12 @@ namespace FootballStats
                 return;
             }
             pnlZonalDefense.Visibility = System.Windows.Visibility.Collapsed;
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
 
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
 
             kp.lastEvent.eType = kp.lastEvent.eType + " z-ht";
             DataStorage.saveEvent(kp.lastEvent);
@@ -1593,12 +1593,12 @@ namespace FootballStats
                 return;
             }
             pnlZonalDefense.Visibility = System.Windows.Visibility.Collapsed;
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
 
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
 
             kp.lastEvent.eType = kp.lastEvent.eType + " z-12";
             DataStorage.saveEvent(kp.lastEvent);
@@ -1612,12 +1612,12 @@ namespace FootballStats
                 return;
             }
             pnlZonalDefense.Visibility = System.Windows.Visibility.Collapsed;
-            if (kk == null)
+            if (kickouts == null)
             {
                 return;
             }
 
-            SP_Kickouts.KickoutPhase kp = kk.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
+            SP_Kickouts.KickoutPhase kp = kickouts.getLastKickoutPhase(match, Window1.vidWnd.currentTimestamp);
 
             kp.lastEvent.eType = kp.lastEvent.eType + " z-3f";
             DataStorage.saveEvent(kp.lastEvent); 

@@ -1470,7 +1470,7 @@ namespace FootballStats
                 pitchWnd2.awaitingInput = false;
                 pitchWnd2.currentAnType = curPageClass.anType;
                 pitchWnd2.match = curMatch;
-                pitchWnd2.kk = (SP_Kickouts)curPageClass;
+                pitchWnd2.kickouts = (SP_Kickouts)curPageClass;
                 pitchWnd2.pitchReadOnly = false;
                 pitchWnd2.playerNameSaved = "";
                 pitchWnd2.Show();

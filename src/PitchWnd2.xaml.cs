@@ -316,7 +316,7 @@ namespace FootballStats
             kickouts.startMatchEvent2(newEvent, obj, eType);
         }
 
-        private void drawMarkerColored2(int x, int y, long markerColor, int id = -1, string strTooltip = "", int markerShape = 0)
+        private void drawMarkerColoredSquare(int x, int y, long markerColor, int id = -1, string strTooltip = "", int markerShape = 0)
         {
             Rectangle rect = new Rectangle();
             rect.Stroke = Brushes.Black;
@@ -340,7 +340,7 @@ namespace FootballStats
         }
 
 
-        private void drawMarkerColored3(int x, int y, long markerColor, int id = -1, string strTooltip = "", int markerShape = 0)
+        private void drawMarkerColoredTriangle(int x, int y, long markerColor, int id = -1, string strTooltip = "", int markerShape = 0)
         {
             Polygon polygon = new Polygon();
             polygon.Stroke = Brushes.Black;
@@ -373,12 +373,12 @@ namespace FootballStats
         {
             if (markerShape == 2)
             {
-                drawMarkerColored2(x,y, markerColor, id, strTooltip, markerShape);
+                drawMarkerColoredSquare(x,y, markerColor, id, strTooltip, markerShape);
                 return;
             }
             if (markerShape == 3)
             {
-                drawMarkerColored3(x, y, markerColor, id, strTooltip, markerShape);
+                drawMarkerColoredTriangle(x, y, markerColor, id, strTooltip, markerShape);
                 return;
             }
             int diam = 3;
@@ -904,11 +904,11 @@ namespace FootballStats
             this.timerForDrawingAfterLoaded.Stop();
             if (playerListToShow != null && playerListToShow.Count > 0)
             {
-                bool b = false;
-                foreach (String s in playerListToShow)
+                bool keepExisting = false;
+                foreach (String player in playerListToShow)
                 {
-                    this.drawEvents(s, b);
-                    b = true;
+                    this.drawEvents(player, keepExisting);
+                    keepExisting = true;
                 }
             }
             else
@@ -1098,32 +1098,32 @@ namespace FootballStats
             Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog();
             dlg.Title = "Save image as";
             dlg.DefaultExt = "png";
-            string nmp= "";
+            string mapName= "";
             switch (heatMapMode)
             {
                 case 0:
-                    nmp= "";
+                    mapName= "";
                     break;
                 case 1:
-                    nmp = match.team1 + " kickout map";
+                    mapName = match.team1 + " kickout map";
                     break;
                 case 2:
-                    nmp = match.team2 + " kickout map";
+                    mapName = match.team2 + " kickout map";
                     break;
                 case 3:
-                    nmp = match.team1 + " shot map";
+                    mapName = match.team1 + " shot map";
                     break;
                 case 4:
-                    nmp = match.team2 + " shot map";
+                    mapName = match.team2 + " shot map";
                     break;
                 case 5:
-                    nmp = match.team1 + " turnovers";
+                    mapName = match.team1 + " turnovers";
                     break;
                 case 6:
-                    nmp = match.team2 + " turnovers";
+                    mapName = match.team2 + " turnovers";
                     break;
             }
-            dlg.FileName = match.team1 + " vs " + match.team2 + " " + match.competition + " " + nmp;
+            dlg.FileName = match.team1 + " vs " + match.team2 + " " + match.competition + " " + mapName;
 
             dlg.FileName = dlg.FileName + "." + dlg.DefaultExt;
 

@@ -257,8 +257,7 @@ namespace FootballStats
             else
             {
 
-                String zone = "";
-                zone = zoneByCoords((int)Math.Round(x), (int)Math.Round(y));
+                String zone = zoneByCoords((int)Math.Round(x), (int)Math.Round(y));
 
                 if (kp != null && kp.lastEvent.eType.EndsWith("45"))
                 {
@@ -630,11 +629,11 @@ namespace FootballStats
                                 {
                                     markerShape = 0;
                                 }
-                                drawMarkerColored((int)Math.Round((double)145 - ev.pitchX), (int)Math.Round((double)90 - ev.pitchY), dictNextMatchEvent[ev.id] == null ? 0: dictNextMatchEvent[ev.id].getColor(), ev.id, strTooltip, markerShape);
+                                drawMarkerColored(145 - ev.pitchX, 90 - ev.pitchY, dictNextMatchEvent[ev.id] == null ? 0: dictNextMatchEvent[ev.id].getColor(), ev.id, strTooltip, markerShape);
                             }
                             else
                             {
-                                drawMarkerColored((int)Math.Round((double)145 - ev.pitchX), (int)Math.Round((double)90 - ev.pitchY), ev.getColor(), ev.id, strTooltip, markerShape);
+                                drawMarkerColored(145 - ev.pitchX, 90 - ev.pitchY, ev.getColor(), ev.id, strTooltip, markerShape);
                             }
 
                             if (drawLines)
@@ -650,8 +649,8 @@ namespace FootballStats
                                     line.Stroke = Brushes.Black;
                                     cnvLines.Children.Add(line);
                                 }
-                                kox = (int)Math.Round((double)145 - ev.pitchX);
-                                koy = (int)Math.Round((double)90 - ev.pitchY);
+                                kox = 145 - ev.pitchX;
+                                koy = 90 - ev.pitchY;
                             }
                         }
                     }

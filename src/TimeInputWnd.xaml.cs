@@ -16,14 +16,14 @@ namespace FootballStats
 			this.Loaded += this.TimeInputWnd_Loaded;
 			this.involveWindow1 = true;
 			this.resultTimeInMatchSeconds = 0;
-			this.resultTimeInMatchSeconds2 = 0;
+			this.resultBeginTimeInMatchSeconds = 0;
 			this.useMatch = null;
 			InitializeComponent();
 		}
 
 		public bool involveWindow1;
 		public int resultTimeInMatchSeconds;
-		public int resultTimeInMatchSeconds2;
+		public int resultBeginTimeInMatchSeconds;
 		public Match useMatch;
 		
 		private void btnAllTime_Click(object sender, RoutedEventArgs e)
@@ -34,7 +34,7 @@ namespace FootballStats
 			    Window1.timeFilterEnabled = false;
 			}
 			this.resultTimeInMatchSeconds = 0;
-			this.resultTimeInMatchSeconds2 = 0;
+			this.resultBeginTimeInMatchSeconds = 0;
 			this.Close();
 		}
 
@@ -57,13 +57,13 @@ namespace FootballStats
 		public MatchEventTimestamp timeFromString(string strNewTime)
 		{
 			int newTime;
-			int t2;
-			t2 = 0;
+			int addedMinutes;
+			addedMinutes = 0;
 			try
 			{
 				if (strNewTime.Contains("+"))
 				{
-					t2 = Conversions.ToInteger((strNewTime.Substring(strNewTime.IndexOf("+") + 1)));
+					addedMinutes = Conversions.ToInteger((strNewTime.Substring(strNewTime.IndexOf("+") + 1)));
 					strNewTime = strNewTime.Substring(0, strNewTime.IndexOf("+"));
 				}
 				newTime = Conversions.ToInteger(strNewTime);
@@ -75,12 +75,12 @@ namespace FootballStats
 			}
 			if (newTime <= this.useMatch.duration / 2d)
 			{
-				if (!(newTime == (this.useMatch.duration / 2d)) & t2 > 0)
+				if (!(newTime == (this.useMatch.duration / 2d)) & addedMinutes > 0)
 				{
 					Interaction.MsgBox("Please enter time in minutes, formatted such as '2' or '35+2'", MsgBoxStyle.OkOnly, null);
 					return null;
 				}
-				else if (newTime == (this.useMatch.duration / 2d) & newTime + t2 > this.useMatch.firstHalfDuration + 1)
+				else if (newTime == (this.useMatch.duration / 2d) & newTime + addedMinutes > this.useMatch.firstHalfDuration + 1)
 				{
 					Interaction.MsgBox("Time entered is outside of first half added minutes", MsgBoxStyle.OkOnly, null);
 					return null;
@@ -88,12 +88,12 @@ namespace FootballStats
 			}
 			else if (newTime <= this.useMatch.duration)
 			{
-				if (!(newTime == this.useMatch.duration) & t2 > 0)
+				if (!(newTime == this.useMatch.duration) & addedMinutes > 0)
 				{
 					Interaction.MsgBox("Please enter time in minutes, formatted such as '2' or '70+1'", MsgBoxStyle.OkOnly, null);
 					return null;
 				}
-				else if (newTime == this.useMatch.duration & newTime + t2 > this.useMatch.realDuration)
+				else if (newTime == this.useMatch.duration & newTime + addedMinutes > this.useMatch.realDuration)
 				{
 					Interaction.MsgBox("Time entered is outside of second half added minutes", MsgBoxStyle.OkOnly, null);
 					return null;
@@ -111,11 +111,11 @@ namespace FootballStats
 			MatchEventTimestamp futureTime;
 			if (newTime <= this.useMatch.duration / 2d)
 			{
-				futureTime = new MatchEventTimestamp((newTime - 1 + t2) * 60, 1);
+				futureTime = new MatchEventTimestamp((newTime - 1 + addedMinutes) * 60, 1);
 			}
 			else
 			{
-				futureTime = new MatchEventTimestamp(System.Convert.ToInt32(Math.Round((newTime - 1 + t2 - this.useMatch.duration / 2d) * 60)), 2);
+				futureTime = new MatchEventTimestamp(System.Convert.ToInt32(Math.Round((newTime - 1 + addedMinutes - this.useMatch.duration / 2d) * 60)), 2);
 			}
 			return futureTime;
 		}
@@ -147,7 +147,7 @@ namespace FootballStats
 				Window1.timestampFilterEnd = timeEnd;
 			}
 			this.resultTimeInMatchSeconds = timeEnd.getTimeForSorting();
-			this.resultTimeInMatchSeconds2 = timeBegin.getTimeForSorting();
+			this.resultBeginTimeInMatchSeconds = timeBegin.getTimeForSorting();
 			this.Close();
 		}
 
@@ -193,7 +193,7 @@ namespace FootballStats
 
 		private void TimeInputWnd_Loaded(object sender, RoutedEventArgs e)
 		{
-			this.txtTimeBegin.Text = this.stringFromTime(this.resultTimeInMatchSeconds2);
+			this.txtTimeBegin.Text = this.stringFromTime(this.resultBeginTimeInMatchSeconds);
 			this.txtTimeEnd.Text = this.stringFromTime(this.resultTimeInMatchSeconds);
 		}
 

@@ -1118,12 +1118,12 @@ namespace FootballStats
             if (timeFilterEnabled)
             {
                 wnd.resultTimeInMatchSeconds = timeFilterEnd;
-                wnd.resultTimeInMatchSeconds2 = timeFilterBegin;
+                wnd.resultBeginTimeInMatchSeconds = timeFilterBegin;
             }
             else
             {
                 wnd.resultTimeInMatchSeconds = vidWnd.currentTimestamp.getTimeForSorting();
-                wnd.resultTimeInMatchSeconds2 = 0;
+                wnd.resultBeginTimeInMatchSeconds = 0;
             }
             wnd.preparePosition();
 

@@ -15,7 +15,7 @@ namespace FootballStats
 			InitializeComponent();
 		}
 		
-		private static System.Windows.Media.Brush rowBrush1 = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromRgb((byte) 182, (byte) 221, (byte) 192));
+		private static System.Windows.Media.Brush rowBrush1 = new System.Windows.Media.SolidColorBrush(System.Windows.Media.Color.FromRgb(182, 221, 192));
 		
 		private void btnDoIt_Click(object sender, RoutedEventArgs e)
 		{
@@ -48,7 +48,7 @@ namespace FootballStats
 					lbl[col, row] = labelInGrid(this.grdMain, col - 1, row - 1, "lol");
 				}
 			}
-			Interaction.MsgBox("Screen updated in " + Conversions.ToString(((System.DateTime.Now.Ticks - time1) / (double) 10000)), MsgBoxStyle.OkOnly, null);
+			Interaction.MsgBox("Screen updated in " + Conversions.ToString(((System.DateTime.Now.Ticks - time1) / (double) TimeSpan.TicksPerMillisecond)), MsgBoxStyle.OkOnly, null);
 			time1 = System.DateTime.Now.Ticks;
 			for (col = 1; col <= 35; col++)
 			{
@@ -59,7 +59,7 @@ namespace FootballStats
 				}
 			}
 			
-			Interaction.MsgBox("Screen updated in " + Conversions.ToString(((System.DateTime.Now.Ticks - time1) / (double) 10000)), MsgBoxStyle.OkOnly, null);
+			Interaction.MsgBox("Screen updated in " + Conversions.ToString(((System.DateTime.Now.Ticks - time1) / (double) TimeSpan.TicksPerMillisecond)), MsgBoxStyle.OkOnly, null);
 		}
 
 		public static Label labelInGrid(Grid grd, int x, int y, string txt)
@@ -73,7 +73,7 @@ namespace FootballStats
 			return lb;
 		}
 
-		public static Label labelInSmth(System.Windows.Controls.Panel pnl, int w, int h, string txt)
+		public static Label labelInPanel(System.Windows.Controls.Panel pnl, int w, int h, string txt)
 		{
 			Label lb = new Label();
 			lb.Width = w;

@@ -1118,12 +1118,12 @@ namespace FootballStats
             if (timeFilterEnabled)
             {
                 wnd.resultTimeInMatchSeconds = timeFilterEnd;
-                wnd.resultTimeInMatchSeconds2 = timeFilterBegin;
+                wnd.resultBeginTimeInMatchSeconds = timeFilterBegin;
             }
             else
             {
                 wnd.resultTimeInMatchSeconds = vidWnd.currentTimestamp.getTimeForSorting();
-                wnd.resultTimeInMatchSeconds2 = 0;
+                wnd.resultBeginTimeInMatchSeconds = 0;
             }
             wnd.preparePosition();
 
@@ -1470,7 +1470,7 @@ namespace FootballStats
                 pitchWnd2.awaitingInput = false;
                 pitchWnd2.currentAnType = curPageClass.anType;
                 pitchWnd2.match = curMatch;
-                pitchWnd2.kk = (SP_Kickouts)curPageClass;
+                pitchWnd2.kickouts = (SP_Kickouts)curPageClass;
                 pitchWnd2.pitchReadOnly = false;
                 pitchWnd2.playerNameSaved = "";
                 pitchWnd2.Show();

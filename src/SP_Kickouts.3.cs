@@ -249,47 +249,47 @@ namespace FootballStats
             return Conversion.Val(e.subType.Substring(e.subType.LastIndexOf(' ') + 1)) <= k;
         }
 
-        private bool nm(MatchEvent e)
+        private bool isMinusZone(MatchEvent e)
         {
             return zoneOf(e).Contains(" -");
         }
 
-        private bool nn(MatchEvent e)
+        private bool isPlusZone(MatchEvent e)
         {
             return zoneOf(e).Contains(" +");
         }
 
-        private bool no(MatchEvent e)
+        private bool isFullBackZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("F Back");
         }
 
-        private bool np(MatchEvent e)
+        private bool isHalfBackZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("H Back");
         }
 
-        private bool nq(MatchEvent e)
+        private bool isMidZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("Mid");
         }
 
-        private bool nr(MatchEvent e)
+        private bool isFullOrHalfBackMinusZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("F Back -") || zoneOf(e).StartsWith("H Back -");
         }
 
-        private bool ns(MatchEvent e)
+        private bool isFullOrHalfBackPlusZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("F Back +") || zoneOf(e).StartsWith("H Back +");
         }
 
-        private bool nt(MatchEvent e)
+        private bool isFullOrHalfBackZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("F Back") || zoneOf(e).StartsWith("H Back");
         }
 
-        private bool nu(MatchEvent e)
+        private bool isNotMidPlusZone(MatchEvent e)
         {
             return !zoneOf(e).StartsWith("Mid +");
         }

@@ -10,23 +10,23 @@ public partial class SP_Kickouts : StatisticsPage
     public override List<string> getRightPanelRow(List<MatchEvent> events, double multiplier = 1.0)
     {
             if (vs.tableMode2 == 1)
-                events = events.Where(nm).ToList();
+                events = events.Where(isMinusZone).ToList();
             else if (vs.tableMode2 == 2)
-                events = events.Where(nn).ToList();
+                events = events.Where(isPlusZone).ToList();
             else if (vs.tableMode2 == 3)
-                events = events.Where(no).ToList();
+                events = events.Where(isFullBackZone).ToList();
             else if (vs.tableMode2 == 4)
-                events = events.Where(np).ToList();
+                events = events.Where(isHalfBackZone).ToList();
             else if (vs.tableMode2 == 5)
-                events = events.Where(nq).ToList();
+                events = events.Where(isMidZone).ToList();
             else if (vs.tableMode2 == 6)
-                events = events.Where(nr).ToList();
+                events = events.Where(isFullOrHalfBackMinusZone).ToList();
             else if (vs.tableMode2 == 7)
-                events = events.Where(ns).ToList();
+                events = events.Where(isFullOrHalfBackPlusZone).ToList();
             else if (vs.tableMode2 == 8)
-                events = events.Where(nt).ToList();
+                events = events.Where(isFullOrHalfBackZone).ToList();
             else if (vs.tableMode2 == 9)
-                events = events.Where(nu).ToList();
+                events = events.Where(isNotMidPlusZone).ToList();
             if (vs.newKO)
             {
                 int part = (int)Math.Round(Conversion.Int((double)vs.tableMode / 100.0));

@@ -294,77 +294,77 @@ namespace FootballStats
             return !zoneOf(e).StartsWith("Mid +");
         }
 
-        private bool nw(MatchEvent e)
+        private bool isNotDeadBall(MatchEvent e)
         {
             return !e.eType.Contains("db");
         }
 
-        private bool nx(MatchEvent e)
+        private bool isDeadBall(MatchEvent e)
         {
             return e.eType.Contains("db");
         }
 
-        private bool ny(MatchEvent e)
+        private bool isNotKillerQuarter(MatchEvent e)
         {
             return !e.eType.Contains("kq");
         }
 
-        private bool nz(MatchEvent e)
+        private bool isKillerQuarter(MatchEvent e)
         {
             return e.eType.Contains("kq");
         }
 
-        private bool oa(MatchEvent e)
+        private bool isNeitherDeadBallNorKillerQuarter(MatchEvent e)
         {
             return !e.eType.Contains("db") && !e.eType.Contains("kq");
         }
 
-        private bool ob(MatchEvent e)
+        private bool isBreak(MatchEvent e)
         {
             return e.eType.Contains(" B");
         }
 
-        private bool oc(MatchEvent e)
+        private bool isClean(MatchEvent e)
         {
             return e.eType.Contains(" C");
         }
 
-        private bool od(MatchEvent e)
+        private bool isUpToPossession1(MatchEvent e)
         {
             return possessionUpTo(e, 1);
         }
 
-        private bool oe(MatchEvent e)
+        private bool isUpToPossession2(MatchEvent e)
         {
             return possessionUpTo(e, 2);
         }
 
-        private bool of(MatchEvent e)
+        private bool isUpToPossession3(MatchEvent e)
         {
             return possessionUpTo(e, 3);
         }
 
-        private bool og(MatchEvent e)
+        private bool isUpToPossession4(MatchEvent e)
         {
             return possessionUpTo(e, 4);
         }
 
-        private bool oh(MatchEvent e)
+        private bool isUpToPossession5(MatchEvent e)
         {
             return possessionUpTo(e, 5);
         }
 
-        private bool oi(MatchEvent e)
+        private bool isUpToPossession6(MatchEvent e)
         {
             return possessionUpTo(e, 6);
         }
 
-        private bool oj(MatchEvent e)
+        private bool isUpToPossession7(MatchEvent e)
         {
             return possessionUpTo(e, 7);
         }
 
-        private bool ok(MatchEvent e)
+        private bool isUpToPossession8(MatchEvent e)
         {
             return possessionUpTo(e, 8);
         }

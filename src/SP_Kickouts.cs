@@ -357,37 +357,37 @@ public partial class SP_Kickouts : StatisticsPage
             {
                 case 1:
                     {
-                        events = events.Where(nw).ToList();
+                        events = events.Where(isNotDeadBall).ToList();
                         break;
                     }
                 case 2:
                     {
-                        events = events.Where(nx).ToList();
+                        events = events.Where(isDeadBall).ToList();
                         break;
                     }
                 case 3:
                     {
-                        events = events.Where(ny).ToList();
+                        events = events.Where(isNotKillerQuarter).ToList();
                         break;
                     }
                 case 4:
                     {
-                        events = events.Where(nz).ToList();
+                        events = events.Where(isKillerQuarter).ToList();
                         break;
                     }
                 case 5:
                     {
-                        events = events.Where(oa).ToList();
+                        events = events.Where(isNeitherDeadBallNorKillerQuarter).ToList();
                         break;
                     }
                 case 6:
                     {
-                        events = events.Where(ob).ToList();
+                        events = events.Where(isBreak).ToList();
                         break;
                     }
                 case 7:
                     {
-                        events = events.Where(oc).ToList();
+                        events = events.Where(isClean).ToList();
                         break;
                     }
             }
@@ -416,42 +416,42 @@ public partial class SP_Kickouts : StatisticsPage
             {
                 case 1:
                     {
-                        events = events.Where(od).ToList();
+                        events = events.Where(isUpToPossession1).ToList();
                         break;
                     }
                 case 2:
                     {
-                        events = events.Where(oe).ToList();
+                        events = events.Where(isUpToPossession2).ToList();
                         break;
                     }
                 case 3:
                     {
-                        events = events.Where(of).ToList();
+                        events = events.Where(isUpToPossession3).ToList();
                         break;
                     }
                 case 4:
                     {
-                        events = events.Where(og).ToList();
+                        events = events.Where(isUpToPossession4).ToList();
                         break;
                     }
                 case 5:
                     {
-                        events = events.Where(oh).ToList();
+                        events = events.Where(isUpToPossession5).ToList();
                         break;
                     }
                 case 6:
                     {
-                        events = events.Where(oi).ToList();
+                        events = events.Where(isUpToPossession6).ToList();
                         break;
                     }
                 case 7:
                     {
-                        events = events.Where(oj).ToList();
+                        events = events.Where(isUpToPossession7).ToList();
                         break;
                     }
                 case 8:
                     {
-                        events = events.Where(ok).ToList();
+                        events = events.Where(isUpToPossession8).ToList();
                         break;
                     }
             }

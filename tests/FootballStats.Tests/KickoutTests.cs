@@ -4,7 +4,7 @@ using Xunit;
 
 namespace FootballStats.Tests
 {
-    // SP_Kickouts.getValue, the right panel's filters (isMinusZone.., nw.., od..) and getKOReport read Window1 statics
+    // SP_Kickouts.getValue, the right panel's filters (isMinusZone.., isNotDeadBall.., isUpToPossession1..) and getKOReport read Window1 statics
     // (curMatch, timeFilterEnabled), so they need WPF and are not run here.
     public class KickoutTests
     {

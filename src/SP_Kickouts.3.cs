@@ -133,7 +133,7 @@ namespace FootballStats
         {
             KickoutPhase kp = new KickoutPhase();
             List<MatchEvent> events = DataStorage.getAllEvents(false).Where(e => e.matchId == m.id && e.anType == anType && e.getTimeForSorting() <= ts.getTimeForSorting()).ToList();
-            events.Sort(nv);
+            events.Sort(compareByMatchAndTime);
             foreach (MatchEvent e in events)
             {
                 string eType = withoutMarkers(e.eType);
@@ -204,7 +204,7 @@ namespace FootballStats
         public void onMenuForLeftPanelObject(LeftPanelObject obj, string menuItem)
         {
             List<MatchEvent> events = filterByObject(obj, DataStorage.getAllEvents(false).Where(e => e.matchId == vs.inputMatch.id).ToList());
-            events.Sort(nv);
+            events.Sort(compareByMatchAndTime);
             if (menuItem == "Delete all for this player")
             {
                 if (Interaction.MsgBox("Delete all events of " + obj.readableName + "?", MsgBoxStyle.YesNo, null) == MsgBoxResult.Yes)
@@ -231,7 +231,7 @@ namespace FootballStats
             }
         }
 
-        private int nv(MatchEvent a, MatchEvent b)
+        private int compareByMatchAndTime(MatchEvent a, MatchEvent b)
         {
             return (int)MatchEvent.compare(a, b);
         }
@@ -369,17 +369,17 @@ namespace FootballStats
             return possessionUpTo(e, 8);
         }
 
-        private void lr(object ev, string eType)
+        private void continueAfterPointShotMenu(object ev, string eType)
         {
             continueInput3a((MatchEvent)ev, eType);
         }
 
-        private void ls(object ev, string eType)
+        private void continueAfterGoalShotMenu(object ev, string eType)
         {
             continueInput3a((MatchEvent)ev, eType);
         }
 
-        private void lt(object ev, string eType)
+        private void continueAfterFreeMenu(object ev, string eType)
         {
             continueInput3a((MatchEvent)ev, eType);
         }

@@ -52,7 +52,7 @@ public partial class SP_Kickouts : StatisticsPage
                 double kos1Wins = 0.0;
                 double kos2Wins = 0.0;
                 int koLen = 0;
-                events.Sort(nv);
+                events.Sort(compareByMatchAndTime);
                 foreach (MatchEvent e in events)
                 {
                     if (e.eType.StartsWith("W"))

@@ -14,15 +14,15 @@ namespace FootballStats
 		{
 			if (StringType.StrCmp(eType, "PS", false) == 0)
 			{
-			Utils.makePopupMenu(lr, ev, "PS CNP (Close No Pressure)", "PS CMP (Close Moderate Pressure)", "PS CHP (Close High Pressure)", "---", "PS MNP (Close/Mid No Pressure)", "PS MMP (Close/Mid Moderate Pressure)", "PS MHP (Close/Mid High Pressure)", "---", "PS FNP (Far/Mid No Pressure)", "PS FMP (Far/Mid Moderate Pressure)", "PS FHP (Far/Mid High Pressure)", "---", "PS WNP (Wide Angle No Pressure)", "PS WMP (Wide Angle Moderate Pressure)", "PS WHP (Wide Angle High Pressure)", "---", "PS LNP (Long Range No Pressure)", "PS LMP (Long Range Moderate Pressure)", "PS LHP (Long Range High Pressure)");
+			Utils.makePopupMenu(continueAfterPointShotMenu, ev, "PS CNP (Close No Pressure)", "PS CMP (Close Moderate Pressure)", "PS CHP (Close High Pressure)", "---", "PS MNP (Close/Mid No Pressure)", "PS MMP (Close/Mid Moderate Pressure)", "PS MHP (Close/Mid High Pressure)", "---", "PS FNP (Far/Mid No Pressure)", "PS FMP (Far/Mid Moderate Pressure)", "PS FHP (Far/Mid High Pressure)", "---", "PS WNP (Wide Angle No Pressure)", "PS WMP (Wide Angle Moderate Pressure)", "PS WHP (Wide Angle High Pressure)", "---", "PS LNP (Long Range No Pressure)", "PS LMP (Long Range Moderate Pressure)", "PS LHP (Long Range High Pressure)");
 			}
 			else if (StringType.StrCmp(eType, "GS", false) == 0)
 			{
-			Utils.makePopupMenu(ls, ev, "GS OG (Open Goal)", "---", "GS 1NP (One-on-one No Pressure)", "GS 1MP (One-on-one Moderate Pressure)", "GS 1HP (One-on-one High Pressure)", "---", "GS INP (Shot inside box No Pressure)", "GS IMP (Shot inside box Moderate Pressure)", "GS IHP (Shot inside box High Pressure)", "---", "GS ONP (Shot outside box No Pressure)", "GS OMP (Shot outside box Moderate Pressure)", "GS OHP (Shot outside box High Pressure)");
+			Utils.makePopupMenu(continueAfterGoalShotMenu, ev, "GS OG (Open Goal)", "---", "GS 1NP (One-on-one No Pressure)", "GS 1MP (One-on-one Moderate Pressure)", "GS 1HP (One-on-one High Pressure)", "---", "GS INP (Shot inside box No Pressure)", "GS IMP (Shot inside box Moderate Pressure)", "GS IHP (Shot inside box High Pressure)", "---", "GS ONP (Shot outside box No Pressure)", "GS OMP (Shot outside box Moderate Pressure)", "GS OHP (Shot outside box High Pressure)");
 			}
 			else if (StringType.StrCmp(eType, "F", false) == 0)
 			{
-			Utils.makePopupMenu(lt, ev, "F C (Close)", "F M (Close/Mid)", "F F (Far/Mid)", "F W (Wide Angle)", "F L (Long Range)");
+			Utils.makePopupMenu(continueAfterFreeMenu, ev, "F C (Close)", "F M (Close/Mid)", "F F (Far/Mid)", "F W (Wide Angle)", "F L (Long Range)");
 			}
 			else
 			{

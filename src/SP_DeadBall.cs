@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_DeadBall()
         {
             pageName = "Dead Ball";
-            anType = 8;
+            anType = (int)PageNames.DeadBall;
             vs.hasTeamIdx = true;
             hasViewPitch = true;
         }

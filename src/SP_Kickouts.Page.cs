@@ -49,7 +49,7 @@ namespace FootballStats
         public SP_Kickouts()
         {
             pageName = "Kick-outs";
-            anType = 1;
+            anType = (int)PageNames.Kickouts;
             vs.hasTableMode = true;
             vs.hasTableMode2 = true;
             vs.hasNewKO = true;

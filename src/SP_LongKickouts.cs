@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_LongKickouts()
         {
             pageName = "Long Kick-outs";
-            anType = 3;
+            anType = (int)PageNames.LongKickouts;
             vs.hasTeamIdx = true;
             hasViewPitch = true;
         }

@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_Puckouts()
         {
             pageName = "Puck-outs";
-            anType = 1;
+            anType = (int)PageNames.Kickouts;
         }
 
         // PitchWnd2 indexes this list: [24] throw in, team 1 zones at iZone*3+2, team 2 at iZone*3+14

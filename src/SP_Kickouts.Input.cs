@@ -12,7 +12,7 @@ namespace FootballStats
     {
         public void startMatchEvent2(MatchEvent newEvent, LeftPanelObject obj, string eType)
         {
-            bool flag2;
+            bool longSinceLastEvent;
             if (StatisticsView.haveEventForEditing())
             {
                 if (Interaction.MsgBox("Entry for previous event is not complete. Do you wish to delete previous event data and save new one?", MsgBoxStyle.YesNo, null) == MsgBoxResult.No)
@@ -41,11 +41,11 @@ namespace FootballStats
                     {
                         return;
                     }
-                    flag2 = false;
+                    longSinceLastEvent = false;
                     KickoutPhase lastKickoutPhase = getLastKickoutPhase(Window1.curMatch, Window1.vidWnd.currentTimestamp);
                     if (((lastKickoutPhase != null) && (lastKickoutPhase.lastEvent != null)) && ((Window1.vidWnd.currentTimestamp.timeInSeconds - lastKickoutPhase.lastEvent.timeInVideo.timeInSeconds) > 25))
                     {
-                        flag2 = true;
+                        longSinceLastEvent = true;
                     }
                     if (obj.objectId.StartsWith("Throw"))
                     {
@@ -59,7 +59,7 @@ namespace FootballStats
                         }, newEvent, new string[] { "From open play", ">" + eType + " C (Clean)", ">" + eType + " B (Break)", ">" + eType + " F (Free)", ">" + eType + " SL (Side-line)", "Dead ball", ">" + eType + " C db (Clean)", ">" + eType + " B db (Break)", ">" + eType + " F db (Free)", ">" + eType + " SL db (Side-line)" });
                         return;
                     }
-                    if (flag2)
+                    if (longSinceLastEvent)
                     {
                         Utils.makePopupMenu(delegate(object callerObject, string eventType) {
                             continueInput3((MatchEvent)callerObject, eventType);
@@ -125,19 +125,19 @@ namespace FootballStats
         public void continueInput3b(MatchEvent ev, string eType)
         {
             ev.eType = eType;
-            string team = vs.inputMatch.team1;
-            string str3 = vs.inputMatch.team2;
+            string team1 = vs.inputMatch.team1;
+            string team2 = vs.inputMatch.team2;
             lastEventWasScoreOrWide = false;
             if (ev.eType.StartsWith("W "))
             {
                 markedObjectId = ev.player;
                 if (ev.player.StartsWith("1") | ev.player.StartsWith("Throw"))
                 {
-                    markedObjectMark = Utils.shortenTeamName(team);
+                    markedObjectMark = Utils.shortenTeamName(team1);
                 }
                 else
                 {
-                    markedObjectMark = Utils.shortenTeamName(str3);
+                    markedObjectMark = Utils.shortenTeamName(team2);
                 }
             }
             else if (ev.eType.StartsWith("L "))
@@ -145,11 +145,11 @@ namespace FootballStats
                 markedObjectId = ev.player;
                 if (ev.player.StartsWith("1") | ev.player.StartsWith("Throw"))
                 {
-                    markedObjectMark = Utils.shortenTeamName(str3);
+                    markedObjectMark = Utils.shortenTeamName(team2);
                 }
                 else
                 {
-                    markedObjectMark = Utils.shortenTeamName(team);
+                    markedObjectMark = Utils.shortenTeamName(team1);
                 }
             }
             else if (ev.eType.EndsWith(" G") | ev.eType.EndsWith(" P") | ev.eType.EndsWith(" W") | ev.eType.EndsWith("EL") | ev.eType.EndsWith("EP"))
@@ -158,7 +158,7 @@ namespace FootballStats
                 {
                     lastEventWasScoreOrWide = true;
                 }
-                if (Operators.CompareString(markedObjectMark, Utils.shortenTeamName(team), false) == 0)
+                if (Operators.CompareString(markedObjectMark, Utils.shortenTeamName(team1), false) == 0)
                 {
                     lastEventTeam = "1";
                 }
@@ -171,13 +171,13 @@ namespace FootballStats
             }
             else if (!(ev.eType.EndsWith("ShW") | ev.eType.EndsWith("SPW") | ev.eType.EndsWith("RbW") | ev.eType.EndsWith("45")))
             {
-                if (Operators.CompareString(markedObjectMark, Utils.shortenTeamName(team), false) == 0)
+                if (Operators.CompareString(markedObjectMark, Utils.shortenTeamName(team1), false) == 0)
                 {
-                    markedObjectMark = Utils.shortenTeamName(str3);
+                    markedObjectMark = Utils.shortenTeamName(team2);
                 }
                 else
                 {
-                    markedObjectMark = Utils.shortenTeamName(team);
+                    markedObjectMark = Utils.shortenTeamName(team1);
                 }
             }
             StatisticsView.addEventFinal(ev);
@@ -185,9 +185,8 @@ namespace FootballStats
 
         public void continueInput2(MatchEvent ev, string eType)
         {
-            bool flag = DataStorage.getSettingBoolean("kickoutsDeadball", false);
-            bool flag2 = DataStorage.getSettingBoolean("kickoutsKillerQuarter", false);
-            if (flag)
+            bool offerDeadBall = DataStorage.getSettingBoolean("kickoutsDeadball", false);
+            if (offerDeadBall)
             {
                 Utils.makePopupMenu(delegate(object caller, string et) {
                     continueInput3_old((MatchEvent)caller, et);
@@ -211,19 +210,19 @@ namespace FootballStats
         }
         public override void continueAfterPitch(MatchEvent ev)
         {
-            string team = vs.inputMatch.team1;
-            string str3 = vs.inputMatch.team2;
+            string team1 = vs.inputMatch.team1;
+            string team2 = vs.inputMatch.team2;
             lastEventWasScoreOrWide = false;
             if (ev.eType.StartsWith("W "))
             {
                 markedObjectId = ev.player;
                 if (ev.player.StartsWith("1") | ev.player.StartsWith("Throw"))
                 {
-                    markedObjectMark = Utils.shortenTeamName(team);
+                    markedObjectMark = Utils.shortenTeamName(team1);
                 }
                 else
                 {
-                    markedObjectMark = Utils.shortenTeamName(str3);
+                    markedObjectMark = Utils.shortenTeamName(team2);
                 }
             }
             else if (ev.eType.StartsWith("L "))
@@ -231,11 +230,11 @@ namespace FootballStats
                 markedObjectId = ev.player;
                 if (ev.player.StartsWith("1") | ev.player.StartsWith("Throw"))
                 {
-                    markedObjectMark = Utils.shortenTeamName(str3);
+                    markedObjectMark = Utils.shortenTeamName(team2);
                 }
                 else
                 {
-                    markedObjectMark = Utils.shortenTeamName(team);
+                    markedObjectMark = Utils.shortenTeamName(team1);
                 }
             }
             else if (ev.eType.EndsWith(" G") | ev.eType.EndsWith(" P") | ev.eType.EndsWith(" W") | ev.eType.EndsWith("EL") | ev.eType.EndsWith("EP"))
@@ -244,7 +243,7 @@ namespace FootballStats
                 {
                     lastEventWasScoreOrWide = true;
                 }
-                if (Operators.CompareString(markedObjectMark, Utils.shortenTeamName(team), false) == 0)
+                if (Operators.CompareString(markedObjectMark, Utils.shortenTeamName(team1), false) == 0)
                 {
                     lastEventTeam = "1";
                 }
@@ -257,13 +256,13 @@ namespace FootballStats
             }
             else if (!(ev.eType.EndsWith("ShW") | ev.eType.EndsWith("SPW") | ev.eType.EndsWith("RbW") | ev.eType.EndsWith("45")))
             {
-                if (Operators.CompareString(markedObjectMark, Utils.shortenTeamName(team), false) == 0)
+                if (Operators.CompareString(markedObjectMark, Utils.shortenTeamName(team1), false) == 0)
                 {
-                    markedObjectMark = Utils.shortenTeamName(str3);
+                    markedObjectMark = Utils.shortenTeamName(team2);
                 }
                 else
                 {
-                    markedObjectMark = Utils.shortenTeamName(team);
+                    markedObjectMark = Utils.shortenTeamName(team1);
                 }
             }
             StatisticsView.addEventFinal(ev);
@@ -271,14 +270,14 @@ namespace FootballStats
 
         public override void modifyMatchEvent(MatchEvent ev)
         {
-            bool flag = DataStorage.getSettingBoolean("kickoutsKillerQuarter", false);
-            if ((flag & ev.eType.Contains(" kq")))
+            bool offerKillerQuarter = DataStorage.getSettingBoolean("kickoutsKillerQuarter", false);
+            if ((offerKillerQuarter & ev.eType.Contains(" kq")))
             {
-                flag = false;
+                offerKillerQuarter = false;
             }
             if (vs.inputMatch.gameType == Match.GameTypeEnum.Hurling)
             {
-                flag = false;
+                offerKillerQuarter = false;
             }
             if (vs.newKO)
             {
@@ -298,7 +297,7 @@ namespace FootballStats
             }
             else
             {
-                if (flag)
+                if (offerKillerQuarter)
                 {
                     Utils.makePopupMenu(delegate(object callerObject, string eventType) {
                         continueInput1((MatchEvent)callerObject, eventType);

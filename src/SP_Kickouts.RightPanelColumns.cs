@@ -35,7 +35,6 @@ namespace FootballStats
 		{
 			if (vs.newKO)
 			{
-				int tableType = (int) Math.Round(Conversion.Int(checked(checked((decimal) vs.tableMode) / 100)));
 				int tableMode = checked(vs.tableMode % 100);
 				switch (tableMode)
 				{
@@ -71,7 +70,6 @@ namespace FootballStats
 		{
 			if (vs.newKO)
 			{
-				int tableType = (int) Math.Round(Conversion.Int(checked(checked((decimal) vs.tableMode) / 100)));
 				int tableMode = checked(vs.tableMode % 100);
 				switch (tableMode)
 				{

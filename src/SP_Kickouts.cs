@@ -29,8 +29,8 @@ public partial class SP_Kickouts : StatisticsPage
                 events = events.Where(isNotMidPlusZone).ToList();
             if (vs.newKO)
             {
-                int part = (int)Math.Round(Conversion.Int((double)vs.tableMode / 100.0));
-                int paramM = vs.tableMode % 100;
+                int part = (int)Math.Round(Conversion.Int(vs.tableMode / 100.0));
+                int mode = vs.tableMode % 100;
                 int i = 1;
                 double scoreTeam1 = 0.0;
                 double scoreTeam2 = 0.0;
@@ -38,19 +38,18 @@ public partial class SP_Kickouts : StatisticsPage
                 double scoreTeam2Goals = 0.0;
                 double scorePoints1 = 0.0;
                 double scorePoints2 = 0.0;
-                double scoreNonKoTeam1 = 0.0;
-                double scoreNonKoTeam2 = 0.0;
+                double phaseScoreTeam1 = 0.0;
+                double phaseScoreTeam2 = 0.0;
                 double chance = 1.0;
-                bool ko = true;
-                bool afterKo = false;
-                bool afterKoNoPoints = false;
-                bool listening = false;
-                bool noTwoPoints = false;
-                double turnoversWin = 0.0;
-                double turnoversLost = 0.0;
-                double possessions = 0.0;
-                double kos1Wins = 0.0;
-                double kos2Wins = 0.0;
+                bool ownTeamHasBall = true;
+                bool kickoutWasLost = false;
+                bool firstPossessionTurnedOver = false;
+                bool skipPhase = false;
+                double wides = 0.0;
+                double failedShortShots = 0.0;
+                double turnovers = 0.0;
+                double kosWon = 0.0;
+                double kosLost = 0.0;
                 int koLen = 0;
                 events.Sort(compareByMatchAndTime);
                 foreach (MatchEvent e in events)
@@ -58,59 +57,59 @@ public partial class SP_Kickouts : StatisticsPage
                     if (e.eType.StartsWith("W"))
                     {
                         i = 1;
-                        ko = true;
-                        afterKo = false;
-                        listening = false;
-                        noTwoPoints = false;
+                        ownTeamHasBall = true;
+                        kickoutWasLost = false;
+                        firstPossessionTurnedOver = false;
+                        skipPhase = false;
                         // to filter selected win
                         switch (part)
                         {
                             case 1:
                                 {
                                     if (e.eType.Contains("db"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 2:
                                 {
                                     if (!e.eType.Contains("db"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 3:
                                 {
                                     if (e.eType.Contains("kq"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 4:
                                 {
                                     if (!e.eType.Contains("kq"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 5:
                                 {
                                     if (!e.eType.Contains(" B"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 6:
                                 {
                                     if (!(e.eType.Contains(" CM") || e.eType.Contains(" CNM") || e.eType.Contains(" SL") || e.eType.Contains(" F")))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 7:
                                 {
                                     if (!(e.eType.Contains(" CM") || e.eType.Contains(" CNM") || e.eType.Contains(" F")))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 8:
                                 {
                                     if (!(e.eType.Contains(" CM") || e.eType.Contains(" CNM")))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                         }
@@ -118,72 +117,72 @@ public partial class SP_Kickouts : StatisticsPage
                         if (Window1.timeFilterEnabled)
                         {
                             if (e.timeInVideo.getTimeForSorting() > Window1.timeFilterEnd || e.timeInVideo.getTimeForSorting() < Window1.timeFilterBegin)
-                                noTwoPoints = true;
+                                skipPhase = true;
                         }
 
-                        if (!noTwoPoints)
-                            kos1Wins += multiplier;
-                        scoreTeam1 += scoreNonKoTeam1;
-                        scoreTeam2 += scoreNonKoTeam2;
-                        scoreNonKoTeam1 = 0.0;
-                        scoreNonKoTeam2 = 0.0;
+                        if (!skipPhase)
+                            kosWon += multiplier;
+                        scoreTeam1 += phaseScoreTeam1;
+                        scoreTeam2 += phaseScoreTeam2;
+                        phaseScoreTeam1 = 0.0;
+                        phaseScoreTeam2 = 0.0;
                         chance = 1.0;
                     }
                     else if (e.eType.StartsWith("L"))
                     {
                         i = 1;
-                        ko = false;
-                        afterKo = true;
-                        listening = false;
-                        noTwoPoints = false;
+                        ownTeamHasBall = false;
+                        kickoutWasLost = true;
+                        firstPossessionTurnedOver = false;
+                        skipPhase = false;
                         switch (part)
                         {
                             case 1:
                                 {
                                     if (e.eType.Contains("db"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 2:
                                 {
                                     if (!e.eType.Contains("db"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 3:
                                 {
                                     if (e.eType.Contains("kq"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 4:
                                 {
                                     if (!e.eType.Contains("kq"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 5:
                                 {
                                     if (!e.eType.Contains(" B"))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 6:
                                 {
                                     if (!(e.eType.Contains(" CM") || e.eType.Contains(" CNM") || e.eType.Contains(" SL") || e.eType.Contains(" F")))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 7:
                                 {
                                     if (!(e.eType.Contains(" CM") || e.eType.Contains(" CNM") || e.eType.Contains(" F")))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                             case 8:
                                 {
                                     if (!(e.eType.Contains(" CM") || e.eType.Contains(" CNM")))
-                                        noTwoPoints = true;
+                                        skipPhase = true;
                                     break;
                                 }
                         }
@@ -191,57 +190,57 @@ public partial class SP_Kickouts : StatisticsPage
                         if (Window1.timeFilterEnabled)
                         {
                             if (e.timeInVideo.getTimeForSorting() > Window1.timeFilterEnd || e.timeInVideo.getTimeForSorting() < Window1.timeFilterBegin)
-                                noTwoPoints = true;
+                                skipPhase = true;
                         }
 
-                        if (!noTwoPoints)
-                            kos2Wins += multiplier;
-                        scoreTeam1 += scoreNonKoTeam1;
-                        scoreTeam2 += scoreNonKoTeam2;
-                        scoreNonKoTeam1 = 0.0;
-                        scoreNonKoTeam2 = 0.0;
+                        if (!skipPhase)
+                            kosLost += multiplier;
+                        scoreTeam1 += phaseScoreTeam1;
+                        scoreTeam2 += phaseScoreTeam2;
+                        phaseScoreTeam1 = 0.0;
+                        phaseScoreTeam2 = 0.0;
                         chance = 1.0;
                     }
                     // show only events from certain segment
                     else
                     {
-                        if (noTwoPoints)
+                        if (skipPhase)
                             continue;
-                        if (paramM > 8 & paramM <= 12)
+                        if (mode > 8 & mode <= 12)
                         {
-                            if (!(i < paramM - 8 || (i == paramM - 8 && !afterKo)))
+                            if (!(i < mode - 8 || (i == mode - 8 && !kickoutWasLost)))
                                 continue;
                         }
-                        if (paramM > 0 & paramM <= 8)
+                        if (mode > 0 & mode <= 8)
                         {
-                            if (i > paramM)
+                            if (i > mode)
                                 continue;
                         }
 
-                        if (paramM == 13 && afterKo || (paramM == 14 && !afterKo))
+                        if (mode == 13 && kickoutWasLost || (mode == 14 && !kickoutWasLost))
                             continue;
-                        if (paramM == 13 || paramM == 14)
+                        if (mode == 13 || mode == 14)
                         {
                             if (i == 1 && e.eType.StartsWith("T"))
                             {
-                                listening = true;
+                                firstPossessionTurnedOver = true;
                                 i++;
-                                ko = !ko;
+                                ownTeamHasBall = !ownTeamHasBall;
                                 continue;
                             }
 
-                            if (!(i == 2 && listening))
+                            if (!(i == 2 && firstPossessionTurnedOver))
                                 continue;
                             koLen++;
                         }
 
-                        if (ko)
+                        if (ownTeamHasBall)
                         {
-                            scoreNonKoTeam1 += chance * getValue(e);
+                            phaseScoreTeam1 += chance * getValue(e);
                         }
                         else
                         {
-                            scoreNonKoTeam2 += chance * getValue(e);
+                            phaseScoreTeam2 += chance * getValue(e);
                         }
 
                         if (e.eType.StartsWith("GS ") || e.eType.StartsWith("Pen"))
@@ -251,15 +250,14 @@ public partial class SP_Kickouts : StatisticsPage
 
                         if (e.eType.EndsWith(" G"))
                         {
-                            if (ko)
+                            if (ownTeamHasBall)
                                 scoreTeam1Goals += 1.0;
                             else
                                 scoreTeam2Goals += 1.0;
-                            afterKoNoPoints = false;
                         }
                         else if (e.eType.EndsWith(" P"))
                         {
-                            if (ko)
+                            if (ownTeamHasBall)
                             {
                                 if (!isDoublePoint(e))
                                     scorePoints1 += 1.0;
@@ -270,90 +268,85 @@ public partial class SP_Kickouts : StatisticsPage
                                 scorePoints2 += 1.0;
                             else
                                 scorePoints2 += 2.0;
-                            afterKoNoPoints = false;
                         }
 
                         if (e.eType.StartsWith("T"))
-                            possessions += 1.0;
+                            turnovers += 1.0;
                         if (e.eType.EndsWith("EL") || e.eType.EndsWith(" W"))
-                            turnoversWin += 1.0;
+                            wides += 1.0;
                         if (e.eType.Contains(" ShL") || e.eType.Contains(" SPL") || e.eType.Contains(" RbL"))
-                            turnoversLost += 1.0;
-                        if (e.eType.Contains(" ShW") || e.eType.Contains(" SPW") || e.eType.Contains(" RbW"))
-                            afterKoNoPoints = true;
+                            failedShortShots += 1.0;
                         if (!(e.eType.Contains(" ShW") || e.eType.Contains(" SPW") || e.eType.Contains(" RbW") || e.eType.EndsWith("45")))
                         {
-                            if (afterKoNoPoints)
-                                afterKoNoPoints = false;
                             i += 1;
-                            ko = !ko;
+                            ownTeamHasBall = !ownTeamHasBall;
                         }
                     }
                 }
 
-                scoreTeam1 += scoreNonKoTeam1;
-                scoreTeam2 += scoreNonKoTeam2;
+                scoreTeam1 += phaseScoreTeam1;
+                scoreTeam2 += phaseScoreTeam2;
                 scoreTeam1Goals *= multiplier;
                 scoreTeam2Goals *= multiplier;
                 scorePoints1 *= multiplier;
                 scorePoints2 *= multiplier;
-                turnoversLost *= multiplier;
-                possessions *= multiplier;
-                turnoversWin *= multiplier;
+                failedShortShots *= multiplier;
+                turnovers *= multiplier;
+                wides *= multiplier;
                 scoreTeam1 *= multiplier;
                 scoreTeam2 *= multiplier;
-                double kos = kos1Wins + kos2Wins;
-                if (paramM == 13 | paramM == 14)
-                    kos = (double)koLen * multiplier;
-                string team2Ko;
+                double kos = kosWon + kosLost;
+                if (mode == 13 | mode == 14)
+                    kos = koLen * multiplier;
+                string ratio;
                 if (kos > 0.0)
-                    team2Ko = Strings.Format((scoreTeam1Goals * 3.0 + scorePoints1 - scoreTeam2Goals * 3.0 - scorePoints2) / kos, "0.00");
+                    ratio = Strings.Format((scoreTeam1Goals * 3.0 + scorePoints1 - scoreTeam2Goals * 3.0 - scorePoints2) / kos, "0.00");
                 else
-                    team2Ko = "0";
-                string team1KoSummary;
-                string team2KoSummary;
+                    ratio = "0";
+                string scored;
+                string conceded;
                 if (multiplier != 1.0)
                 {
-                    team1KoSummary = Strings.Format(scoreTeam1Goals * 3.0 + scorePoints1, "0.##");
-                    team2KoSummary = Strings.Format(scoreTeam2Goals * 3.0 + scorePoints2, "0.##");
+                    scored = Strings.Format(scoreTeam1Goals * 3.0 + scorePoints1, "0.##");
+                    conceded = Strings.Format(scoreTeam2Goals * 3.0 + scorePoints2, "0.##");
                 }
                 else
                 {
-                    team1KoSummary = Strings.Format(scoreTeam1Goals, "0.##") + "-" + Strings.Format(scorePoints1, "0.##");
-                    team2KoSummary = Strings.Format(scoreTeam2Goals, "0.##") + "-" + Strings.Format(scorePoints2, "0.##");
+                    scored = Strings.Format(scoreTeam1Goals, "0.##") + "-" + Strings.Format(scorePoints1, "0.##");
+                    conceded = Strings.Format(scoreTeam2Goals, "0.##") + "-" + Strings.Format(scorePoints2, "0.##");
                 }
 
-                string possessionsKo = Strings.Format(Math.Round(scoreTeam1 / kos, 2, MidpointRounding.AwayFromZero) - Math.Round(scoreTeam2 / kos, 2, MidpointRounding.AwayFromZero), "0.00");
-                if (paramM == 13 | paramM == 14)
+                string expValue = Strings.Format(Math.Round(scoreTeam1 / kos, 2, MidpointRounding.AwayFromZero) - Math.Round(scoreTeam2 / kos, 2, MidpointRounding.AwayFromZero), "0.00");
+                if (mode == 13 | mode == 14)
                 {
                     if (vs.fullTable)
                     {
                         if (kos > 0.0)
-                            return Utils.makeList("!" + Strings.Format(kos, "0.##"), Strings.Format(kos1Wins, "0.##"), Strings.Format(kos2Wins, "0.##"), team1KoSummary, team2KoSummary, team2Ko, Strings.Format(turnoversWin, "0.##"), Strings.Format(turnoversLost, "0.##"), Strings.Format(possessions, "0.##"), Strings.Format(scoreTeam1 / kos, "0.00"), Strings.Format(scoreTeam2 / kos, "0.00"), possessionsKo, Strings.Format(scoreTeam1, "0.00") + ":" + Strings.Format(scoreTeam2, "0.00"));
+                            return Utils.makeList("!" + Strings.Format(kos, "0.##"), Strings.Format(kosWon, "0.##"), Strings.Format(kosLost, "0.##"), scored, conceded, ratio, Strings.Format(wides, "0.##"), Strings.Format(failedShortShots, "0.##"), Strings.Format(turnovers, "0.##"), Strings.Format(scoreTeam1 / kos, "0.00"), Strings.Format(scoreTeam2 / kos, "0.00"), expValue, Strings.Format(scoreTeam1, "0.00") + ":" + Strings.Format(scoreTeam2, "0.00"));
                         else
                             return Utils.makeList("!0", "", "", "", "", "", "", "", "", "", "", "", "");
                     }
                     else if (kos > 0.0)
-                        return Utils.makeList("!" + Strings.Format(kos, "0.##"), Strings.Format(kos1Wins, "0.##"), Strings.Format(kos2Wins, "0.##"), team1KoSummary, team2KoSummary, team2Ko, Strings.Format(scoreTeam1 / kos, "0.00"), Strings.Format(scoreTeam2 / kos, "0.00"), possessionsKo, Strings.Format(scoreTeam1, "0.00") + ":" + Strings.Format(scoreTeam2, "0.00"));
+                        return Utils.makeList("!" + Strings.Format(kos, "0.##"), Strings.Format(kosWon, "0.##"), Strings.Format(kosLost, "0.##"), scored, conceded, ratio, Strings.Format(scoreTeam1 / kos, "0.00"), Strings.Format(scoreTeam2 / kos, "0.00"), expValue, Strings.Format(scoreTeam1, "0.00") + ":" + Strings.Format(scoreTeam2, "0.00"));
                     else
                         return Utils.makeList("!0", "", "", "", "", "", "", "", "", "");
                 }
                 else if (vs.fullTable)
                 {
                     if (kos > 0.0)
-                        return Utils.makeList("!" + Strings.Format(kos, "0.##"), Strings.Format(kos1Wins, "0.##"), Strings.Format(kos2Wins, "0.##"), team1KoSummary, team2KoSummary, team2Ko, Strings.Format(turnoversWin, "0.##"), Strings.Format(turnoversLost, "0.##"), Strings.Format(possessions, "0.##"), Strings.Format(scoreTeam1 / kos, "0.00"), Strings.Format(scoreTeam2 / kos, "0.00"), possessionsKo, Strings.Format(scoreTeam1, "0.00") + ":" + Strings.Format(scoreTeam2, "0.00"));
+                        return Utils.makeList("!" + Strings.Format(kos, "0.##"), Strings.Format(kosWon, "0.##"), Strings.Format(kosLost, "0.##"), scored, conceded, ratio, Strings.Format(wides, "0.##"), Strings.Format(failedShortShots, "0.##"), Strings.Format(turnovers, "0.##"), Strings.Format(scoreTeam1 / kos, "0.00"), Strings.Format(scoreTeam2 / kos, "0.00"), expValue, Strings.Format(scoreTeam1, "0.00") + ":" + Strings.Format(scoreTeam2, "0.00"));
                     else
                         return Utils.makeList("!0", "", "", "", "", "", "", "", "", "", "", "", "");
                 }
                 else if (kos > 0.0)
-                    return Utils.makeList("!" + Strings.Format(kos, "0.##"), Strings.Format(kos1Wins, "0.##"), Strings.Format(kos2Wins, "0.##"), team1KoSummary, team2KoSummary, team2Ko, Strings.Format(scoreTeam1 / kos, "0.00"), Strings.Format(scoreTeam2 / kos, "0.00"), possessionsKo, Strings.Format(scoreTeam1, "0.00") + ":" + Strings.Format(scoreTeam2, "0.00"));
+                    return Utils.makeList("!" + Strings.Format(kos, "0.##"), Strings.Format(kosWon, "0.##"), Strings.Format(kosLost, "0.##"), scored, conceded, ratio, Strings.Format(scoreTeam1 / kos, "0.00"), Strings.Format(scoreTeam2 / kos, "0.00"), expValue, Strings.Format(scoreTeam1, "0.00") + ":" + Strings.Format(scoreTeam2, "0.00"));
                 else
                     return Utils.makeList("!0", "", "", "", "", "", "", "", "", "");
             }
 
-            int paramK = (int)Math.Round(Conversion.Int((double)vs.tableMode / 8.0));
-            int paramM2 = vs.tableMode % 8;
-            switch (paramM2)
+            int oldMode = (int)Math.Round(Conversion.Int(vs.tableMode / 8.0));
+            int oldPart = vs.tableMode % 8;
+            switch (oldPart)
             {
                 case 1:
                     {
@@ -412,7 +405,7 @@ public partial class SP_Kickouts : StatisticsPage
             }
 
             events = ev2;
-            switch (paramK)
+            switch (oldMode)
             {
                 case 1:
                     {

@@ -10,12 +10,11 @@ namespace FootballStats
 		public List<int> getTeam1EventIds(Match m)
 		{
 			List<MatchEvent> tmpEvents;
-			int count;
 			int i;
 			bool isWin;
-			bool tempIsWin;
+			bool kickoutWasLost;
 			bool shouldSkip;
-			bool sCN;
+			bool firstPossessionTurnedOver;
 			List<int> ret = new List<int>();
 			
 			//Filter Events
@@ -43,22 +42,21 @@ namespace FootballStats
 			tmpEvents.Sort((MatchEvent me1, MatchEvent me2) => me1.id.CompareTo(me2.id));
 			
 			//Filter Stuff
-			int expValOption = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int(vs.tableMode/100d));
-			int distanceOption = vs.tableMode % 100;
+			int part = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int(vs.tableMode/100d));
+			int mode = vs.tableMode % 100;
 			
 			
 			isWin = true; //For variable definition only
 			i = 1;
-			count = 0;
-			sCN = false;
-			tempIsWin = false;
+			firstPossessionTurnedOver = false;
+			kickoutWasLost = false;
 			shouldSkip = false;
 			
 			foreach (var me in tmpEvents) {
 				if (me.eType.StartsWith("W")) {
 					i = 1;
-					sCN = false;
-					tempIsWin = false;
+					firstPossessionTurnedOver = false;
+					kickoutWasLost = false;
 					
 					if (me.player.StartsWith("1") || me.player.StartsWith("Th")) {
 						isWin = true;
@@ -67,7 +65,7 @@ namespace FootballStats
 					}
 					
 					shouldSkip = false;
-					switch (expValOption) {
+					switch (part) {
 						case 1:
 							if (me.eType.Contains("db")) {
 								shouldSkip = true;
@@ -115,11 +113,11 @@ namespace FootballStats
 					if (shouldSkip) {
 						continue;
 					}
-					sCN = false;
+					firstPossessionTurnedOver = false;
 				} else if (me.eType.StartsWith("L")) {
 					i = 1;
-					tempIsWin = true;
-					sCN = false;
+					kickoutWasLost = true;
+					firstPossessionTurnedOver = false;
 					
 					if (me.player.StartsWith("1") || me.player.StartsWith("Th")) {
 						isWin = false;
@@ -129,7 +127,7 @@ namespace FootballStats
 					
 					
 					shouldSkip = false;
-					switch (expValOption) {
+					switch (part) {
 						case 1:
 							if (me.eType.Contains("db")) {
 								shouldSkip = true;
@@ -177,40 +175,40 @@ namespace FootballStats
 					if (shouldSkip) {
 						continue;
 					}
-					sCN = false;
+					firstPossessionTurnedOver = false;
 				} else {
 					if (shouldSkip) {
 						continue;
 					}
 					//Kickouts 9-12: first == 14, second == 13
-					if (distanceOption > 8 && distanceOption <= 12) {
-						if (!(i < distanceOption - 8 || (i == distanceOption - 8 && !tempIsWin))) {
+					if (mode > 8 && mode <= 12) {
+						if (!(i < mode - 8 || (i == mode - 8 && !kickoutWasLost))) {
 							continue;
 						}
 					}
 					
 					//Kickouts 1-8: all
-					if (distanceOption > 0 && distanceOption <= 8&& i > distanceOption) {
+					if (mode > 0 && mode <= 8&& i > mode) {
 						continue;
 					}
 					
 					if (
-						(distanceOption == 13 && tempIsWin) //start_second
-						|| (distanceOption == 14 && !tempIsWin)//start first
+						(mode == 13 && kickoutWasLost) //start_second
+						|| (mode == 14 && !kickoutWasLost)//start first
 					) {
 						continue;
 					}
 					
 					//Kickouts Detect 13-14, 45', Set Isw on penalty
-					if (distanceOption == 13 || distanceOption == 14) {
+					if (mode == 13 || mode == 14) {
 						if (i == 1 && me.eType.StartsWith("T")) {
-							sCN = true;
+							firstPossessionTurnedOver = true;
 							i++;
 							isWin = !isWin;
 							continue;
 						}
 						
-						if (i != 2 || !sCN) {
+						if (i != 2 || !firstPossessionTurnedOver) {
 							continue;
 						}
 					}
@@ -223,7 +221,7 @@ namespace FootballStats
 					if (!me.eType.EndsWith("ShW") && !me.eType.EndsWith("SPW") && !me.eType.EndsWith("RbW") && !me.eType.EndsWith("45")) {
 						i++;
 						isWin = !isWin;
-						sCN = false;
+						firstPossessionTurnedOver = false;
 					}
 				}
 			}
@@ -237,31 +235,18 @@ namespace FootballStats
 			events.Sort((MatchEvent me1, MatchEvent me2) => me1.id.CompareTo(me2.id));
 			
 			List<double> ret = new List<double>();
-			var prob = 1.0; var p1 = 0.0; var p2 = 0.0; int count = 1;
-			double miu1 = 0; double miu2 = 0; double pp1 = 0; double pp2 = 0;
-			int i = 1; bool isWin = true;
-			bool skipped;
+			var prob = 1.0; int count = 1;
+			double pp1 = 0; double pp2 = 0;
+			bool isWin = true;
 			bool skipThis;
-			bool wasShot;
-			bool wasRebound;
 			
-			i = 1;
 			prob = 1.0;
 			pp1 = 0.0;
-			miu1 = 0.0;
 			pp2 = 0.0;
-			miu2 = 0.0;
-			wasRebound = false;
-			wasShot = false;
-			skipped = false;
 			skipThis = false;
 						
 			foreach (MatchEvent me in events) {
 				if (me.eType.StartsWith("W")) {
-					i = 1;
-					skipped = false;
-					wasShot = false;
-					
 					if (me.player.StartsWith("1") || me.player.StartsWith("Th")) {
 						isWin = true;
 					} else {
@@ -275,14 +260,10 @@ namespace FootballStats
 
 					
 					prob = 1.0;
-					pp1 = 0.0; miu1 = 0.0;
-					pp2 = 0.0; miu2 = 0.0;
+					pp1 = 0.0;
+					pp2 = 0.0;
 					
 				} else if (me.eType.StartsWith("L")) {
-					i = 1;
-					skipped = true;
-					wasShot = false;
-					
 					if (me.player.StartsWith("1") || me.player.StartsWith("Th")) {
 						isWin = false;
 					} else {
@@ -296,8 +277,8 @@ namespace FootballStats
 
 					
 					prob = 1.0;
-					pp1 = 0.0; miu1 = 0.0;
-					pp2 = 0.0; miu2 = 0.0;
+					pp1 = 0.0;
+					pp2 = 0.0;
 				} else {
 					if (skipThis) { continue; }
 					
@@ -314,13 +295,7 @@ namespace FootballStats
 					}
 					
 					
-					if (me.eType.EndsWith("ShW") || me.eType.EndsWith("SPW") || me.eType.EndsWith("RbW")) {
-						wasShot = true;
-					}
-					
 					if (!me.eType.EndsWith("ShW") && !me.eType.EndsWith("SPW") && !me.eType.EndsWith("RbW") && !me.eType.EndsWith("45")) {
-						if (wasShot) { wasShot = false; }
-						
 						// Add result
 						if ((((teamIdx == 0) && isWin) || ((teamIdx == 1) && !isWin)) && me.eType != "EP") {
 							ret.Add((pp1 - pp2));
@@ -330,12 +305,11 @@ namespace FootballStats
 							count++;
 						}
 						
-						i++;
 						isWin = !isWin;
 						
 						prob = 1.0;
-						pp1 = 0.0; miu1 = 0.0;
-						pp2 = 0.0; miu2 = 0.0;
+						pp1 = 0.0;
+						pp2 = 0.0;
 					}
 				}
 			}
@@ -368,11 +342,10 @@ namespace FootballStats
 			events.Sort((MatchEvent me1, MatchEvent me2) => me1.id.CompareTo(me2.id));
 			
 			double prob = 1.0;
-			int count;
 			int minute;
 			
-			int expValOption = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int(vs.tableMode/100d));
-			int distanceOption = vs.tableMode % 100;
+			int part = (int)Math.Round(Microsoft.VisualBasic.Conversion.Int(vs.tableMode/100d));
+			int mode = vs.tableMode % 100;
 			
 			List<ScoreReportEntry> ret = new List<ScoreReportEntry>();
 			ScoreReportEntry current = new ScoreReportEntry();
@@ -380,30 +353,30 @@ namespace FootballStats
 			ret.Add(new ScoreReportEntry());
 
 			
-			bool isWin = true; var p1 = 0.0; var p2 = 0.0; bool wasShot = false; bool wasRebound = false; bool skipped = false; int i = 1; int x = 0;
-			bool tempIsWin = false;
+			bool isWin = true; int i = 1;
+			bool kickoutWasLost = false;
 			bool shouldSkip = false;
-			bool sCN = false;
+			bool firstPossessionTurnedOver = false;
 
 			foreach (MatchEvent me in events) {
 				
 				if (me.eType.StartsWith("W") || me.eType.StartsWith("L")) {
 					i = 1;
-					sCN = false;
+					firstPossessionTurnedOver = false;
 					if (me.eType.StartsWith("W")) {
-						tempIsWin = false;
+						kickoutWasLost = false;
 					} else {
-						tempIsWin = true;
+						kickoutWasLost = true;
 					}
 					
 					if (me.player.StartsWith("1") || me.player.StartsWith("Th")) {
-						isWin = !tempIsWin;
+						isWin = !kickoutWasLost;
 					} else {
-						isWin = tempIsWin;
+						isWin = kickoutWasLost;
 					}
 					
 					shouldSkip = false;
-					switch (expValOption) {
+					switch (part) {
 					case 1:
 						if (me.eType.Contains("db")) {
 							shouldSkip = true;
@@ -456,38 +429,37 @@ namespace FootballStats
 				if (shouldSkip) { continue; }
 				
 				//Kickouts 9-12: first == 14, second == 13
-				if (distanceOption > 8 && distanceOption <= 12) {
-					if (!(i < distanceOption - 8 || (i == distanceOption - 8 && !tempIsWin))) {
+				if (mode > 8 && mode <= 12) {
+					if (!(i < mode - 8 || (i == mode - 8 && !kickoutWasLost))) {
 						continue;
 					}
 				}
 				
 				//Kickouts 1-8: all
-				if (distanceOption > 0 && distanceOption <= 8 && i > distanceOption) {
+				if (mode > 0 && mode <= 8 && i > mode) {
 					continue;
 				}
 				
 				if (
-					(distanceOption == 13 && tempIsWin) //start_second
-					|| (distanceOption == 14 && !tempIsWin)//start first
+					(mode == 13 && kickoutWasLost) //start_second
+					|| (mode == 14 && !kickoutWasLost)//start first
 				) {
 					continue;
 				}
 				
 				//Kickouts Detect 13-14, 45', Set Isw on penalty
-				if (distanceOption == 13 || distanceOption == 14) {
+				if (mode == 13 || mode == 14) {
 					if (i == 1 && me.eType.StartsWith("T")) {
-						sCN = true;
+						firstPossessionTurnedOver = true;
 						i++;
 						isWin = !isWin;
 						continue;
 					}
 					
-					if (i != 2 || !sCN) {
+					if (i != 2 || !firstPossessionTurnedOver) {
 						continue;
 					}
 					
-					x++;
 				}
 				
 				if (isWin) {
@@ -508,14 +480,12 @@ namespace FootballStats
 					} else {
 						current.G2 += 1;
 					}
-					wasRebound = false;
 				} else if (me.eType.EndsWith(" P")) {
 					if (isWin) {
 						if (!isDoublePoint(me)) { current.P1 += 1; } else { current.P1 += 2; }
 					} else {
 						if (!isDoublePoint(me)) { current.P2 += 1; } else { current.P2 += 2; }
 					}
-					wasRebound = false;
 				}
 
 				
@@ -527,13 +497,7 @@ namespace FootballStats
 				ret[ret.Count - 1] = current + new ScoreReportEntry();
 
 				
-				if (me.eType.EndsWith("ShW") || me.eType.EndsWith("SPW") || me.eType.EndsWith("RbW")) {
-					wasShot = true;
-				}
-				
 				if (!me.eType.EndsWith("ShW") && !me.eType.EndsWith("SPW") && !me.eType.EndsWith("RbW") && !me.eType.EndsWith("45")) {
-					if (wasShot) { wasShot = false; }
-					
 					if (rawExpScore) {
 						prob = 1;
 					}

@@ -94,32 +94,32 @@ namespace FootballStats
                 }
             }
             
-            double n = 1.0;
-            int pn1 = (int)(Math.Round(Conversion.Int((vs.tableMode / 100.0))));
-            int pn2 = vs.tableMode % 100;
+            double multiplier = 1.0;
+            int part = (int)(Math.Round(Conversion.Int(vs.tableMode / 100.0)));
+            int mode = vs.tableMode % 100;
 
-            var res = StatisticsView.countEventsByTypes(eList, Utils.makeList(new string[2] { "W%|W", "L%|L" }), n);
+            var res = StatisticsView.countEventsByTypes(eList, Utils.makeList(new string[2] { "W%|W", "L%|L" }), multiplier);
             eList.Sort((a, b) =>
             {
                 return a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting());
             });
 
-            bool isW = true;
+            bool ownTeamHasBall = true;
 
-            bool hasTurnover45 = false;
+            bool kickoutWasLost = false;
 
-            int expWn = 1;
+            int possession = 1;
 
-            double W1s = 0.0;
-            double W2s = 0.0;
+            double expScore1 = 0.0;
+            double expScore2 = 0.0;
 
-            double n1 = 0.0;
-            double n2 = 0.0;
-            double n3 = 1.0;
+            double phaseExpScore1 = 0.0;
+            double phaseExpScore2 = 0.0;
+            double chance = 1.0;
 
             bool skipEvent = false;
 
-            bool wasEL = false;
+            bool firstPossessionTurnedOver = false;
 
             res["W"] = 0;
             res["L"] = 0;
@@ -128,12 +128,12 @@ namespace FootballStats
             {
                 if (ev.eType.StartsWith("W"))
                 {
-                    expWn = 1;
-                    isW = true;
-                    hasTurnover45 = false;
-                    wasEL = false;
+                    possession = 1;
+                    ownTeamHasBall = true;
+                    kickoutWasLost = false;
+                    firstPossessionTurnedOver = false;
                     skipEvent = false;
-                    switch (pn1)
+                    switch (part)
                     {
                         case 1:
                             if (ev.eType.Contains("db"))
@@ -175,23 +175,23 @@ namespace FootballStats
                     }
 
                     if (!skipEvent)
-                        res["W"] = res["W"] + n;
+                        res["W"] = res["W"] + multiplier;
                     
-                    W1s += n1;
-                    W2s += n2;
-                    n1 = 0;
-                    n2 = 0;
-                    n3 = 1.0;
+                    expScore1 += phaseExpScore1;
+                    expScore2 += phaseExpScore2;
+                    phaseExpScore1 = 0;
+                    phaseExpScore2 = 0;
+                    chance = 1.0;
                 }
                 else if (ev.eType.StartsWith("L"))
                 {
-                    expWn = 1;
-                    isW = false;
-                    hasTurnover45 = true;
-                    wasEL = false;
+                    possession = 1;
+                    ownTeamHasBall = false;
+                    kickoutWasLost = true;
+                    firstPossessionTurnedOver = false;
                     skipEvent = false;
 
-                    switch (pn1)
+                    switch (part)
                     {
                         case 1:
                             if (ev.eType.Contains("db"))
@@ -233,13 +233,13 @@ namespace FootballStats
                     }
 
                     if (!skipEvent)
-                    res["L"] = res["L"] + n;
+                    res["L"] = res["L"] + multiplier;
 
-                    W1s += n1;
-                    W2s += n2;
-                    n1 = 0;
-                    n2 = 0;
-                    n3 = 1.0;
+                    expScore1 += phaseExpScore1;
+                    expScore2 += phaseExpScore2;
+                    phaseExpScore1 = 0;
+                    phaseExpScore2 = 0;
+                    chance = 1.0;
 
                     continue;
                 }
@@ -247,70 +247,70 @@ namespace FootballStats
                 {
                     if (skipEvent)
                         continue;
-                    if (pn2 > 8 && pn2 <= 12)
+                    if (mode > 8 && mode <= 12)
                     {
-                        if (!(expWn < pn2 - 8 || (expWn == pn2 - 8 && hasTurnover45 == false)))
+                        if (!(possession < mode - 8 || (possession == mode - 8 && kickoutWasLost == false)))
                             continue;
                     }
-                    if (pn2 > 0 && pn2 <= 8)
+                    if (mode > 0 && mode <= 8)
                     {
-                        if (expWn > pn2)
+                        if (possession > mode)
                             continue;
                     }
-                    if (pn2 == 13)
+                    if (mode == 13)
                     {
-                        if (hasTurnover45)
+                        if (kickoutWasLost)
                             continue;
                     }
-                    else if (pn2 == 14)
+                    else if (mode == 14)
                     {
-                        if (!hasTurnover45)
+                        if (!kickoutWasLost)
                             continue;
                     }
 
-                    if (pn2 == 13 || pn2 == 14)
+                    if (mode == 13 || mode == 14)
                     {
-                        if (expWn == 1 && ev.eType.StartsWith("T"))
+                        if (possession == 1 && ev.eType.StartsWith("T"))
                         {
-                            wasEL = true;
-                            expWn++;
-                            isW = !isW;
+                            firstPossessionTurnedOver = true;
+                            possession++;
+                            ownTeamHasBall = !ownTeamHasBall;
                             continue;
                         }
-                        if (!(expWn == 2 && wasEL))
+                        if (!(possession == 2 && firstPossessionTurnedOver))
                             continue;
                     }
 
-                    if (isW)
-                        n1 += n3 * getValue(ev.eType);
+                    if (ownTeamHasBall)
+                        phaseExpScore1 += chance * getValue(ev.eType);
                     else
-                        n2 += n3 * getValue(ev.eType);
+                        phaseExpScore2 += chance * getValue(ev.eType);
 
                     if (ev.eType.StartsWith("GS ") || ev.eType.StartsWith("Pen"))
                     {
-                        n3 *= (1.0 - getValue(ev.eType) / 3.0);
+                        chance *= (1.0 - getValue(ev.eType) / 3.0);
                     }
                     else
                     {
-                        n3 *= (1.0 - getValue(ev.eType));
+                        chance *= (1.0 - getValue(ev.eType));
                     }
 
                     if (!(ev.eType.Contains(" ShW") || ev.eType.Contains(" SPW") || ev.eType.Contains(" RbW") || ev.eType.EndsWith("45")))
                     {
-                        expWn++; isW = !isW;
+                        possession++; ownTeamHasBall = !ownTeamHasBall;
                     }
                 }
             }
-            W1s += n1;
-            W2s += n2;
+            expScore1 += phaseExpScore1;
+            expScore2 += phaseExpScore2;
 
             if (whichV == 1)
             {
-                return W1s;
+                return expScore1;
             }
             else
             {
-                return W2s;
+                return expScore2;
             }
         }
 
@@ -330,11 +330,11 @@ namespace FootballStats
         public static List<int> getScoreForTime(Match m, int matchSeconds)
         {
             var eList = DataStorage.getAllEvents(false).Where(x => x.matchId == m.id && x.isKickOutRelated() && (x.timeInVideo <= matchSeconds)).ToList();
-            bool teamIndicator;
+            bool team1HasBall;
 
             eList.Sort((a, b) => a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting()));
 
-            teamIndicator = true;
+            team1HasBall = true;
 
             int team1goals = 0;
             int team1points = 0;
@@ -347,22 +347,22 @@ namespace FootballStats
                 {
                     if (ev.player.StartsWith("1") || ev.player.StartsWith("Th"))
                     {
-                        teamIndicator = true;
+                        team1HasBall = true;
                     }
                     else
                     {
-                        teamIndicator = false;
+                        team1HasBall = false;
                     }
                 }
                 else if (ev.eType.StartsWith("L"))
                 {
                     if (ev.player.StartsWith("1") || ev.player.StartsWith("Th"))
                     {
-                        teamIndicator = false;
+                        team1HasBall = false;
                     }
                     else
                     {
-                        teamIndicator = true;
+                        team1HasBall = true;
                     }
 
                 }
@@ -370,7 +370,7 @@ namespace FootballStats
                 {
                     if (ev.eType.EndsWith(" G"))
                     {
-                        if (teamIndicator)
+                        if (team1HasBall)
                         {
                             team1goals++;
                         }
@@ -381,7 +381,7 @@ namespace FootballStats
                     }
                     else if (ev.eType.EndsWith(" P"))
                     {
-                        if (teamIndicator)
+                        if (team1HasBall)
                         {
                             if (!isDoublePoint(ev))
                                 team1points++;
@@ -398,7 +398,7 @@ namespace FootballStats
                     }
                     if (!(ev.eType.EndsWith("ShW") || ev.eType.EndsWith("SPW") || ev.eType.EndsWith("RbW") || ev.eType.EndsWith("45")))
                     {
-                        teamIndicator = !teamIndicator;
+                        team1HasBall = !team1HasBall;
                     }
                 }
             }
@@ -451,24 +451,24 @@ namespace FootballStats
             {
                 return a.timeInVideo.getTimeForSorting().CompareTo(b.timeInVideo.getTimeForSorting());
             });
-            var K = new System.Collections.Generic.List<KOReportEntry>();
+            var report = new List<KOReportEntry>();
 
-            for (var foo = 1; foo <= 10; ++foo)
-                K.Add(new KOReportEntry());
+            for (var i = 1; i <= 10; ++i)
+                report.Add(new KOReportEntry());
 
             int kind1 = 0, kind2 = 0;
 
-            int pn1 = (int)(Math.Round(Conversion.Int((vs.tableMode / 100.0))));
-            int pn2 = vs.tableMode % 100;
+            int part = (int)(Math.Round(Conversion.Int(vs.tableMode / 100.0)));
+            int mode = vs.tableMode % 100;
 
-            bool isW = true; int expWn = 1;
+            bool team1HasBall = true; int possession = 1;
 
-            double n3 = 1.0;
+            double chance = 1.0;
 
-            bool hasTurnover45 = false;
-            bool wasEL = false;
+            bool kickoutWasLost = false;
+            bool firstPossessionTurnedOver = false;
 
-            bool isShAvOpp = false;
+            bool phaseHasShot = false;
 
             bool skipEvent = false;
 
@@ -476,18 +476,18 @@ namespace FootballStats
             {
                 if (ev.eType.StartsWith("W"))
                 {
-                    expWn = 1;
-                    hasTurnover45 = false;
-                    wasEL = false;
+                    possession = 1;
+                    kickoutWasLost = false;
+                    firstPossessionTurnedOver = false;
                     if (ev.player.StartsWith("1") || ev.player.StartsWith("Th"))
                     {
-                        isW = true;
+                        team1HasBall = true;
                     }
                     else
                     {
-                        isW = false;
+                        team1HasBall = false;
                     }
-                    if (isW)
+                    if (team1HasBall)
                     {
                         if (ev.player.StartsWith("Th"))
                         {
@@ -509,7 +509,7 @@ namespace FootballStats
                         kind2 = 7;
                     }
                     skipEvent = false;
-                    switch (pn1)
+                    switch (part)
                     {
                         case 1:
                             if (ev.eType.Contains("db"))
@@ -550,26 +550,26 @@ namespace FootballStats
                     }
                     else if (!skipEvent)
                     {
-                        K[kind1 + 0].possessions++;
-                        K[kind2 + 0].possessions++;
+                        report[kind1].possessions++;
+                        report[kind2].possessions++;
                     }
-                    isShAvOpp = false;
-                    n3 = 1.0;
+                    phaseHasShot = false;
+                    chance = 1.0;
                 }
                 else if (ev.eType.StartsWith("L"))
                 {
-                    expWn = 1;
-                    hasTurnover45 = true;
-                    wasEL = false;
+                    possession = 1;
+                    kickoutWasLost = true;
+                    firstPossessionTurnedOver = false;
                     if (ev.player.StartsWith("1") || ev.player.StartsWith("Th"))
                     {
-                        isW = false;
+                        team1HasBall = false;
                     }
                     else
                     {
-                        isW = true;
+                        team1HasBall = true;
                     }
-                    if (isW)
+                    if (team1HasBall)
                     {
                         res.Add("pos. phase start: team 1 (team 2 Lost)");
                         kind1 = 0;
@@ -591,7 +591,7 @@ namespace FootballStats
                         }
                     }
                     skipEvent = false;
-                    switch (pn1)
+                    switch (part)
                     {
                         case 1:
                             if (ev.eType.Contains("db"))
@@ -632,100 +632,100 @@ namespace FootballStats
                     }
                     else if (!skipEvent)
                     {
-                        K[kind1 + 0].possessions++;
-                        K[kind2 + 0].possessions++;
+                        report[kind1].possessions++;
+                        report[kind2].possessions++;
                     }
-                    isShAvOpp = false;
-                    n3 = 1.0;
+                    phaseHasShot = false;
+                    chance = 1.0;
                 }
                 else
                 {
                     if (skipEvent)
                         continue;
-                    if (pn2 > 8 && pn2 <= 12)
+                    if (mode > 8 && mode <= 12)
                     {
-                        if (!(expWn < pn2 - 8 || (expWn == pn2 - 8 && hasTurnover45 == false)))
+                        if (!(possession < mode - 8 || (possession == mode - 8 && kickoutWasLost == false)))
                             continue;
                     }
-                    if (pn2 > 0 && pn2 <= 8)
+                    if (mode > 0 && mode <= 8)
                     {
-                        if (expWn > pn2)
+                        if (possession > mode)
                             continue;
                     }
-                    if (pn2 == 13)
+                    if (mode == 13)
                     {
-                        if (hasTurnover45)
+                        if (kickoutWasLost)
                             continue;
                     }
-                    else if (pn2 == 14)
+                    else if (mode == 14)
                     {
-                        if (!hasTurnover45)
+                        if (!kickoutWasLost)
                             continue;
                     }
 
-                    if (pn2 == 13 || pn2 == 14)
+                    if (mode == 13 || mode == 14)
                     {
-                        if (expWn == 1 && ev.eType.StartsWith("T"))
+                        if (possession == 1 && ev.eType.StartsWith("T"))
                         {
-                            wasEL = true;
-                            expWn++;
-                            isW = !isW;
+                            firstPossessionTurnedOver = true;
+                            possession++;
+                            team1HasBall = !team1HasBall;
                             continue;
                         }
-                        if (!(expWn == 2 && wasEL))
+                        if (!(possession == 2 && firstPossessionTurnedOver))
                             continue;
                     }
 
                     if ((!vs.koGoalShotsOnly && !vs.ko2PShotsOnly) || (vs.koGoalShotsOnly && (ev.eType.StartsWith("Pen") || ev.eType.StartsWith("GS "))) || (vs.ko2PShotsOnly && isDoublePoint(ev)))
                     {
-                        K[kind1 + 0].expS += n3 * getValue(ev);
-                        K[kind2 + 0].expS += n3 * getValue(ev);
+                        report[kind1].expS += chance * getValue(ev);
+                        report[kind2].expS += chance * getValue(ev);
                     }
                     if (ev.eType.StartsWith("GS ") || ev.eType.StartsWith("Pen"))
                     {
-                        n3 *= (1.0 - getValue(ev.eType) / 3.0);
+                        chance *= (1.0 - getValue(ev.eType) / 3.0);
                     }
                     else
                     {
-                        n3 *= (1.0 - getValue(ev.eType));
+                        chance *= (1.0 - getValue(ev.eType));
                     }
                     if (!(ev.eType.StartsWith("T") || ev.eType == "EL" || ev.eType == "EP"))
                     {
-                        if (isW)
+                        if (team1HasBall)
                         {
                             res.Add("team 1 shot");
-                            if (!(pn1 == 30 && !ev.eType.StartsWith("F")))
+                            if (!(part == 30 && !ev.eType.StartsWith("F")))
                             {
                                 if (!vs.koGoalShotsOnly && !vs.ko2PShotsOnly || (vs.koGoalShotsOnly && (ev.eType.StartsWith("Pen") || ev.eType.StartsWith("GS "))) || (vs.ko2PShotsOnly && isDoublePoint(ev)))
                                 {
-                                    K[kind1 + 0].shots++;
-                                    K[kind2 + 0].shots++;
+                                    report[kind1].shots++;
+                                    report[kind2].shots++;
                                 }
 
-                                if (!isShAvOpp)
+                                if (!phaseHasShot)
                                 {
-                                    K[kind1 + 0].phasesWithShots = Operators.AddObject(K[kind1 + 0].phasesWithShots, 1);
-                                    K[kind2 + 0].phasesWithShots = Operators.AddObject(K[kind2 + 0].phasesWithShots, 1);
+                                    report[kind1].phasesWithShots = Operators.AddObject(report[kind1].phasesWithShots, 1);
+                                    report[kind2].phasesWithShots = Operators.AddObject(report[kind2].phasesWithShots, 1);
                                 }
-                                isShAvOpp = true;
+                                phaseHasShot = true;
                             }
                         }
                         else
                         {
                             res.Add("team 2 shot");
-                            if (!(pn1 == 30 && !ev.eType.StartsWith("F")))
+                            if (!(part == 30 && !ev.eType.StartsWith("F")))
                             {
                                 if (!vs.koGoalShotsOnly && !vs.ko2PShotsOnly || (vs.koGoalShotsOnly && (ev.eType.StartsWith("Pen") || ev.eType.StartsWith("GS "))) || (vs.ko2PShotsOnly && isDoublePoint(ev)))
                                 {
-                                    K[kind1 + 0].shots++;
-                                    K[kind2 + 0].shots++;
+                                    report[kind1].shots++;
+                                    report[kind2].shots++;
                                 }
-                                if (!isShAvOpp)
+                                if (!phaseHasShot)
                                 {
-                                    K[kind1 + 0].phasesWithShots = Operators.AddObject(K[kind1 + 0].phasesWithShots, 1);
-                                    K[kind2 + 0].phasesWithShots = Operators.AddObject(K[kind2 + 0].phasesWithShots, 1);
+                                    report[kind1].phasesWithShots = Operators.AddObject(report[kind1].phasesWithShots, 1);
+                                    report[kind2].phasesWithShots = Operators.AddObject(report[kind2].phasesWithShots, 1);
                                 }
-                                isShAvOpp = true;
+                                phaseHasShot = true;
                             }
                         }
 
@@ -733,7 +733,7 @@ namespace FootballStats
 
                     if (ev.eType.EndsWith(" G"))
                     {
-                        if (isW)
+                        if (team1HasBall)
                         {
                             res.Add("team 1 Goal");
                         }
@@ -741,18 +741,18 @@ namespace FootballStats
                         {
                             res.Add("team 2 Goal");
                         }
-                        if (!(pn1 == 30 && !ev.eType.StartsWith("F")))
+                        if (!(part == 30 && !ev.eType.StartsWith("F")))
                         {
                             if (!vs.koGoalShotsOnly && !vs.ko2PShotsOnly || (vs.koGoalShotsOnly && (ev.eType.StartsWith("Pen") || ev.eType.StartsWith("GS "))) || (vs.ko2PShotsOnly && isDoublePoint(ev)))
                             {
-                                K[kind1 + 0].G++;
-                                K[kind2 + 0].G++;
+                                report[kind1].G++;
+                                report[kind2].G++;
                             }
                         }
                     }
                     else if (ev.eType.EndsWith(" P"))
                     {
-                        if (isW)
+                        if (team1HasBall)
                         {
                             res.Add("team 1 Point");
                         }
@@ -760,26 +760,26 @@ namespace FootballStats
                         {
                             res.Add("team 2 Point");
                         }
-                        if (!(pn1 == 30 && !ev.eType.StartsWith("F")))
+                        if (!(part == 30 && !ev.eType.StartsWith("F")))
                         {
                             if (!vs.koGoalShotsOnly && !vs.ko2PShotsOnly || (vs.koGoalShotsOnly && (ev.eType.StartsWith("Pen") || ev.eType.StartsWith("GS "))) || (vs.ko2PShotsOnly && isDoublePoint(ev)))
                             {
                                 if (isDoublePoint(ev))
                                 {
-                                    K[kind1 + 0].P2++;
-                                    K[kind2 + 0].P2++;
+                                    report[kind1].P2++;
+                                    report[kind2].P2++;
                                 }
                                 else
                                 {
-                                    K[kind1 + 0].P++;
-                                    K[kind2 + 0].P++;
+                                    report[kind1].P++;
+                                    report[kind2].P++;
                                 }
                             }
                         }
                     }
                     if (ev.eType.StartsWith("T") || ev.eType.Contains(" ShL") || ev.eType.Contains(" SPL") || ev.eType.Contains(" RbL"))
                     {
-                        if (isW)
+                        if (team1HasBall)
                         {
                             res.Add("pos. phase start: team 2 (turnover)");
                             kind1 = 5;
@@ -791,23 +791,23 @@ namespace FootballStats
                             kind1 = 0;
                             kind2 = 4;
                         }
-                        if (!(pn2 > 0 && pn2 <= 8 && expWn + 1 > pn2))
+                        if (!(mode > 0 && mode <= 8 && possession + 1 > mode))
                         {
-                            K[kind1 + 0].possessions++;
-                            K[kind2 + 0].possessions++;
+                            report[kind1].possessions++;
+                            report[kind2].possessions++;
                         }
                     }
                     if (!(ev.eType.EndsWith("ShW") || ev.eType.EndsWith("SPW") || ev.eType.EndsWith("RbW") || ev.eType.EndsWith("45")))
                     {
                         if (rawExpScore)
-                            n3 = 1.0;
+                            chance = 1.0;
 
-                        expWn++; isW = !isW;
-                        isShAvOpp = false;
+                        possession++; team1HasBall = !team1HasBall;
+                        phaseHasShot = false;
                     }
                 }
             }
-            return K;
+            return report;
 
         }
     }

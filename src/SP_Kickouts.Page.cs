@@ -49,7 +49,7 @@ namespace FootballStats
         public SP_Kickouts()
         {
             pageName = "Kick-outs";
-            anType = 1;
+            anType = (int)PageNames.Kickouts;
             vs.hasTableMode = true;
             vs.hasTableMode2 = true;
             vs.hasNewKO = true;
@@ -133,7 +133,7 @@ namespace FootballStats
         {
             KickoutPhase kp = new KickoutPhase();
             List<MatchEvent> events = DataStorage.getAllEvents(false).Where(e => e.matchId == m.id && e.anType == anType && e.getTimeForSorting() <= ts.getTimeForSorting()).ToList();
-            events.Sort(nv);
+            events.Sort(compareByMatchAndTime);
             foreach (MatchEvent e in events)
             {
                 string eType = withoutMarkers(e.eType);
@@ -204,7 +204,7 @@ namespace FootballStats
         public void onMenuForLeftPanelObject(LeftPanelObject obj, string menuItem)
         {
             List<MatchEvent> events = filterByObject(obj, DataStorage.getAllEvents(false).Where(e => e.matchId == vs.inputMatch.id).ToList());
-            events.Sort(nv);
+            events.Sort(compareByMatchAndTime);
             if (menuItem == "Delete all for this player")
             {
                 if (Interaction.MsgBox("Delete all events of " + obj.readableName + "?", MsgBoxStyle.YesNo, null) == MsgBoxResult.Yes)
@@ -231,7 +231,7 @@ namespace FootballStats
             }
         }
 
-        private int nv(MatchEvent a, MatchEvent b)
+        private int compareByMatchAndTime(MatchEvent a, MatchEvent b)
         {
             return (int)MatchEvent.compare(a, b);
         }
@@ -249,137 +249,137 @@ namespace FootballStats
             return Conversion.Val(e.subType.Substring(e.subType.LastIndexOf(' ') + 1)) <= k;
         }
 
-        private bool nm(MatchEvent e)
+        private bool isMinusZone(MatchEvent e)
         {
             return zoneOf(e).Contains(" -");
         }
 
-        private bool nn(MatchEvent e)
+        private bool isPlusZone(MatchEvent e)
         {
             return zoneOf(e).Contains(" +");
         }
 
-        private bool no(MatchEvent e)
+        private bool isFullBackZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("F Back");
         }
 
-        private bool np(MatchEvent e)
+        private bool isHalfBackZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("H Back");
         }
 
-        private bool nq(MatchEvent e)
+        private bool isMidZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("Mid");
         }
 
-        private bool nr(MatchEvent e)
+        private bool isFullOrHalfBackMinusZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("F Back -") || zoneOf(e).StartsWith("H Back -");
         }
 
-        private bool ns(MatchEvent e)
+        private bool isFullOrHalfBackPlusZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("F Back +") || zoneOf(e).StartsWith("H Back +");
         }
 
-        private bool nt(MatchEvent e)
+        private bool isFullOrHalfBackZone(MatchEvent e)
         {
             return zoneOf(e).StartsWith("F Back") || zoneOf(e).StartsWith("H Back");
         }
 
-        private bool nu(MatchEvent e)
+        private bool isNotMidPlusZone(MatchEvent e)
         {
             return !zoneOf(e).StartsWith("Mid +");
         }
 
-        private bool nw(MatchEvent e)
+        private bool isNotDeadBall(MatchEvent e)
         {
             return !e.eType.Contains("db");
         }
 
-        private bool nx(MatchEvent e)
+        private bool isDeadBall(MatchEvent e)
         {
             return e.eType.Contains("db");
         }
 
-        private bool ny(MatchEvent e)
+        private bool isNotKillerQuarter(MatchEvent e)
         {
             return !e.eType.Contains("kq");
         }
 
-        private bool nz(MatchEvent e)
+        private bool isKillerQuarter(MatchEvent e)
         {
             return e.eType.Contains("kq");
         }
 
-        private bool oa(MatchEvent e)
+        private bool isNeitherDeadBallNorKillerQuarter(MatchEvent e)
         {
             return !e.eType.Contains("db") && !e.eType.Contains("kq");
         }
 
-        private bool ob(MatchEvent e)
+        private bool isBreak(MatchEvent e)
         {
             return e.eType.Contains(" B");
         }
 
-        private bool oc(MatchEvent e)
+        private bool isClean(MatchEvent e)
         {
             return e.eType.Contains(" C");
         }
 
-        private bool od(MatchEvent e)
+        private bool isUpToPossession1(MatchEvent e)
         {
             return possessionUpTo(e, 1);
         }
 
-        private bool oe(MatchEvent e)
+        private bool isUpToPossession2(MatchEvent e)
         {
             return possessionUpTo(e, 2);
         }
 
-        private bool of(MatchEvent e)
+        private bool isUpToPossession3(MatchEvent e)
         {
             return possessionUpTo(e, 3);
         }
 
-        private bool og(MatchEvent e)
+        private bool isUpToPossession4(MatchEvent e)
         {
             return possessionUpTo(e, 4);
         }
 
-        private bool oh(MatchEvent e)
+        private bool isUpToPossession5(MatchEvent e)
         {
             return possessionUpTo(e, 5);
         }
 
-        private bool oi(MatchEvent e)
+        private bool isUpToPossession6(MatchEvent e)
         {
             return possessionUpTo(e, 6);
         }
 
-        private bool oj(MatchEvent e)
+        private bool isUpToPossession7(MatchEvent e)
         {
             return possessionUpTo(e, 7);
         }
 
-        private bool ok(MatchEvent e)
+        private bool isUpToPossession8(MatchEvent e)
         {
             return possessionUpTo(e, 8);
         }
 
-        private void lr(object ev, string eType)
+        private void continueAfterPointShotMenu(object ev, string eType)
         {
             continueInput3a((MatchEvent)ev, eType);
         }
 
-        private void ls(object ev, string eType)
+        private void continueAfterGoalShotMenu(object ev, string eType)
         {
             continueInput3a((MatchEvent)ev, eType);
         }
 
-        private void lt(object ev, string eType)
+        private void continueAfterFreeMenu(object ev, string eType)
         {
             continueInput3a((MatchEvent)ev, eType);
         }

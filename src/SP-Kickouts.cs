@@ -19,7 +19,7 @@ namespace FootballStats
 			List<int> ret = new List<int>();
 			
 			//Filter Events
-			tmpEvents = DataStorage.getAllEvents().Where((MatchEvent me) => me.matchId == m.id && SP_Functions.isMatchEvent(me)).ToList<MatchEvent>();
+			tmpEvents = DataStorage.getAllEvents().Where((MatchEvent me) => me.matchId == m.id && SP_Functions.isKickoutEvent(me)).ToList<MatchEvent>();
 			if (vs.tableMode2 == 1) {
 				tmpEvents = tmpEvents.Where((MatchEvent me) => me.mtype == MatchType.LEAGUE).ToList<MatchEvent>();
 			} else if (vs.tableMode2 == 2) {

@@ -2,7 +2,7 @@ namespace FootballStats
 {
     public class SP_Functions
     {
-        public static bool isMatchEvent(MatchEvent me)
+        public static bool isKickoutEvent(MatchEvent me)
         {
             return me.anType == (int)StatisticsPage.PageNames.Kickouts;
         }

@@ -128,8 +128,7 @@ namespace FootballStats
         {
             if (!DataStorage.getSettingBoolean("offScores", false))
             {
-                List<MatchEvent> ev = events;
-                var wlkts = new string[]{"St B-L%|StBL",
+                var typePatterns = new string[]{"St B-L%|StBL",
                                                 "Sl B-L%|SlBL",
                                                 "FB-L%|FBL",
                                                 "St B C-L%|StBCL",
@@ -163,7 +162,7 @@ namespace FootballStats
                                                 "%WM|WM",
                                                 "%GSM|GSM"};
 
-                Dictionary<string, double> res = StatisticsView.countEventsByTypes(ev, Utils.makeList(wlkts), multiplier);
+                Dictionary<string, double> res = StatisticsView.countEventsByTypes(events, Utils.makeList(typePatterns), multiplier);
 
                 double sum = 0;
                 sum += res["ScP"] * Conversions.ToDouble(DataStorage.getSetting("scoreHPosScP", 1));
@@ -201,7 +200,7 @@ namespace FootballStats
                 sum += res["Snig"] * Conversions.ToDouble(DataStorage.getSetting("scoreHPosSnig", 1));
                 sum += res["LS5050L"] * Conversions.ToDouble(DataStorage.getSetting("scoreHPosLS5050L", 1));
 
-                List<string> ls = getRightPanelRowByTableMode(ev, multiplier);
+                List<string> ls = getRightPanelRowByTableMode(events, multiplier);
                 ls.Add(Strings.Format(sum, "0.#") + "^14593663");
                 return ls;
             }
@@ -226,8 +225,7 @@ namespace FootballStats
             switch (vs.tableMode)
             {
                 case 0:
-                    List<MatchEvent> ev = events;
-                    var wlkts = new string[]{"St B-%|StB",
+                    var attemptPatterns = new string[]{"St B-%|StB",
                                                     "Sl B-%|SlB",
                                                     "FB-%|FB",
                                                     "St B C-%|StBC",
@@ -252,7 +250,7 @@ namespace FootballStats
                                                     "HB C-L%|HBCL",
                                                     "LS50-L%|LS50L"};
 
-                    res = StatisticsView.countEventsByTypes(ev, Utils.makeList(wlkts), multiplier);
+                    res = StatisticsView.countEventsByTypes(events, Utils.makeList(attemptPatterns), multiplier);
 
                     Count = res["StB"] + res["SlB"] + res["FB"] + res["StBC"] + res["SlBC"] + res["FBC"] + res["HPR"] + res["HBUC"] + res["HBSC"] + res["HBC"] + res["GS"] + res["Snig"] + res["LS50"];
                     Errors = res["StBL"] + res["SlBL"] + res["FBL"] + res["StBCL"] + res["SlBCL"] + res["FBCL"] + res["HPRL"] + res["HBUCL"] + res["HBSCL"] + res["HBCL"] + res["LS50L"];
@@ -275,8 +273,7 @@ namespace FootballStats
                 case 1:
                     events.RemoveAll(e => e.eType.StartsWith("St B C-L") | e.eType.StartsWith("Sl B C-L") | e.eType.StartsWith("FB C-L"));
 
-                    List<MatchEvent> ev1 = events;
-                    var wlkts1 = new string[]       { "%Sc P|ScP",
+                    var summaryPatterns = new string[]       { "%Sc P|ScP",
                                                         "%Sc G|ScG",
                                                         "%Sc Fr|ScFr",
                                                         "%65|c65",
@@ -299,7 +296,7 @@ namespace FootballStats
                                                         "HP R-L|HPRL",
                                                         "%GSM|GSM"};
 
-                    res = StatisticsView.countEventsByTypes(ev1, Utils.makeList(wlkts1), multiplier);
+                    res = StatisticsView.countEventsByTypes(events, Utils.makeList(summaryPatterns), multiplier);
 
                     Wins = res["HPPr"];
                     Loss = res["FF"] + res["HPFr"] + res["HPBL"] + res["StFr"];
@@ -318,8 +315,7 @@ namespace FootballStats
                             Strings.Format(wmGsmPlus, digitsAfterDot1));
                 
                 case 2:
-                    List<MatchEvent> ev2 = events;
-                    var wlkts2 = new string[]       { "%Sc P|ScP",
+                    var outcomePatterns = new string[]       { "%Sc P|ScP",
                                                         "%Sc G|ScG",
                                                         "%Sc Fr|ScFr",
                                                         "%65|c65",
@@ -337,7 +333,7 @@ namespace FootballStats
                                                         "%WM|WM",
                                                         "%GSM|GSM"};
 
-                    res = StatisticsView.countEventsByTypes(ev2, Utils.makeList(wlkts2), multiplier);
+                    res = StatisticsView.countEventsByTypes(events, Utils.makeList(outcomePatterns), multiplier);
 
                     digitsAfterDot = "0.#";
                     Count = 0;
@@ -364,13 +360,12 @@ namespace FootballStats
                             Strings.Format(res["WM"] + res["GSM"], digitsAfterDot));
                 
                 case 3:
-                    List<MatchEvent> ev3 = events;
-                    var wlkts3 = new string[]{"HB C-WC%|WC",
+                    var highBallPatterns = new string[]{"HB C-WC%|WC",
                                                         "HB C-LC%|LC",
                                                         "HB C-WB%|WB",
                                                         "HB C-LB%|LB"};
 
-                    res = StatisticsView.countEventsByTypes(ev3, Utils.makeList(wlkts3), multiplier);
+                    res = StatisticsView.countEventsByTypes(events, Utils.makeList(highBallPatterns), multiplier);
 
                     digitsAfterDot = "0.#";
                     string ratio = Utils.makeRatioString(res["WC"] + res["WB"], res["WC"] + res["WB"] + res["LC"] + res["LB"], 2);

@@ -214,12 +214,11 @@ namespace FootballStats
             string digitsAfterDot;
             double Count;
             double Errors;
-            double Wins;
+            double Neutral;
             double Ls50Count;
-            double ScoredPoints;
-            double Loss;
+            double Scores;
+            double Positive;
             double ScoredGoals;
-            string digitsAfterDot1;
             double wmGsmPlus;
 
             switch (vs.tableMode)
@@ -298,21 +297,21 @@ namespace FootballStats
 
                     res = StatisticsView.countEventsByTypes(events, Utils.makeList(summaryPatterns), multiplier);
 
-                    Wins = res["HPPr"];
-                    Loss = res["FF"] + res["HPFr"] + res["HPBL"] + res["StFr"];
-                    ScoredPoints = res["ScP"] + res["ScG"] + res["ScFr"] + res["c65"];
+                    Neutral = res["HPPr"];
+                    Positive = res["FF"] + res["HPFr"] + res["HPBL"] + res["StFr"];
+                    Scores = res["ScP"] + res["ScG"] + res["ScFr"] + res["c65"];
                     Errors = res["StL"] + res["SB"] + res["DP"] + res["HPL"] + res["FB"] + res["StBL"] + res["SlBL"] + res["FBL"] + res["HBUCL"] + res["HPRL"];
                     Ls50Count = res["L5050"];
                     ScoredGoals = res["ScG"];
                     wmGsmPlus = res["WM"] + res["GSM"];
-                    digitsAfterDot1 = "0.#";
-                    return Utils.makeList(Strings.Format(Wins + Loss + ScoredPoints + Errors + Ls50Count + wmGsmPlus, digitsAfterDot1),
-                            Strings.Format(Wins, digitsAfterDot1),
-                            Strings.Format(Ls50Count, digitsAfterDot1),
-                            Strings.Format(Loss, digitsAfterDot1),
-                            Strings.Format(ScoredGoals, digitsAfterDot1) + "-" + Strings.Format(ScoredPoints - ScoredGoals, digitsAfterDot1),
-                            Strings.Format(Errors, digitsAfterDot1),
-                            Strings.Format(wmGsmPlus, digitsAfterDot1));
+                    digitsAfterDot = "0.#";
+                    return Utils.makeList(Strings.Format(Neutral + Positive + Scores + Errors + Ls50Count + wmGsmPlus, digitsAfterDot),
+                            Strings.Format(Neutral, digitsAfterDot),
+                            Strings.Format(Ls50Count, digitsAfterDot),
+                            Strings.Format(Positive, digitsAfterDot),
+                            Strings.Format(ScoredGoals, digitsAfterDot) + "-" + Strings.Format(Scores - ScoredGoals, digitsAfterDot),
+                            Strings.Format(Errors, digitsAfterDot),
+                            Strings.Format(wmGsmPlus, digitsAfterDot));
                 
                 case 2:
                     var outcomePatterns = new string[]       { "%Sc P|ScP",

@@ -26,7 +26,7 @@ namespace FootballStats
         {
             if (Operators.CompareString(eType, "T", false) == 0)
             {
-                Utils.makePopupMenu(new Action<object, string>((object o, string s) => this.continueInput1((LeftPanelObject)o, s)), obj, new string[]
+                Utils.makePopupMenu((object o, string s) => this.continueInput1((LeftPanelObject)o, s), obj, new string[]
                 {
                     eType + " (Tackle Only)",
                     eType + " Dis (Dispossession)",
@@ -275,24 +275,23 @@ namespace FootballStats
             {
                 list.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.LabelSmall, "", null, null));
             }
-            string item;
+            string team;
             if (this.vs.teamIdx == 0)
             {
-                item = match.team1;
+                team = match.team1;
             }
             else
             {
-                item = match.team2;
+                team = match.team2;
             }
-            list.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Player, item + " - Systematic", "Systematic", null));
-            list.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Team, item, "Total", null));
+            list.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Player, team + " - Systematic", "Systematic", null));
+            list.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Team, team, "Total", null));
             return list;
         }
 
         public override List<string> getRightPanelRow(List<MatchEvent> events, double multiplier = 1)
         {
-            bool countAll = this.vs.countAll;
-            if (countAll == false)
+            if (this.vs.countAll == false)
             {
                 events.RemoveAll((MatchEvent ev) => Operators.CompareString(ev.notCountReason, "", false) != 0);
             }
@@ -310,14 +309,14 @@ namespace FootballStats
                 "SI|SI",
                 "ML|ML"
             }), multiplier);
-            double num = 0;
-            num += dictionary["B1"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntB1", 1));
-            num += dictionary["B2"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntB2", 1));
-            num += dictionary["F"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntF", 1));
-            num += dictionary["Dis"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntDis", 1));
-            num += dictionary["Int"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntInt", 1));
-            num += dictionary["MI"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntMMI", 6));
-            num += dictionary["ML"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntMML", -6));
+            double score = 0;
+            score += dictionary["B1"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntB1", 1));
+            score += dictionary["B2"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntB2", 1));
+            score += dictionary["F"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntF", 1));
+            score += dictionary["Dis"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntDis", 1));
+            score += dictionary["Int"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntInt", 1));
+            score += dictionary["MI"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntMMI", 6));
+            score += dictionary["ML"] * Conversions.ToDouble(DataStorage.getSetting("scoreBrIntMML", -6));
             if (this.vs.fullTable)
             {
                 if (DataStorage.getSettingBoolean("tacklesInBI", false))
@@ -341,7 +340,7 @@ namespace FootballStats
                             Strings.Format(dictionary["MI"], "0.#"),
                             Strings.Format(dictionary["SI"], "0.#"),
                             Strings.Format(dictionary["ML"], "0.#"),
-                            Strings.Format(num, "0.##") + "^" + 14593663.ToString()
+                            Strings.Format(score, "0.##") + "^14593663"
                         });
                     }
                     else
@@ -384,7 +383,7 @@ namespace FootballStats
                         Strings.Format(dictionary["MI"], "0.#"),
                         Strings.Format(dictionary["SI"], "0.#"),
                         Strings.Format(dictionary["ML"], "0.#"),
-                        Strings.Format(num, "0.##") + "^" + 14593663.ToString()
+                        Strings.Format(score, "0.##") + "^14593663"
                     });
                 }
                 else
@@ -429,7 +428,7 @@ namespace FootballStats
                         Strings.Format(dictionary["MI"], "0.#"),
                         Strings.Format(dictionary["SI"], "0.#"),
                         Strings.Format(dictionary["ML"], "0.#"),
-                        Strings.Format(num, "0.##") + "^" + 14593663.ToString()
+                        Strings.Format(score, "0.##") + "^14593663"
                     });
                 }
                 else
@@ -472,7 +471,7 @@ namespace FootballStats
                     Strings.Format(dictionary["MI"], "0.#"),
                     Strings.Format(dictionary["SI"], "0.#"),
                     Strings.Format(dictionary["ML"], "0.#"),
-                    Strings.Format(num, "0.##") + "^" + 14593663.ToString()
+                    Strings.Format(score, "0.##") + "^14593663"
                 });
             }
             else

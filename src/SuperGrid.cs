@@ -69,7 +69,7 @@ namespace FootballStats
                 {
                     if (grd.RowDefinitions[y].Height.Value >= 10 && isEmpty[x, y])
                     {
-                        Label lbl = Utils.labelInGrid(grd, x, y, "");
+                        Utils.labelInGrid(grd, x, y, "");
                     }
                 }
             }
@@ -125,7 +125,7 @@ namespace FootballStats
         {
             if (leftClickHandler != null)
             {
-                this.leftClickHandler((object)sender, (MouseButtonEventArgs)e);
+                this.leftClickHandler(sender, e);
             }
         }
 
@@ -134,7 +134,7 @@ namespace FootballStats
         {
             if (rightClickHandler != null)
             {
-                this.rightClickHandler((object)sender, (MouseButtonEventArgs)e);
+                this.rightClickHandler(sender, e);
             }
         }
 

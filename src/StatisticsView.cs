@@ -216,7 +216,7 @@ namespace FootballStats
                     eventsAndRows.AddRange(filterEvents(page.filterByObject(obj, events)).Select(ev => new EventAndRow(ev, row)));
                 }
             }
-            eventsAndRows.Sort((a, b) => (int)compareEventAndRow(b, a));
+            eventsAndRows.Sort((a, b) => compareEventAndRow(b, a));
 
             int[] nextColumn = new int[leftPanelObjects.Count + 1];
             int columns = 0;
@@ -310,30 +310,30 @@ namespace FootballStats
                     key = key.Substring(1);
                     if (key.StartsWith("%"))
                     {
-                        cnt = (double)countEventsBySubType(events, key.Substring(1), TypePatternMatch.Ending) * multiplier;
+                        cnt = countEventsBySubType(events, key.Substring(1), TypePatternMatch.Ending) * multiplier;
                     }
                     else if (key.EndsWith("%"))
                     {
-                        cnt = (double)countEventsBySubType(events, key.Substring(0, key.Length - 1), TypePatternMatch.Beginning) * multiplier;
+                        cnt = countEventsBySubType(events, key.Substring(0, key.Length - 1), TypePatternMatch.Beginning) * multiplier;
                     }
                     else
                     {
-                        cnt = (double)countEventsBySubType(events, key,TypePatternMatch.Exact) * multiplier;
+                        cnt = countEventsBySubType(events, key,TypePatternMatch.Exact) * multiplier;
                     }
                 }
                 else
                 {
                     if (key.StartsWith("%"))
                     {
-                        cnt = (double)countEventsByType(events, key.Substring(1), TypePatternMatch.Ending) * multiplier;
+                        cnt = countEventsByType(events, key.Substring(1), TypePatternMatch.Ending) * multiplier;
                     }
                     else if (key.EndsWith("%"))
                     {
-                        cnt = (double)countEventsByType(events, key.Substring(0, key.Length - 1), TypePatternMatch.Beginning) * multiplier;
+                        cnt = countEventsByType(events, key.Substring(0, key.Length - 1), TypePatternMatch.Beginning) * multiplier;
                     }
                     else
                     {
-                        cnt = (double)countEventsByType(events, key, TypePatternMatch.Exact) * multiplier;
+                        cnt = countEventsByType(events, key, TypePatternMatch.Exact) * multiplier;
                     }
                 }
               
@@ -360,7 +360,7 @@ namespace FootballStats
             }   
         }
         
-        private static object compareEventAndRow(EventAndRow evAndRow1, EventAndRow evAndRow2)
+        private static int compareEventAndRow(EventAndRow evAndRow1, EventAndRow evAndRow2)
         {
             int t1 = evAndRow1.ev.timeInVideo.getTimeForSorting();
             int t2 = evAndRow2.ev.timeInVideo.getTimeForSorting();
@@ -392,7 +392,7 @@ namespace FootballStats
         private void onMorePlayers_LeftClicked(object sender, RoutedEventArgs e)
         {
             //context menu open
-            Utils.makePopupMenu((Action<object, string>)((obj, playerName) => onPlayerInMorePlayersClicked(Convert.ToString(obj), playerName)), "", Window1.curPageClass.vs.inputMatch.getPlayersInTeamInactive(Window1.curPageClass.vs.teamIdx, Window1.curPageClass.anType));
+            Utils.makePopupMenu((obj, playerName) => onPlayerInMorePlayersClicked(Convert.ToString(obj), playerName), "", Window1.curPageClass.vs.inputMatch.getPlayersInTeamInactive(Window1.curPageClass.vs.teamIdx, Window1.curPageClass.anType));
         }
 
         private void onLeftPanelObject_LeftClicked(object sender, RoutedEventArgs e)
@@ -429,7 +429,7 @@ namespace FootballStats
                                                                         Window1.curPageClass.anType == (int)StatisticsPage.PageNames.ScoreConcession));
              if (multiPage)
                 {
-                Utils.makePopupMenu((Action<object, string>)((obj, pageType) => onLeftPanelObject_Narrow_Continue((LeftPanelObject)obj, pageType)), ((Label)(sender)).Tag, "Possessions", "Score Concessions", "Breach/Interceptions");
+                Utils.makePopupMenu((obj, pageType) => onLeftPanelObject_Narrow_Continue((LeftPanelObject)obj, pageType), ((Label)(sender)).Tag, "Possessions", "Score Concessions", "Breach/Interceptions");
                  }
               else
                  {
@@ -647,8 +647,8 @@ namespace FootballStats
         {
             double W, L, score;
 
-            W = (double)StatisticsView.countEventsByType(events, "W", StatisticsView.TypePatternMatch.Exact) * multiplier;
-            L = (double)StatisticsView.countEventsByType(events, "L", StatisticsView.TypePatternMatch.Exact) * multiplier;
+            W = StatisticsView.countEventsByType(events, "W", StatisticsView.TypePatternMatch.Exact) * multiplier;
+            L = StatisticsView.countEventsByType(events, "L", StatisticsView.TypePatternMatch.Exact) * multiplier;
 
             score = 0;
             score += W * Convert.ToDouble(DataStorage.getSetting("scoreBrAnW", 1));

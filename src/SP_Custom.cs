@@ -91,7 +91,7 @@ namespace FootballStats
         public override List<LeftPanelObject> getObjectList(Match match)
         {
             string team = vs.teamIdx == 0 ? match.team1 : match.team2;
-            if (anType == 10)
+            if (anType == (int)PageNames.Custom2)
                 return Utils.makeList(new LeftPanelObject(team, "Team"));
             List<LeftPanelObject> objs = match.getPlayersInTeam(vs.teamIdx).Select(pl => new LeftPanelObject(pl)).ToList();
             objs.Add(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.Team, team, "Total"));

@@ -83,7 +83,7 @@ namespace FootballStats
         /// </summary>
         public static string getScoreForTime(Match m, int teamIdx, int timeForSorting)
         {
-            List<MatchEvent> events = getTeamEvents(m, teamIdx, timeForSorting, 13);
+            List<MatchEvent> events = getTeamEvents(m, teamIdx, timeForSorting, (int)PageNames.Goals);
             return events.Count(e => e.eType == "G" || e.eType == "SF-G") + "-" + events.Count(e => e.eType == "P" || e.eType == "SF-P");
         }
 
@@ -93,7 +93,7 @@ namespace FootballStats
         /// </summary>
         public static List<int> getScoreForTimePos(Match m, int teamIdx, int timeForSorting)
         {
-            List<MatchEvent> events = getTeamEvents(m, teamIdx, timeForSorting, 2);
+            List<MatchEvent> events = getTeamEvents(m, teamIdx, timeForSorting, (int)PageNames.Possession);
             return new List<int> { events.Count(e => e.eType.EndsWith(" G")),
                 events.Count(e => e.eType.EndsWith(" P") || e.eType == "PP SF") + 2 * events.Count(e => e.eType.EndsWith(" 2P")) };
         }

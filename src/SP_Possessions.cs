@@ -212,12 +212,10 @@ namespace FootballStats
             if ((multiplier == 0) || double.IsNaN(multiplier) || double.IsInfinity(multiplier))
                 return null;
   
-            Dictionary<string, double> data;
-            data = StatisticsView.countEventsByTypes(events,
+            return StatisticsView.countEventsByTypes(events,
                 new string[] { "N|N", "MP|MP", "LP|LP", "FF|FF", "%|T", "PP|PP", "PP SF%|PPSF", "PP P|PPP", "PP 2P|PP2P", 
                                 "PP G|PPG", "PP FP%|PPFP", "NG|NG", "NG X|NGX", "W|W", "SA|SA", "GS%|GS", "LB%|LB", "OP%|OP"}.ToList<string>(), 
                 multiplier );
-            return data;
         }
 
         /// <summary>
@@ -238,9 +236,9 @@ namespace FootballStats
                                 "PP G|PPG", "PP FP%|PPFP", "NG|NG", "NG X|NGX", "W|W", "SA|SA", "GS%|GS", "LB%|LB", "OP%|OP"}.ToList<string>(), 
                 multiplier );
 
-            string ss = "0";
+            string format = "0";
             if (vs.fullGameAverage | multiplier != 1)
-                ss = "0.#";
+                format = "0.#";
 
             double score;
             score = 0;
@@ -267,30 +265,30 @@ namespace FootballStats
                 if (!DataStorage.getSettingBoolean("offScores", false))
                 {
 
-                    return new string[] { Strings.Format(data["T"], ss) + "^14593663", Strings.Format(data["N"], ss), "[]",
-                                        Strings.Format(data["MP"], ss) + "^14593663", Strings.Format(data["FF"], ss), Strings.Format(data["LP"], ss), "[]",
-                                        Strings.Format(data["PP"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPSF"] + data["PPFP"], ss) + "^14593663",
-                                        Strings.Format(data["PPG"], ss), Strings.Format(data["PPP"], ss), Strings.Format(data["PPSF"], ss),
-                                        Strings.Format(data["PPFP"], ss),
+                    return new string[] { Strings.Format(data["T"], format) + "^14593663", Strings.Format(data["N"], format), "[]",
+                                        Strings.Format(data["MP"], format) + "^14593663", Strings.Format(data["FF"], format), Strings.Format(data["LP"], format), "[]",
+                                        Strings.Format(data["PP"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPSF"] + data["PPFP"], format) + "^14593663",
+                                        Strings.Format(data["PPG"], format), Strings.Format(data["PPP"], format), Strings.Format(data["PPSF"], format),
+                                        Strings.Format(data["PPFP"], format),
                                         "[]",
-                                        Strings.Format(data["NG"] + data["NGX"] + data["W"] + data["SA"] + data["GS"] + data["OP"], ss) + "^14593663",
-                                        Strings.Format(data["NGX"], ss), Strings.Format(data["W"], ss), Strings.Format(data["SA"], ss), Strings.Format(data["GS"], ss),
-                                        Strings.Format(data["OP"], ss),
+                                        Strings.Format(data["NG"] + data["NGX"] + data["W"] + data["SA"] + data["GS"] + data["OP"], format) + "^14593663",
+                                        Strings.Format(data["NGX"], format), Strings.Format(data["W"], format), Strings.Format(data["SA"], format), Strings.Format(data["GS"], format),
+                                        Strings.Format(data["OP"], format),
                                         "[]",
-                                        Strings.Format(data["LB"], ss), Strings.Format(score, ss) + "^14593663" }.ToList<string>();
+                                        Strings.Format(data["LB"], format), Strings.Format(score, format) + "^14593663" }.ToList<string>();
                 }
                 else
-                    return new string[] { Strings.Format(data["T"], ss) + "^14593663", Strings.Format(data["N"], ss), "[]",
-                                        Strings.Format(data["MP"], ss) + "^14593663", Strings.Format(data["FF"], ss), Strings.Format(data["LP"], ss), "[]",
-                                        Strings.Format(data["PP"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPSF"] + data["PPFP"], ss) + "^14593663",
-                                        Strings.Format(data["PPG"], ss), Strings.Format(data["PPP"], ss), Strings.Format(data["PPSF"], ss),
-                                        Strings.Format(data["PPFP"], ss),
+                    return new string[] { Strings.Format(data["T"], format) + "^14593663", Strings.Format(data["N"], format), "[]",
+                                        Strings.Format(data["MP"], format) + "^14593663", Strings.Format(data["FF"], format), Strings.Format(data["LP"], format), "[]",
+                                        Strings.Format(data["PP"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPSF"] + data["PPFP"], format) + "^14593663",
+                                        Strings.Format(data["PPG"], format), Strings.Format(data["PPP"], format), Strings.Format(data["PPSF"], format),
+                                        Strings.Format(data["PPFP"], format),
                                         "[]",
-                                        Strings.Format(data["NG"] + data["NGX"] + data["W"] + data["SA"] + data["GS"] + data["OP"], ss) + "^14593663",
-                                        Strings.Format(data["NGX"], ss), Strings.Format(data["W"], ss), Strings.Format(data["SA"], ss), Strings.Format(data["GS"], ss),
-                                        Strings.Format(data["OP"], ss),
+                                        Strings.Format(data["NG"] + data["NGX"] + data["W"] + data["SA"] + data["GS"] + data["OP"], format) + "^14593663",
+                                        Strings.Format(data["NGX"], format), Strings.Format(data["W"], format), Strings.Format(data["SA"], format), Strings.Format(data["GS"], format),
+                                        Strings.Format(data["OP"], format),
                                         "[]",
-                                        Strings.Format(data["LB"], ss) }.ToList<string>();
+                                        Strings.Format(data["LB"], format) }.ToList<string>();
             }
             else
             {
@@ -299,27 +297,27 @@ namespace FootballStats
                 strNG = "";
                 strGS = "";
                 if (data["PPSF"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPFP"] > 0)
-                    strPP = "|SF:" + Strings.Format(data["PPSF"], ss) + " P:" + Strings.Format(data["PPP"], ss) +
-                        " 2P:" + Strings.Format(data["PP2P"], ss) + " G:" + Strings.Format(data["PPG"], ss) +
-                        " FP:" + Strings.Format(data["PPFP"], ss);
+                    strPP = "|SF:" + Strings.Format(data["PPSF"], format) + " P:" + Strings.Format(data["PPP"], format) +
+                        " 2P:" + Strings.Format(data["PP2P"], format) + " G:" + Strings.Format(data["PPG"], format) +
+                        " FP:" + Strings.Format(data["PPFP"], format);
                 if (data["NGX"] > 0)
-                    strNG = "|X:" + Strings.Format(data["NGX"], ss);
+                    strNG = "|X:" + Strings.Format(data["NGX"], format);
                 if (data["GS"] > 0)
-                    strGS = "|GS:" + Strings.Format(data["GS"], ss);
+                    strGS = "|GS:" + Strings.Format(data["GS"], format);
 
                 if (!DataStorage.getSettingBoolean("offScores", false))
-                    return new string[] { "!" + Strings.Format(data["T"], ss), Strings.Format(data["N"], ss), Strings.Format(data["MP"], ss), Strings.Format(data["FF"], ss), 
-                                        Strings.Format(data["PP"] + data["PPSF"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPFP"], ss) + strPP,
-                                        Strings.Format(data["LP"], ss), 
-                                        Strings.Format(data["NG"] + data["NGX"], ss) + strNG, Strings.Format(data["W"] + data["OP"], ss), 
-                                        Strings.Format(data["SA"] + data["GS"], ss) + strGS, Strings.Format(data["LB"], ss),
-                                        Strings.Format(score, ss) + "^14593663"}.ToList<string>();
+                    return new string[] { "!" + Strings.Format(data["T"], format), Strings.Format(data["N"], format), Strings.Format(data["MP"], format), Strings.Format(data["FF"], format), 
+                                        Strings.Format(data["PP"] + data["PPSF"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPFP"], format) + strPP,
+                                        Strings.Format(data["LP"], format), 
+                                        Strings.Format(data["NG"] + data["NGX"], format) + strNG, Strings.Format(data["W"] + data["OP"], format), 
+                                        Strings.Format(data["SA"] + data["GS"], format) + strGS, Strings.Format(data["LB"], format),
+                                        Strings.Format(score, format) + "^14593663"}.ToList<string>();
                 else
-                    return new string[] { "!" + Strings.Format(data["T"], ss), Strings.Format(data["N"], ss), Strings.Format(data["MP"], ss), Strings.Format(data["FF"], ss), 
-                                        Strings.Format(data["PP"] + data["PPSF"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPFP"], ss) + strPP,
-                                        Strings.Format(data["LP"], ss), 
-                                        Strings.Format(data["NG"] + data["NGX"], ss) + strNG, Strings.Format(data["W"] + data["OP"], ss), 
-                                        Strings.Format(data["SA"] + data["GS"], ss) + strGS, Strings.Format(data["LB"], ss) }.ToList<string>();
+                    return new string[] { "!" + Strings.Format(data["T"], format), Strings.Format(data["N"], format), Strings.Format(data["MP"], format), Strings.Format(data["FF"], format), 
+                                        Strings.Format(data["PP"] + data["PPSF"] + data["PPP"] + data["PP2P"] + data["PPG"] + data["PPFP"], format) + strPP,
+                                        Strings.Format(data["LP"], format), 
+                                        Strings.Format(data["NG"] + data["NGX"], format) + strNG, Strings.Format(data["W"] + data["OP"], format), 
+                                        Strings.Format(data["SA"] + data["GS"], format) + strGS, Strings.Format(data["LB"], format) }.ToList<string>();
 
             }
         }

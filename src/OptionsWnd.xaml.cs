@@ -1663,7 +1663,7 @@ namespace FootballStats
             if (!this._contentLoaded)
             {
                 this._contentLoaded = true;
-                Uri resourceLocator = new Uri("/FootballStats;component/optionswnd.xaml", UriKind.Relative);
+                Uri resourceLocator = new Uri("/FootballStats;component/OptionsWnd.xaml", UriKind.Relative);
                 Application.LoadComponent(this, resourceLocator);
             }
         }

@@ -1071,7 +1071,7 @@ namespace FootballStats {
             if (this._contentLoaded) {                return;
 }
             this._contentLoaded = true;
-            Uri resourceLocator = new Uri("/FootballStats;component/videownd.xaml", System.UriKind.Relative);
+            Uri resourceLocator = new Uri("/FootballStats;component/VideoWnd.xaml", System.UriKind.Relative);
             Application.LoadComponent(this, resourceLocator);
         }
 

@@ -15,7 +15,7 @@ namespace FootballStats
 	public class VideoPlayer
 	{
     private string _videoFile = "";
-    private VlcControl plr;
+    private VlcControl vlcControl;
     private System.Windows.Threading.DispatcherTimer timerForScroll = new System.Windows.Threading.DispatcherTimer();
     private bool lastUpdateWasPaused = false;
 
@@ -27,12 +27,12 @@ namespace FootballStats
 			get { return _videoFile; }
 			set {
 				_videoFile = value;
-                if (plr != null)
+                if (vlcControl != null)
                 {
                     if (Operators.CompareString(_videoFile, "", false) != 0)
                     {
-                        plr.MediaPlayer.Play(new FileInfo(videoFile), "rate=1.0", "avcodec-skiploopfilter=4", "postproc-q=0");
-                        plr.MediaPlayer.Audio.Volume = 0;
+                        vlcControl.MediaPlayer.Play(new FileInfo(videoFile), "rate=1.0", "avcodec-skiploopfilter=4", "postproc-q=0");
+                        vlcControl.MediaPlayer.Audio.Volume = 0;
                         Window1.vidWnd.sldVideo.Maximum = 0;
                         Window1.vidWnd.sldVideo.Value = 0;
                     }
@@ -40,8 +40,8 @@ namespace FootballStats
                     {
                         try
                         {
-                            if (plr.MediaPlayer.IsPlaying)
-                                plr.MediaPlayer.Stop();
+                            if (vlcControl.MediaPlayer.IsPlaying)
+                                vlcControl.MediaPlayer.Stop();
                         }
                         catch (Exception ex)
                         {
@@ -66,14 +66,14 @@ namespace FootballStats
         if (timeInSeconds > 100000) {
           timeInSeconds = 0;
         }
-        plr.MediaPlayer.Play(new FileInfo(_videoFile),
+        vlcControl.MediaPlayer.Play(new FileInfo(_videoFile),
                                             "start-time=" + timeInSeconds.ToString(),
                                             "rate=1.0",
                                             "avcodec-skiploopfilter=4",
                                             "postproc-q=0",
                                             "no-avcodec-corrupted");
-        plr.MediaPlayer.Video.Deinterlace = "blend"; //prevents interlacing; e.g. for webcam videos; "blend" adjusts for the movement between frames, vs. "x" which just takes all the colours in a frame and refreshes it. this also helps smooth out frame rate stuff.
-        plr.MediaPlayer.Audio.Volume = 0;
+        vlcControl.MediaPlayer.Video.Deinterlace = "blend"; //prevents interlacing; e.g. for webcam videos; "blend" adjusts for the movement between frames, vs. "x" which just takes all the colours in a frame and refreshes it. this also helps smooth out frame rate stuff.
+        vlcControl.MediaPlayer.Audio.Volume = 0;
         Window1.vidWnd.sldVideo.Maximum = 0;
         Window1.vidWnd.sldVideo.Value = 0;
       }
@@ -81,8 +81,8 @@ namespace FootballStats
       {
         try
         {
-          if (plr.MediaPlayer.IsPlaying)
-            plr.MediaPlayer.Stop();
+          if (vlcControl.MediaPlayer.IsPlaying)
+            vlcControl.MediaPlayer.Stop();
         }
         catch (Exception ex)
         {
@@ -94,11 +94,11 @@ namespace FootballStats
     /// Creates the video player inside of the host that has been provided
     /// </summary>
     public void createInWindow(ContentControl host) {
-			plr = new VlcControl();
-      plr.BeginInit();
-      plr.MediaPlayer.VlcLibDirectory = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).Replace(@"file:\",string.Empty));
-			host.Content = plr;
-      plr.EndInit();
+			vlcControl = new VlcControl();
+      vlcControl.BeginInit();
+      vlcControl.MediaPlayer.VlcLibDirectory = new System.IO.DirectoryInfo(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().CodeBase).Replace(@"file:\",string.Empty));
+			host.Content = vlcControl;
+      vlcControl.EndInit();
 
       // the video player's content won't really reflect the current time that's playing if you just look at video.currentTimeInSeconds; this timer will fix this problem
       //and it also helps with pausing
@@ -121,7 +121,7 @@ namespace FootballStats
         int functionReturnValue;
         try
         {
-          functionReturnValue = (int)Math.Round(plr.MediaPlayer.Time / 1000d);
+          functionReturnValue = (int)Math.Round(vlcControl.MediaPlayer.Time / 1000d);
         }
         catch (Exception ex)
         {
@@ -132,9 +132,9 @@ namespace FootballStats
 			set {
         try
         {
-          if (value > plr.MediaPlayer.Length / 1000d)
-            value = (int)Math.Round(plr.MediaPlayer.Length / 1000d);
-          plr.MediaPlayer.Time = (long)checked(value * 1000);
+          if (value > vlcControl.MediaPlayer.Length / 1000d)
+            value = (int)Math.Round(vlcControl.MediaPlayer.Length / 1000d);
+          vlcControl.MediaPlayer.Time = (long)checked(value * 1000);
         }
         catch (Exception ex)
         {
@@ -152,7 +152,7 @@ namespace FootballStats
         double functionReturnValue;
         try
         {
-          functionReturnValue = plr.MediaPlayer.Time / 1000d;
+          functionReturnValue = vlcControl.MediaPlayer.Time / 1000d;
         }
         catch (Exception ex)
         {
@@ -161,11 +161,11 @@ namespace FootballStats
         return functionReturnValue;
 			}
 			set {
-        if (value > plr.MediaPlayer.Length / 1000d)
-          value = plr.MediaPlayer.Length / 1000d;
+        if (value > vlcControl.MediaPlayer.Length / 1000d)
+          value = vlcControl.MediaPlayer.Length / 1000d;
         try
         {
-          plr.MediaPlayer.Time = (long)Math.Round(value * 1000d);
+          vlcControl.MediaPlayer.Time = (long)Math.Round(value * 1000d);
         }
         catch (Exception ex)
         {
@@ -178,7 +178,7 @@ namespace FootballStats
         double functionReturnValue;
         try
         {
-          functionReturnValue = plr.MediaPlayer.Rate;
+          functionReturnValue = vlcControl.MediaPlayer.Rate;
         }
         catch (Exception ex)
         {
@@ -189,7 +189,7 @@ namespace FootballStats
 			set {
         try
         {
-          plr.MediaPlayer.Rate = (float)value;
+          vlcControl.MediaPlayer.Rate = (float)value;
         }
         catch (Exception ex)
         {
@@ -199,19 +199,19 @@ namespace FootballStats
 
     public void frameBack()
     {
-      plr.MediaPlayer.Time -= 1000;
+      vlcControl.MediaPlayer.Time -= 1000;
     }
 
     public void frameForward()
     {
-      plr.MediaPlayer.Time += 1000;
+      vlcControl.MediaPlayer.Time += 1000;
     }
 
     /// <summary>
     /// Plays the video
     /// </summary>
     public void play() {
-			plr.MediaPlayer.Play();
+			vlcControl.MediaPlayer.Play();
 		}
 
     /// <summary>
@@ -220,8 +220,8 @@ namespace FootballStats
     public void pause() {
         try
         {
-            if (plr.MediaPlayer.State == MediaStates.Playing)
-                plr.MediaPlayer.Pause();
+            if (vlcControl.MediaPlayer.State == MediaStates.Playing)
+                vlcControl.MediaPlayer.Pause();
         }
         catch (Exception ex)
         {
@@ -232,7 +232,7 @@ namespace FootballStats
     {
         try
         {
-            return plr.MediaPlayer.State != MediaStates.Playing;
+            return vlcControl.MediaPlayer.State != MediaStates.Playing;
         }
         catch (Exception ex)
         {
@@ -248,7 +248,7 @@ namespace FootballStats
 			int time = currentTimeInSeconds;
       Window1.vidWnd.dontUpdateTime = true;
       if (Window1.vidWnd.sldVideo.Maximum == 0)
-        Window1.vidWnd.sldVideo.Maximum = plr.MediaPlayer.Length / 1000d;
+        Window1.vidWnd.sldVideo.Maximum = vlcControl.MediaPlayer.Length / 1000d;
       Window1.vidWnd.sldVideo.Value = time;
       Window1.vidWnd.dontUpdateTime = false;
       Window1.vidWnd.lblTime.Content = "" + Conversions.ToString(Conversion.Int(time / 60d)) + ":" + Strings.Format(time % 60, "00");
@@ -270,7 +270,7 @@ namespace FootballStats
     /// If the video is playing, this will pause the video. If the video is paused, this will play the video.
     /// </summary>
     public void togglePause() {
-			if (plr.MediaPlayer.IsPlaying) {
+			if (vlcControl.MediaPlayer.IsPlaying) {
 				pause();
 			}
 			else {
@@ -286,15 +286,15 @@ namespace FootballStats
       //https://stackoverflow.com/questions/1261451/how-to-create-a-wpf-renderedbitmap-from-a-canvas-instance
 
       //just making a bmp at the size of the video, but need to adjust for sizing for high resolution screens!
-      System.Windows.PresentationSource source = System.Windows.PresentationSource.FromVisual(plr); 
-      System.Windows.Point pt = new System.Windows.Point((int)Math.Round(plr.ActualWidth), (int)Math.Round(plr.ActualHeight));
+      System.Windows.PresentationSource source = System.Windows.PresentationSource.FromVisual(vlcControl); 
+      System.Windows.Point pt = new System.Windows.Point((int)Math.Round(vlcControl.ActualWidth), (int)Math.Round(vlcControl.ActualHeight));
       Matrix m = source.CompositionTarget.TransformToDevice;
       pt = m.Transform(pt);
 
       Bitmap bmp = new Bitmap((int)Math.Round(pt.X), (int)Math.Round(pt.Y));
       using (Graphics gr = Graphics.FromImage(bmp))
       {
-        gr.CopyFromScreen(plr.MediaPlayer.PointToScreen(new System.Drawing.Point(0, 0)), new System.Drawing.Point(0, 0),
+        gr.CopyFromScreen(vlcControl.MediaPlayer.PointToScreen(new System.Drawing.Point(0, 0)), new System.Drawing.Point(0, 0),
                           new System.Drawing.Size(bmp.Width, bmp.Height));
       }
       return bmp;
@@ -305,7 +305,7 @@ namespace FootballStats
         int functionReturnValue;
         try
         {
-          functionReturnValue = plr.MediaPlayer.Audio.Volume;
+          functionReturnValue = vlcControl.MediaPlayer.Audio.Volume;
         }
         catch (Exception ex)
         {
@@ -316,7 +316,7 @@ namespace FootballStats
 			set {
         try
         {
-          plr.MediaPlayer.Audio.Volume = value;
+          vlcControl.MediaPlayer.Audio.Volume = value;
         }
         catch (Exception ex)
         {
@@ -328,9 +328,9 @@ namespace FootballStats
     {
       timerForScroll.Stop();
       timerForScroll.Tick -= timerForScroll_Tick;
-      plr.MediaPlayer.Stop();
-      plr.Dispose();
-      plr = null;
+      vlcControl.MediaPlayer.Stop();
+      vlcControl.Dispose();
+      vlcControl = null;
     }
 
     /// <summary>
@@ -338,7 +338,7 @@ namespace FootballStats
     /// </summary>
     public int getHeight()
     {
-      return (int)plr.MediaPlayer.GetCurrentMedia().TracksInformations[0].Video.Height;
+      return (int)vlcControl.MediaPlayer.GetCurrentMedia().TracksInformations[0].Video.Height;
     }
   }
 }

@@ -118,23 +118,21 @@ namespace FootballStats
     /// </summary>
     public int currentTimeInSeconds {
 			get {
-        int functionReturnValue;
         try
         {
-          functionReturnValue = (int)Math.Round(vlcControl.MediaPlayer.Time / 1000d);
+          return (int)Math.Round(vlcControl.MediaPlayer.Time / 1000d);
         }
         catch (Exception ex)
         {
-          functionReturnValue = 0;
+          return 0;
         }
-        return functionReturnValue;
 			}
 			set {
         try
         {
           if (value > vlcControl.MediaPlayer.Length / 1000d)
             value = (int)Math.Round(vlcControl.MediaPlayer.Length / 1000d);
-          vlcControl.MediaPlayer.Time = (long)checked(value * 1000);
+          vlcControl.MediaPlayer.Time = checked(value * 1000);
         }
         catch (Exception ex)
         {
@@ -149,16 +147,14 @@ namespace FootballStats
     /// </summary>
     public double currentTimeAsDouble {
 			get {
-        double functionReturnValue;
         try
         {
-          functionReturnValue = vlcControl.MediaPlayer.Time / 1000d;
+          return vlcControl.MediaPlayer.Time / 1000d;
         }
         catch (Exception ex)
         {
-          functionReturnValue = 0;
+          return 0;
         }
-        return functionReturnValue;
 			}
 			set {
         if (value > vlcControl.MediaPlayer.Length / 1000d)
@@ -175,16 +171,14 @@ namespace FootballStats
 
     public double playSpeed {
 			get {
-        double functionReturnValue;
         try
         {
-          functionReturnValue = vlcControl.MediaPlayer.Rate;
+          return vlcControl.MediaPlayer.Rate;
         }
         catch (Exception ex)
         {
-          functionReturnValue = 1;
+          return 1;
         }
-        return functionReturnValue;
 			}
 			set {
         try
@@ -302,16 +296,14 @@ namespace FootballStats
 
     public int volume {
 			get {
-        int functionReturnValue;
         try
         {
-          functionReturnValue = vlcControl.MediaPlayer.Audio.Volume;
+          return vlcControl.MediaPlayer.Audio.Volume;
         }
         catch (Exception ex)
         {
-          functionReturnValue = 0;
+          return 0;
         }
-        return functionReturnValue;
 			}
 			set {
         try

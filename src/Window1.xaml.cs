@@ -134,9 +134,9 @@ namespace FootballStats
             vidWnd.switchToVideoPart(1);
             vidWnd.videoPlayer.pause();
             vidWnd.Hide();
-            int tmp = 1;
-            int.TryParse (DataStorage.getSetting("matchId"), out tmp);
-            Match m = DataStorage.getMatch(tmp);
+            int matchId = 1;
+            int.TryParse (DataStorage.getSetting("matchId"), out matchId);
+            Match m = DataStorage.getMatch(matchId);
 
             if (m == null)
             {
@@ -566,9 +566,9 @@ namespace FootballStats
             }
             curPageClass.vs.inputMatch = curMatch;
             StatisticsView.notifyPageChanged();
-            if (lolOmg == true)
+            if (pageGridsNotMade == true)
             {
-                lolOmg = false;
+                pageGridsNotMade = false;
                 for (int i = 0; i <= 20; i += 1)
                 {
                     this.midGrids[i] = new System.Windows.Controls.Grid();
@@ -641,7 +641,7 @@ namespace FootballStats
         private SuperGrid[] midGridsS = new SuperGrid[21];
         private System.Windows.Controls.Grid[] rightGrids = new System.Windows.Controls.Grid[21];
         private SuperGrid[] rightGridsS = new SuperGrid[21];
-        private bool lolOmg = true;
+        private bool pageGridsNotMade = true;
         public SuperGrid sgrMidPanel;
         public SuperGrid sgrRightPanel;
         public SuperGrid sgrRightPanelFullScreen;
@@ -1167,17 +1167,17 @@ namespace FootballStats
         {
             if (param2 == "Export all pages")
             {
-                bool b1 = updatesTemporarilyBlocked;
+                bool wasBlocked = updatesTemporarilyBlocked;
                 updatesTemporarilyBlocked = false;
                 wndMain.exportToPDF();
-                updatesTemporarilyBlocked = b1;
+                updatesTemporarilyBlocked = wasBlocked;
             }
             else if (param2 == "Export current page only")
             {
-                bool b2 = updatesTemporarilyBlocked;
+                bool wasBlocked = updatesTemporarilyBlocked;
                 updatesTemporarilyBlocked = false;
                 wndMain.exportOnePageToPDF();
-                updatesTemporarilyBlocked = b2;
+                updatesTemporarilyBlocked = wasBlocked;
             }
             else
             {
@@ -1315,11 +1315,11 @@ namespace FootballStats
             {
                 case "Overview":
                     {
-                        AllEvents xx = new AllEvents();
-                        xx.matchIds = new List<int>();
-                        xx.matchIds.Add(curMatch.id);
-                        xx.showEvents();
-                        xx.Show();
+                        AllEvents wndAllEvents = new AllEvents();
+                        wndAllEvents.matchIds = new List<int>();
+                        wndAllEvents.matchIds.Add(curMatch.id);
+                        wndAllEvents.showEvents();
+                        wndAllEvents.Show();
                         break;
                     }
 

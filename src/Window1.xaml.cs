@@ -1488,9 +1488,8 @@ namespace FootballStats
         {
             int column = -1;
             int lastRow = -1;
-            int s = 0;
             System.Windows.HorizontalAlignment align = System.Windows.HorizontalAlignment.Left;
-            for (column = s; column <= pnl.ColumnDefinitions.Count - 1; column += 1)
+            for (column = 0; column <= pnl.ColumnDefinitions.Count - 1; column += 1)
             {
                 table.AddColumn(pnl.ColumnDefinitions[column].ActualWidth);
             }

@@ -506,15 +506,15 @@ namespace FootballStats
 
         private void btnOk_Click(object sender, RoutedEventArgs e)
         {
-            double num;
-            double num2;
-            double num3;
-            bool flag = true;
-            if ((double.TryParse(this.txtSpeed1.Text, out num) & double.TryParse(this.txtSpeed2.Text, out num2) & double.TryParse(this.txtSpeed3.Text, out num3)) && ((((num >= 0.2) && (num <= 10.0)) && (num2 >= 0.2)) && (num2 <= 10.0) && (num3 >= 0.2) && (num3 <= 10.0)))
+            double speed1;
+            double speed2;
+            double speed3;
+            bool badSpeeds = true;
+            if ((double.TryParse(this.txtSpeed1.Text, out speed1) & double.TryParse(this.txtSpeed2.Text, out speed2) & double.TryParse(this.txtSpeed3.Text, out speed3)) && ((((speed1 >= 0.2) && (speed1 <= 10.0)) && (speed2 >= 0.2)) && (speed2 <= 10.0) && (speed3 >= 0.2) && (speed3 <= 10.0)))
             {
-                flag = false;
+                badSpeeds = false;
             }
-            if (flag)
+            if (badSpeeds)
             {
                 Interaction.MsgBox("Please enter video speeds between 0.2 and 10", MsgBoxStyle.OkOnly, null);
             }
@@ -1670,12 +1670,12 @@ namespace FootballStats
 
         private void OptionsWnd_Loaded(object sender, RoutedEventArgs e)
         {
-            string a = DataStorage.getSetting("option pause", null);
-            if ((((Operators.CompareString(a, "", false) == 0) || ReferenceEquals(a, "")) | (Operators.CompareString(a, "yes", false) == 0)) || ReferenceEquals(a, "yes"))
+            string pauseOption = DataStorage.getSetting("option pause", null);
+            if ((((Operators.CompareString(pauseOption, "", false) == 0) || ReferenceEquals(pauseOption, "")) | (Operators.CompareString(pauseOption, "yes", false) == 0)) || ReferenceEquals(pauseOption, "yes"))
             {
                 this.optPauseYes.IsChecked = true;
             }
-            else if ((Operators.CompareString(a, "yes2", false) == 0) || ReferenceEquals(a, "yes2"))
+            else if ((Operators.CompareString(pauseOption, "yes2", false) == 0) || ReferenceEquals(pauseOption, "yes2"))
             {
                 this.optPauseYes2.IsChecked = true;
             }

@@ -798,19 +798,19 @@ namespace FootballStats
                     this.chkSoundOnEvent = (CheckBox)target;
                     return;
 
-                case 0x10:
+                case 16:
                     this.chkHurlingSimple = (CheckBox)target;
                     return;
 
-                case 0x11:
+                case 17:
                     this.chkShowScoresInVideo = (CheckBox)target;
                     return;
 
-                case 0x12:
+                case 18:
                     this.chkRecordOnPitch = (CheckBox)target;
                     return;
 
-                case 0x13:
+                case 19:
                     this.chkKickoutWarning = (CheckBox)target;
                     return;
 
@@ -818,39 +818,39 @@ namespace FootballStats
                     this.chkKickoutsKQ = (CheckBox)target;
                     return;
 
-                case 0x15:
+                case 21:
                     this.chkKickoutsDB = (CheckBox)target;
                     return;
 
-                case 0x16:
+                case 22:
                     this.chkFullPlayerNames = (CheckBox)target;
                     return;
 
-                case 0x17:
+                case 23:
                     this.chkRemoveZeroes = (CheckBox)target;
                     return;
 
-                case 0x18:
+                case 24:
                     this.chkTacklesInBI = (CheckBox)target;
                     return;
 
-                case 0x19:
+                case 25:
                     this.txtKickoutTime1 = (TextBox)target;
                     return;
 
-                case 0x1a:
+                case 26:
                     this.txtKickoutTime2 = (TextBox)target;
                     return;
 
-                case 0x1b:
+                case 27:
                     this.txtKickoutTime3 = (TextBox)target;
                     return;
 
-                case 0x1c:
+                case 28:
                     this.txtPuckoutTime1 = (TextBox)target;
                     return;
 
-                case 0x1d:
+                case 29:
                     this.txtPuckoutTime2 = (TextBox)target;
                     return;
 
@@ -858,39 +858,39 @@ namespace FootballStats
                     this.txtPuckoutTime3 = (TextBox)target;
                     return;
 
-                case 0x1f:
+                case 31:
                     this.chk2Seconds = (CheckBox)target;
                     return;
 
-                case 0x20:
+                case 32:
                     this.chkFadeVideo = (CheckBox)target;
                     return;
 
-                case 0x21:
+                case 33:
                     this.chkWriteEvent = (CheckBox)target;
                     return;
 
-                case 0x22:
+                case 34:
                     this.Label4 = (Label)target;
                     return;
 
-                case 0x23:
+                case 35:
                     this.txtStartPos = (TextBox)target;
                     return;
 
-                case 0x24:
+                case 36:
                     this.Label5 = (Label)target;
                     return;
 
-                case 0x25:
+                case 37:
                     this.txtTotalPos = (TextBox)target;
                     return;
 
-                case 0x26:
+                case 38:
                     this.Label6 = (Label)target;
                     return;
 
-                case 0x27:
+                case 39:
                     this.Label7 = (Label)target;
                     return;
 
@@ -898,39 +898,39 @@ namespace FootballStats
                     this.txtStartScConc = (TextBox)target;
                     return;
 
-                case 0x29:
+                case 41:
                     this.Label8 = (Label)target;
                     return;
 
-                case 0x2a:
+                case 42:
                     this.txtTotalScConc = (TextBox)target;
                     return;
 
-                case 0x2b:
+                case 43:
                     this.Label9 = (Label)target;
                     return;
 
-                case 0x2c:
+                case 44:
                     this.Label10 = (Label)target;
                     return;
 
-                case 0x2d:
+                case 45:
                     this.txtStartBrInt = (TextBox)target;
                     return;
 
-                case 0x2e:
+                case 46:
                     this.Label11 = (Label)target;
                     return;
 
-                case 0x2f:
+                case 47:
                     this.txtTotalBrInt = (TextBox)target;
                     return;
 
-                case 0x30:
+                case 48:
                     this.Label12 = (Label)target;
                     return;
 
-                case 0x31:
+                case 49:
                     this.Label13 = (Label)target;
                     return;
 
@@ -938,39 +938,39 @@ namespace FootballStats
                     this.txtStartZD = (TextBox)target;
                     return;
 
-                case 0x33:
+                case 51:
                     this.Label14 = (Label)target;
                     return;
 
-                case 0x34:
+                case 52:
                     this.txtTotalZD = (TextBox)target;
                     return;
 
-                case 0x35:
+                case 53:
                     this.Label15 = (Label)target;
                     return;
 
-                case 0x36:
+                case 54:
                     this.Label16 = (Label)target;
                     return;
 
-                case 0x37:
+                case 55:
                     this.txtTotalDeadBall = (TextBox)target;
                     return;
 
-                case 0x38:
+                case 56:
                     this.Label17 = (Label)target;
                     return;
 
-                case 0x39:
+                case 57:
                     this.txtStartDeadBall = (TextBox)target;
                     return;
 
-                case 0x3a:
+                case 58:
                     this.Label30 = (Label)target;
                     return;
 
-                case 0x3b:
+                case 59:
                     this.Label3 = (Label)target;
                     return;
 
@@ -978,39 +978,39 @@ namespace FootballStats
                     this.txtStartCustom = (TextBox)target;
                     return;
 
-                case 0x3d:
+                case 61:
                     this.Label19 = (Label)target;
                     return;
 
-                case 0x3e:
+                case 62:
                     this.txtTotalCustom = (TextBox)target;
                     return;
 
-                case 0x3f:
+                case 63:
                     this.Label20 = (Label)target;
                     return;
 
-                case 0x40:
+                case 64:
                     this.Label23 = (Label)target;
                     return;
 
-                case 0x41:
+                case 65:
                     this.txtStartBreak = (TextBox)target;
                     return;
 
-                case 0x42:
+                case 66:
                     this.Label24 = (Label)target;
                     return;
 
-                case 0x43:
+                case 67:
                     this.txtTotalBreak = (TextBox)target;
                     return;
 
-                case 0x44:
+                case 68:
                     this.Label25 = (Label)target;
                     return;
 
-                case 0x45:
+                case 69:
                     this.Label26 = (Label)target;
                     return;
 
@@ -1018,39 +1018,39 @@ namespace FootballStats
                     this.txtStartLongKO = (TextBox)target;
                     return;
 
-                case 0x47:
+                case 71:
                     this.Label27 = (Label)target;
                     return;
 
-                case 0x48:
+                case 72:
                     this.txtTotalLongKO = (TextBox)target;
                     return;
 
-                case 0x49:
+                case 73:
                     this.Label28 = (Label)target;
                     return;
 
-                case 0x4a:
+                case 74:
                     this.Label31 = (Label)target;
                     return;
 
-                case 0x4b:
+                case 75:
                     this.txtStartPosToScore = (TextBox)target;
                     return;
 
-                case 0x4c:
+                case 76:
                     this.Label32 = (Label)target;
                     return;
 
-                case 0x4d:
+                case 77:
                     this.txtTotalPosToScore = (TextBox)target;
                     return;
 
-                case 0x4e:
+                case 78:
                     this.Label33 = (Label)target;
                     return;
 
-                case 0x4f:
+                case 79:
                     this.txtStartKO = (TextBox)target;
                     return;
 
@@ -1058,39 +1058,39 @@ namespace FootballStats
                     this.txtTotalKO = (TextBox)target;
                     return;
 
-                case 0x51:
+                case 81:
                     this.chkOffScores = (CheckBox)target;
                     return;
 
-                case 0x52:
+                case 82:
                     this.txtScoreBrAnW = (TextBox)target;
                     return;
 
-                case 0x53:
+                case 83:
                     this.txtScoreBrAnL = (TextBox)target;
                     return;
 
-                case 0x54:
+                case 84:
                     this.txtScoreLongKOWC = (TextBox)target;
                     return;
 
-                case 0x55:
+                case 85:
                     this.txtScoreLongKOLC = (TextBox)target;
                     return;
 
-                case 0x56:
+                case 86:
                     this.txtScoreLongKOWB = (TextBox)target;
                     return;
 
-                case 0x57:
+                case 87:
                     this.txtScoreLongKOLB = (TextBox)target;
                     return;
 
-                case 0x58:
+                case 88:
                     this.txtScoreScConcG = (TextBox)target;
                     return;
 
-                case 0x59:
+                case 89:
                     this.txtScoreScConcP = (TextBox)target;
                     return;
 
@@ -1098,39 +1098,39 @@ namespace FootballStats
                     this.txtScoreScConcPen = (TextBox)target;
                     return;
 
-                case 0x5b:
+                case 91:
                     this.txtScoreScConc45 = (TextBox)target;
                     return;
 
-                case 0x5c:
+                case 92:
                     this.txtScoreScConcSCF = (TextBox)target;
                     return;
 
-                case 0x5d:
+                case 93:
                     this.txtScoreBrIntB1 = (TextBox)target;
                     return;
 
-                case 0x5e:
+                case 94:
                     this.txtScoreBrIntB2 = (TextBox)target;
                     return;
 
-                case 0x5f:
+                case 95:
                     this.txtScoreBrIntF = (TextBox)target;
                     return;
 
-                case 0x60:
+                case 96:
                     this.txtScoreBrIntDis = (TextBox)target;
                     return;
 
-                case 0x61:
+                case 97:
                     this.txtScoreBrIntInt = (TextBox)target;
                     return;
 
-                case 0x62:
+                case 98:
                     this.txtScorePosN = (TextBox)target;
                     return;
 
-                case 0x63:
+                case 99:
                     this.txtScorePosMP = (TextBox)target;
                     return;
 
@@ -1138,39 +1138,39 @@ namespace FootballStats
                     this.txtScorePosLP = (TextBox)target;
                     return;
 
-                case 0x65:
+                case 101:
                     this.txtScorePosFF = (TextBox)target;
                     return;
 
-                case 0x66:
+                case 102:
                     this.txtScorePosPP = (TextBox)target;
                     return;
 
-                case 0x67:
+                case 103:
                     this.txtScorePosPPSF = (TextBox)target;
                     return;
 
-                case 0x68:
+                case 104:
                     this.txtScorePosPPP = (TextBox)target;
                     return;
 
-                case 0x69:
+                case 105:
                     this.txtScorePosPPG = (TextBox)target;
                     return;
 
-                case 0x6a:
+                case 106:
                     this.txtScorePosPPFP = (TextBox)target;
                     return;
 
-                case 0x6b:
+                case 107:
                     this.txtScorePosNG = (TextBox)target;
                     return;
 
-                case 0x6c:
+                case 108:
                     this.txtScorePosNGX = (TextBox)target;
                     return;
 
-                case 0x6d:
+                case 109:
                     this.txtScorePosW = (TextBox)target;
                     return;
 
@@ -1178,39 +1178,39 @@ namespace FootballStats
                     this.txtScorePosSA = (TextBox)target;
                     return;
 
-                case 0x6f:
+                case 111:
                     this.txtScorePosGS = (TextBox)target;
                     return;
 
-                case 0x70:
+                case 112:
                     this.txtScorePosLB = (TextBox)target;
                     return;
 
-                case 0x71:
+                case 113:
                     this.txtScoreHPosScP = (TextBox)target;
                     return;
 
-                case 0x72:
+                case 114:
                     this.txtscoreHPosScG = (TextBox)target;
                     return;
 
-                case 0x73:
+                case 115:
                     this.txtscoreHPosScFr = (TextBox)target;
                     return;
 
-                case 0x74:
+                case 116:
                     this.txtscoreHPos65 = (TextBox)target;
                     return;
 
-                case 0x75:
+                case 117:
                     this.txtscoreHPosL5050 = (TextBox)target;
                     return;
 
-                case 0x76:
+                case 118:
                     this.txtscoreHPosStFr = (TextBox)target;
                     return;
 
-                case 0x77:
+                case 119:
                     this.txtscoreHPosStL = (TextBox)target;
                     return;
 
@@ -1218,39 +1218,39 @@ namespace FootballStats
                     this.txtscoreHPosSB = (TextBox)target;
                     return;
 
-                case 0x79:
+                case 121:
                     this.txtscoreHPosDP = (TextBox)target;
                     return;
 
-                case 0x7a:
+                case 122:
                     this.txtscoreHPosHPL = (TextBox)target;
                     return;
 
-                case 0x7b:
+                case 123:
                     this.txtscoreHPosHPPr = (TextBox)target;
                     return;
 
-                case 0x7c:
+                case 124:
                     this.txtscoreHPosHPFr = (TextBox)target;
                     return;
 
-                case 0x7d:
+                case 125:
                     this.txtscoreHPosBL = (TextBox)target;
                     return;
 
-                case 0x7e:
+                case 126:
                     this.txtscoreHPosFF = (TextBox)target;
                     return;
 
-                case 0x7f:
+                case 127:
                     this.txtscoreHPosFB = (TextBox)target;
                     return;
 
-                case 0x80:
+                case 128:
                     this.txtscoreHPosWM = (TextBox)target;
                     return;
 
-                case 0x81:
+                case 129:
                     this.txtscoreHPosStBL = (TextBox)target;
                     return;
 
@@ -1258,39 +1258,39 @@ namespace FootballStats
                     this.txtscoreHPosSlBL = (TextBox)target;
                     return;
 
-                case 0x83:
+                case 131:
                     this.txtscoreHPosFBL = (TextBox)target;
                     return;
 
-                case 0x84:
+                case 132:
                     this.txtscoreHPosStBCL = (TextBox)target;
                     return;
 
-                case 0x85:
+                case 133:
                     this.txtscoreHPosSlBCL = (TextBox)target;
                     return;
 
-                case 0x86:
+                case 134:
                     this.txtscoreHPosFBCL = (TextBox)target;
                     return;
 
-                case 0x87:
+                case 135:
                     this.txtscoreHPosHPR = (TextBox)target;
                     return;
 
-                case 0x88:
+                case 136:
                     this.txtscoreHPosHBUC = (TextBox)target;
                     return;
 
-                case 0x89:
+                case 137:
                     this.txtscoreHPosHBSC = (TextBox)target;
                     return;
 
-                case 0x8a:
+                case 138:
                     this.txtscoreHPosHBCWB = (TextBox)target;
                     return;
 
-                case 0x8b:
+                case 139:
                     this.txtscoreHPosHBCWC = (TextBox)target;
                     return;
 
@@ -1298,39 +1298,39 @@ namespace FootballStats
                     this.txtscoreHPosHBCLB = (TextBox)target;
                     return;
 
-                case 0x8d:
+                case 141:
                     this.txtscoreHPosHBCLC = (TextBox)target;
                     return;
 
-                case 0x8e:
+                case 142:
                     this.txtscoreHPosGS = (TextBox)target;
                     return;
 
-                case 0x8f:
+                case 143:
                     this.txtscoreHPosSnig = (TextBox)target;
                     return;
 
-                case 0x90:
+                case 144:
                     this.txtscoreHPosLS5050L = (TextBox)target;
                     return;
 
-                case 0x91:
+                case 145:
                     this.txtExpV_PS_CNP = (TextBox)target;
                     return;
 
-                case 0x92:
+                case 146:
                     this.txtExpV_PS_CMP = (TextBox)target;
                     return;
 
-                case 0x93:
+                case 147:
                     this.txtExpV_PS_CHP = (TextBox)target;
                     return;
 
-                case 0x94:
+                case 148:
                     this.txtExpV_PS_MNP = (TextBox)target;
                     return;
 
-                case 0x95:
+                case 149:
                     this.txtExpV_PS_MMP = (TextBox)target;
                     return;
 
@@ -1338,39 +1338,39 @@ namespace FootballStats
                     this.txtExpV_PS_MHP = (TextBox)target;
                     return;
 
-                case 0x97:
+                case 151:
                     this.txtExpV_PS_FNP = (TextBox)target;
                     return;
 
-                case 0x98:
+                case 152:
                     this.txtExpV_PS_FMP = (TextBox)target;
                     return;
 
-                case 0x99:
+                case 153:
                     this.txtExpV_PS_FHP = (TextBox)target;
                     return;
 
-                case 0x9a:
+                case 154:
                     this.txtExpV_PS_WNP = (TextBox)target;
                     return;
 
-                case 0x9b:
+                case 155:
                     this.txtExpV_PS_WMP = (TextBox)target;
                     return;
 
-                case 0x9c:
+                case 156:
                     this.txtExpV_PS_WHP = (TextBox)target;
                     return;
 
-                case 0x9d:
+                case 157:
                     this.txtExpV_PS_LNP = (TextBox)target;
                     return;
 
-                case 0x9e:
+                case 158:
                     this.txtExpV_PS_LMP = (TextBox)target;
                     return;
 
-                case 0x9f:
+                case 159:
                     this.txtExpV_PS_LHP = (TextBox)target;
                     return;
 
@@ -1378,39 +1378,39 @@ namespace FootballStats
                     this.txtExpV_45 = (TextBox)target;
                     return;
 
-                case 0xa1:
+                case 161:
                     this.txtExpV_GS_1NP = (TextBox)target;
                     return;
 
-                case 0xa2:
+                case 162:
                     this.txtExpV_GS_1MP = (TextBox)target;
                     return;
 
-                case 0xa3:
+                case 163:
                     this.txtExpV_GS_1HP = (TextBox)target;
                     return;
 
-                case 0xa4:
+                case 164:
                     this.txtExpV_GS_INP = (TextBox)target;
                     return;
 
-                case 0xa5:
+                case 165:
                     this.txtExpV_GS_IMP = (TextBox)target;
                     return;
 
-                case 0xa6:
+                case 166:
                     this.txtExpV_GS_IHP = (TextBox)target;
                     return;
 
-                case 0xa7:
+                case 167:
                     this.txtExpV_GS_ONP = (TextBox)target;
                     return;
 
-                case 0xa8:
+                case 168:
                     this.txtExpV_GS_OMP = (TextBox)target;
                     return;
 
-                case 0xa9:
+                case 169:
                     this.txtExpV_GS_OHP = (TextBox)target;
                     return;
 
@@ -1418,39 +1418,39 @@ namespace FootballStats
                     this.txtExpV_F_C = (TextBox)target;
                     return;
 
-                case 0xab:
+                case 171:
                     this.txtExpV_F_M = (TextBox)target;
                     return;
 
-                case 0xac:
+                case 172:
                     this.txtExpV_F_F = (TextBox)target;
                     return;
 
-                case 0xad:
+                case 173:
                     this.txtExpV_F_W = (TextBox)target;
                     return;
 
-                case 0xae:
+                case 174:
                     this.txtExpV_F_L = (TextBox)target;
                     return;
 
-                case 0xaf:
+                case 175:
                     this.txtExpV_Pen = (TextBox)target;
                     return;
 
-                case 0xb0:
+                case 176:
                     this.txtExpV_GS_OG = (TextBox)target;
                     return;
 
-                case 0xb1:
+                case 177:
                     this.txtSpeed1 = (TextBox)target;
                     return;
 
-                case 0xb2:
+                case 178:
                     this.txtSpeed2 = (TextBox)target;
                     return;
 
-                case 0xb3:
+                case 179:
                     this.txtSpeed3 = (TextBox)target;
                     return;
 
@@ -1458,39 +1458,39 @@ namespace FootballStats
                     this.chkSpeedPos = (CheckBox)target;
                     return;
 
-                case 0xb5:
+                case 181:
                     this.txtSpeed1Pos = (TextBox)target;
                     return;
 
-                case 0xb6:
+                case 182:
                     this.txtSpeed2Pos = (TextBox)target;
                     return;
 
-                case 0xb7:
+                case 183:
                     this.txtSpeed3Pos = (TextBox)target;
                     return;
 
-                case 0xb8:
+                case 184:
                     this.chkSpeedScConc = (CheckBox)target;
                     return;
 
-                case 0xb9:
+                case 185:
                     this.txtSpeed1ScConc = (TextBox)target;
                     return;
 
-                case 0xba:
+                case 186:
                     this.txtSpeed2ScConc = (TextBox)target;
                     return;
 
-                case 0xbb:
+                case 187:
                     this.txtSpeed3ScConc = (TextBox)target;
                     return;
 
-                case 0xbc:
+                case 188:
                     this.chkSpeedBrInt = (CheckBox)target;
                     return;
 
-                case 0xbd:
+                case 189:
                     this.txtSpeed1BrInt = (TextBox)target;
                     return;
 
@@ -1498,39 +1498,39 @@ namespace FootballStats
                     this.txtSpeed2BrInt = (TextBox)target;
                     return;
 
-                case 0xbf:
+                case 191:
                     this.txtSpeed3BrInt = (TextBox)target;
                     return;
 
-                case 0xc0:
+                case 192:
                     this.chkSpeedDB = (CheckBox)target;
                     return;
 
-                case 0xc1:
+                case 193:
                     this.txtSpeed1DB = (TextBox)target;
                     return;
 
-                case 0xc2:
+                case 194:
                     this.txtSpeed2DB = (TextBox)target;
                     return;
 
-                case 0xc3:
+                case 195:
                     this.txtSpeed3DB = (TextBox)target;
                     return;
 
-                case 0xc4:
+                case 196:
                     this.chkSpeedBrAn = (CheckBox)target;
                     return;
 
-                case 0xc5:
+                case 197:
                     this.txtSpeed1BrAn = (TextBox)target;
                     return;
 
-                case 0xc6:
+                case 198:
                     this.txtSpeed2BrAn = (TextBox)target;
                     return;
 
-                case 0xc7:
+                case 199:
                     this.txtSpeed3BrAn = (TextBox)target;
                     return;
 
@@ -1538,39 +1538,39 @@ namespace FootballStats
                     this.chkSpeedLongKO = (CheckBox)target;
                     return;
 
-                case 0xc9:
+                case 201:
                     this.txtSpeed1LongKO = (TextBox)target;
                     return;
 
-                case 0xca:
+                case 202:
                     this.txtSpeed2LongKO = (TextBox)target;
                     return;
 
-                case 0xcb:
+                case 203:
                     this.txtSpeed3LongKO = (TextBox)target;
                     return;
 
-                case 0xcc:
+                case 204:
                     this.chkSpeedKO = (CheckBox)target;
                     return;
 
-                case 0xcd:
+                case 205:
                     this.txtSpeed1KO = (TextBox)target;
                     return;
 
-                case 0xce:
+                case 206:
                     this.txtSpeed2KO = (TextBox)target;
                     return;
 
-                case 0xcf:
+                case 207:
                     this.txtSpeed3KO = (TextBox)target;
                     return;
 
-                case 0xd0:
+                case 208:
                     this.chkSpeedZD = (CheckBox)target;
                     return;
 
-                case 0xd1:
+                case 209:
                     this.txtSpeed1ZD = (TextBox)target;
                     return;
 
@@ -1578,39 +1578,39 @@ namespace FootballStats
                     this.txtSpeed2ZD = (TextBox)target;
                     return;
 
-                case 0xd3:
+                case 211:
                     this.txtSpeed3ZD = (TextBox)target;
                     return;
 
-                case 0xd4:
+                case 212:
                     this.chkSpeedPtS = (CheckBox)target;
                     return;
 
-                case 0xd5:
+                case 213:
                     this.txtSpeed1PtS = (TextBox)target;
                     return;
 
-                case 0xd6:
+                case 214:
                     this.txtSpeed2PtS = (TextBox)target;
                     return;
 
-                case 0xd7:
+                case 215:
                     this.txtSpeed3PtS = (TextBox)target;
                     return;
 
-                case 0xd8:
+                case 216:
                     this.chkSpeedC = (CheckBox)target;
                     return;
 
-                case 0xd9:
+                case 217:
                     this.txtSpeed1C = (TextBox)target;
                     return;
 
-                case 0xda:
+                case 218:
                     this.txtSpeed2C = (TextBox)target;
                     return;
 
-                case 0xdb:
+                case 219:
                     this.txtSpeed3C = (TextBox)target;
                     return;
 
@@ -1618,39 +1618,39 @@ namespace FootballStats
                     this.chkSpeedC2 = (CheckBox)target;
                     return;
 
-                case 0xdd:
+                case 221:
                     this.txtSpeed1C2 = (TextBox)target;
                     return;
 
-                case 0xde:
+                case 222:
                     this.txtSpeed2C2 = (TextBox)target;
                     return;
 
-                case 0xdf:
+                case 223:
                     this.txtSpeed3C2 = (TextBox)target;
                     return;
 
-                case 0xe0:
+                case 224:
                     this.chkSpeedSub = (CheckBox)target;
                     return;
 
-                case 0xe1:
+                case 225:
                     this.txtSpeed1Sub = (TextBox)target;
                     return;
 
-                case 0xe2:
+                case 226:
                     this.txtSpeed2Sub = (TextBox)target;
                     return;
 
-                case 0xe3:
+                case 227:
                     this.txtSpeed3Sub = (TextBox)target;
                     return;
 
-                case 0xe4:
+                case 228:
                     this.btnCancel = (Button)target;
                     return;
 
-                case 0xe5:
+                case 229:
                     this.btnOk = (Button)target;
                     return;
             }

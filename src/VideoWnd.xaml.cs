@@ -93,7 +93,7 @@ namespace FootballStats {
 
         public void saveVideoSettings() {
             DataStorage.saveSetting("videoVolume", StringType.FromInteger((int)Math.Round(Conversion.Int(this.sldVolume.Value))));
-            DataStorage.saveSettingBoolean("videoVolumeSound", (bool)(this.chkMute.IsChecked == false));
+            DataStorage.saveSettingBoolean("videoVolumeSound", this.chkMute.IsChecked == false);
         }
 
         public void setVideoSpeedButtons() {
@@ -530,15 +530,15 @@ namespace FootballStats {
                 realWidth = 0;
             }
             if (this.currentVideoHalfN == 1) {
-                this.brdHalf1.Margin = new Thickness((double)(realWidth * this.firstHalfStart) / this.sldVideo.Maximum + border + this.sldVideo.Margin.Left, 0, 0, 0);
-                this.brdHalf1.Width = (double)(realWidth * this.currentMatch.firstHalfDuration * 60) / this.sldVideo.Maximum;
+                this.brdHalf1.Margin = new Thickness(realWidth * this.firstHalfStart / this.sldVideo.Maximum + border + this.sldVideo.Margin.Left, 0, 0, 0);
+                this.brdHalf1.Width = realWidth * this.currentMatch.firstHalfDuration * 60 / this.sldVideo.Maximum;
                 this.brdHalf1.Visibility = System.Windows.Visibility.Visible;
                 bHalf1 = true;
             }
             if (this.currentVideoHalfN == 2 | StringType.StrCmp(this.video2, "", false)==0) {
-                this.brdHalf2.Margin = new Thickness((double)(realWidth * this.secondHalfStart) / this.sldVideo.Maximum + border + this.sldVideo.Margin.Left, 0, 0, 0);
+                this.brdHalf2.Margin = new Thickness(realWidth * this.secondHalfStart / this.sldVideo.Maximum + border + this.sldVideo.Margin.Left, 0, 0, 0);
                 if (this.currentMatch.realDuration > this.currentMatch.firstHalfDuration) {
-                    this.brdHalf2.Width = (double)(realWidth * (this.currentMatch.realDuration - this.currentMatch.firstHalfDuration) * 60) / this.sldVideo.Maximum;
+                    this.brdHalf2.Width = realWidth * (this.currentMatch.realDuration - this.currentMatch.firstHalfDuration) * 60 / this.sldVideo.Maximum;
                 }
                 else {
                     this.brdHalf2.Width = 0;

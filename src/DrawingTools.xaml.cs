@@ -57,7 +57,7 @@ namespace FootballStats
 
         public void newScreenshot()
         {
-            Matrix fromDevice = PresentationSource.FromVisual((Visual)Window1.vidWnd).CompositionTarget.TransformFromDevice;
+            Matrix fromDevice = PresentationSource.FromVisual(Window1.vidWnd).CompositionTarget.TransformFromDevice;
             bmpSize = fromDevice.Transform(new Point(bmp.Width, bmp.Height));
             updatePicture();
             cnvMain.Width = bmpSize.X;
@@ -110,7 +110,7 @@ namespace FootballStats
         private void imgMain_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             Point clicked = e.GetPosition((IInputElement)sender);
-            Matrix toDevice = PresentationSource.FromVisual((Visual)Window1.wndMain).CompositionTarget.TransformToDevice;
+            Matrix toDevice = PresentationSource.FromVisual(Window1.wndMain).CompositionTarget.TransformToDevice;
             Point devicePoint = toDevice.Transform(new Point((int)Math.Round(clicked.X), (int)Math.Round(clicked.Y)));
             clickPoints.Add(new Drawing.Point((int)Math.Round(devicePoint.X), (int)Math.Round(devicePoint.Y)));
 
@@ -429,7 +429,7 @@ namespace FootballStats
                 if (i < clickPoints.Count)
                 {
                     clickMarkers[i].Visibility = Visibility.Visible;
-                    Matrix fromDevice = PresentationSource.FromVisual((Visual)Window1.wndMain).CompositionTarget.TransformFromDevice;
+                    Matrix fromDevice = PresentationSource.FromVisual(Window1.wndMain).CompositionTarget.TransformFromDevice;
                     Point position = fromDevice.Transform(new Point(clickPoints[i].X, clickPoints[i].Y));
                     Canvas.SetLeft(clickMarkers[i], position.X - clickMarkers[i].Width / 2);
                     Canvas.SetTop(clickMarkers[i], position.Y - clickMarkers[i].Height / 2);

@@ -34,104 +34,102 @@ namespace FootballStats
 
             // find the next turnover event after the one given
             // return: G, P, W, T, T-G, T-P, T-W, T-T, EL, NC, Error
-            bool myOurPoss = true;
-            var matchEvents = eventsKO;
+            bool ourPossession = true;
             bool interceptionFound = false;
             bool limitingFound = false;
             bool turnoverFound = false;
             
-            foreach (var e in matchEvents)
+            foreach (var e in eventsKO)
             {
-                var c1 = e;
-                if (c1.matchId == matchId)
+                if (e.matchId == matchId)
                 {
                     // bugfix #120
-                    if (c1.timeInVideo.getTimeForSorting() > limitingTimeStamp)
+                    if (e.timeInVideo.getTimeForSorting() > limitingTimeStamp)
                     {
                         if (turnoverFound) return "T-T"; else return "NC";
                     }
                     
-                    if (Strings.Left(c1.eType, 1) == "W" | Strings.Left(c1.eType, 1) == "L")
+                    if (Strings.Left(e.eType, 1) == "W" | Strings.Left(e.eType, 1) == "L")
                     {
-                        if (c1.timeInVideo.getTimeForSorting() > timestamp) // ignore earlier interseptions (there were many bugs when several intesceptions happened close together)
+                        if (e.timeInVideo.getTimeForSorting() > timestamp) // ignore earlier interseptions (there were many bugs when several intesceptions happened close together)
                         {
                             if (interceptionFound) return "Error"; else interceptionFound = true;
-                            if (limitingFound && c1.timeInVideo.getTimeForSorting() - timestamp > timestamp - limitingInterceptionOpp)
+                            if (limitingFound && e.timeInVideo.getTimeForSorting() - timestamp > timestamp - limitingInterceptionOpp)
                             {
                                 return "EL";
                             }
                         }
                         
-                        if ((Strings.Left(c1.eType, 1) == "W" & (Strings.Left(c1.player, 1) == "1" | Strings.Left(c1.player, 2) == "Th")) | (Strings.Left(c1.eType, 1) == "L" & Strings.Left(c1.player, 1) == "2"))
+                        if ((Strings.Left(e.eType, 1) == "W" & (Strings.Left(e.player, 1) == "1" | Strings.Left(e.player, 2) == "Th")) | (Strings.Left(e.eType, 1) == "L" & Strings.Left(e.player, 1) == "2"))
                         {
-                            myOurPoss = true;
+                            ourPossession = true;
                         }
                         else
                         {
-                            myOurPoss = false;
+                            ourPossession = false;
                         }
                         if (reverseTeams)
-                            myOurPoss = !myOurPoss;
+                            ourPossession = !ourPossession;
                     }
                     else
                     {
-                        if (!myOurPoss & c1.timeInVideo.getTimeForSorting() > timestamp)
+                        if (!ourPossession & e.timeInVideo.getTimeForSorting() > timestamp)
                         {
-                            if (Strings.Right(c1.eType, 2) == " G")
+                            if (Strings.Right(e.eType, 2) == " G")
                             {
                                 return "G";
                             }
-                            else if (Strings.Right(c1.eType, 2) == " P")
+                            else if (Strings.Right(e.eType, 2) == " P")
                             {
                                 return "P";
                             }
-                            else if (Strings.Left(c1.eType, 1) == "T" | Strings.InStr(c1.eType, " ShL") > 0 | Strings.InStr(c1.eType, " SPL") > 0 | Strings.InStr(c1.eType, " RbL") > 0)
+                            else if (Strings.Left(e.eType, 1) == "T" | Strings.InStr(e.eType, " ShL") > 0 | Strings.InStr(e.eType, " SPL") > 0 | Strings.InStr(e.eType, " RbL") > 0)
                             {
                                 turnoverFound = true;
                             }
-                            if (Strings.Right(c1.eType, 2) == "EL" | Strings.Right(c1.eType, 2) == " W")
+                            if (Strings.Right(e.eType, 2) == "EL" | Strings.Right(e.eType, 2) == " W")
                             {
                                 // 20120422 counting end of RABs as All Wide
                                 return "W";
                             }
-                            else if (Operators.CompareString(c1.eType, "EP", false) == 0)
+                            else if (Operators.CompareString(e.eType, "EP", false) == 0)
                             {
                                 return "NC";
                             }
-                            else if (!turnoverFound & (!(Strings.Right(c1.eType, 3) == "ShW" | Strings.Right(c1.eType, 3) == "SPW" | Strings.Right(c1.eType, 3) == "RbW" | Strings.Right(c1.eType, 2) == "45")))
+                            else if (!turnoverFound & (!(Strings.Right(e.eType, 3) == "ShW" | Strings.Right(e.eType, 3) == "SPW" | Strings.Right(e.eType, 3) == "RbW" | Strings.Right(e.eType, 2) == "45")))
                             {
                                 return "Error";
                             }
                         }
                         limitingFound = false;
-                        if (myOurPoss & !turnoverFound & Operators.CompareString(c1.eType, "EL", false) == 0)
+                        if (ourPossession & !turnoverFound & Operators.CompareString(e.eType, "EL", false) == 0)
                         {
-                            if (c1.timeInVideo.getTimeForSorting() > timestamp)
+                            if (e.timeInVideo.getTimeForSorting() > timestamp)
                             {
                                 // We already have event after this one and no intersections
                                 return "EL";
                             }
-                            limitingInterceptionOpp = c1.timeInVideo.getTimeForSorting();
+                            limitingInterceptionOpp = e.timeInVideo.getTimeForSorting();
                             limitingFound = true;
                         }
                         // 20120422 - added skip on righting
-                        if (!(Strings.Right(c1.eType, 3) == "ShW" | Strings.Right(c1.eType, 3) == "SPW" | Strings.Right(c1.eType, 3) == "RbW" | Strings.Right(c1.eType, 2) == "45"))
+                        if (!(Strings.Right(e.eType, 3) == "ShW" | Strings.Right(e.eType, 3) == "SPW" | Strings.Right(e.eType, 3) == "RbW" | Strings.Right(e.eType, 2) == "45"))
                         {
-                            if (myOurPoss & turnoverFound)
+                            if (ourPossession & turnoverFound)
                             {
-                                if (Strings.Right(c1.eType, 2) == " G")
+                                if (Strings.Right(e.eType, 2) == " G")
                                 {
                                     return "T-G";
                                 }
-                                else if (Strings.Right(c1.eType, 2) == " P")
+                                else if (Strings.Right(e.eType, 2) == " P")
                                 {
                                     return "T-P";
                                 }
-                                else if (Strings.Right(c1.eType, 2) == " W")
+                                else if (Strings.Right(e.eType, 2) == " W")
                                 {
                                     return "T-W";
                                 }
-                                else if (Strings.Left(c1.eType, 1) == "T" | Strings.InStr(c1.eType, " ShL") > 0 | Strings.InStr(c1.eType, " SPL") > 0 | Strings.InStr(c1.eType, " RbL") > 0)
+                                else if (Strings.Left(e.eType, 1) == "T" | Strings.InStr(e.eType, " ShL") > 0 | Strings.InStr(e.eType, " SPL") > 0 | Strings.InStr(e.eType, " RbL") > 0)
                                 {
                                     return "T-T";
                                 }
@@ -142,7 +140,7 @@ namespace FootballStats
                             }
                             else
                             {
-                                myOurPoss = !myOurPoss;
+                                ourPossession = !ourPossession;
                             }
                         }
                     }

@@ -155,13 +155,13 @@ namespace FootballStats
             int i;
             int goalCount = 0;
             int pointCount = 0;
-            int goalPointCount = 0;
+            int turnoverCount = 0;
             int totalCount = 0;
-            int winsConcededCount = 0;
+            int widesCount = 0;
             int tcGoalCount = 0;
             int tcPointCount = 0;
-            int tcWinsConcededCount = 0;
-            int tcGoalPointCount = 0;
+            int tcWidesCount = 0;
+            int tcTurnoverCount = 0;
             int reportColor = 0;
             string errorStr = "";
 
@@ -218,31 +218,31 @@ namespace FootballStats
                     }
                     else if (Operators.CompareString(outcome, "W", false) == 0)
                     {
-                        winsConcededCount++;
+                        widesCount++;
                     }
                     else if (Operators.CompareString(outcome, "T", false) == 0)
                     {
-                        goalPointCount++;
+                        turnoverCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-G", false) == 0)
                     {
-                        goalPointCount++;
+                        turnoverCount++;
                         tcGoalCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-P", false) == 0)
                     {
-                        goalPointCount++;
+                        turnoverCount++;
                         tcPointCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-W", false) == 0)
                     {
-                        goalPointCount++;
-                        tcWinsConcededCount++;
+                        turnoverCount++;
+                        tcWidesCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-T", false) == 0)
                     {
-                        goalPointCount++;
-                        tcGoalPointCount++;
+                        turnoverCount++;
+                        tcTurnoverCount++;
                     }
                     else if (Operators.CompareString(outcome, "NC", false) == 0 | Operators.CompareString(outcome, "EL", false) == 0)
                     {
@@ -265,11 +265,11 @@ namespace FootballStats
 
             if (reverseTeams == false)
             {
-                Utils.rowOfLabelsInGridColored(grdEvents, y, false, reportColor, playerName + errorStr, Conversions.ToString(totalCount), "[]", "" + Conversions.ToString(winsConcededCount) + " (" + Utils.makeRatioString(winsConcededCount, totalCount) + ")", "" + Conversions.ToString(goalCount) + "-" + Conversions.ToString(pointCount) + " (" + Utils.makeRatioString(goalCount * 3 + pointCount, totalCount) + ")", "" + Conversions.ToString(goalPointCount) + " (" + Utils.makeRatioString(goalPointCount, totalCount) + ")", "[]", "" + Conversions.ToString(tcGoalCount) + "-" + Conversions.ToString(tcPointCount), "[]", Strings.Format(-(((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount)), "profit 0;loss 0") + " (" + Utils.makeRatioString(-((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount), totalCount) + ")");
+                Utils.rowOfLabelsInGridColored(grdEvents, y, false, reportColor, playerName + errorStr, Conversions.ToString(totalCount), "[]", "" + Conversions.ToString(widesCount) + " (" + Utils.makeRatioString(widesCount, totalCount) + ")", "" + Conversions.ToString(goalCount) + "-" + Conversions.ToString(pointCount) + " (" + Utils.makeRatioString(goalCount * 3 + pointCount, totalCount) + ")", "" + Conversions.ToString(turnoverCount) + " (" + Utils.makeRatioString(turnoverCount, totalCount) + ")", "[]", "" + Conversions.ToString(tcGoalCount) + "-" + Conversions.ToString(tcPointCount), "[]", Strings.Format(-(((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount)), "profit 0;loss 0") + " (" + Utils.makeRatioString(-((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount), totalCount) + ")");
             }
             else
             {
-                Utils.rowOfLabelsInGridColored(grdEvents, y, false, reportColor, playerName + errorStr, Conversions.ToString(totalCount), "[]", "" + Conversions.ToString(winsConcededCount) + " (" + Utils.makeRatioString(winsConcededCount, totalCount) + ")", "" + Conversions.ToString(goalCount) + "-" + Conversions.ToString(pointCount) + " (" + Utils.makeRatioString(goalCount * 3 + pointCount, totalCount) + ")", "" + Conversions.ToString(goalPointCount) + " (" + Utils.makeRatioString(goalPointCount, totalCount) + ")", "[]", "" + Conversions.ToString(tcWinsConcededCount), "" + Conversions.ToString(tcGoalCount) + "-" + Conversions.ToString(tcPointCount), "" + Conversions.ToString(tcGoalPointCount), "[]", Strings.Format((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount, "profit 0;loss 0") + " (" + Utils.makeRatioString((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount, totalCount) + ")");
+                Utils.rowOfLabelsInGridColored(grdEvents, y, false, reportColor, playerName + errorStr, Conversions.ToString(totalCount), "[]", "" + Conversions.ToString(widesCount) + " (" + Utils.makeRatioString(widesCount, totalCount) + ")", "" + Conversions.ToString(goalCount) + "-" + Conversions.ToString(pointCount) + " (" + Utils.makeRatioString(goalCount * 3 + pointCount, totalCount) + ")", "" + Conversions.ToString(turnoverCount) + " (" + Utils.makeRatioString(turnoverCount, totalCount) + ")", "[]", "" + Conversions.ToString(tcWidesCount), "" + Conversions.ToString(tcGoalCount) + "-" + Conversions.ToString(tcPointCount), "" + Conversions.ToString(tcTurnoverCount), "[]", Strings.Format((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount, "profit 0;loss 0") + " (" + Utils.makeRatioString((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount, totalCount) + ")");
             }
             return 1;
         }
@@ -415,13 +415,13 @@ namespace FootballStats
         {
             int i;
             int totalCount = 0;
-            int winsCount = 0;
+            int widesCount = 0;
             int goalCount = 0;
             int pointCount = 0;
-            int cewCount = 0;
-            int cegCount = 0;
-            int cepCount = 0;
-            int cgpCount = 0;
+            int tcWidesCount = 0;
+            int tcGoalCount = 0;
+            int tcPointCount = 0;
+            int turnoverCount = 0;
             int reportColor = 0;
             string errorStr = "";
 
@@ -478,30 +478,30 @@ namespace FootballStats
                     }
                     else if (Operators.CompareString(outcome, "W", false) == 0)
                     {
-                        winsCount++;
+                        widesCount++;
                     }
                     else if (Operators.CompareString(outcome, "T", false) == 0)
                     {
-                        cgpCount++;
+                        turnoverCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-G", false) == 0)
                     {
-                        cgpCount++;
-                        cegCount++;
+                        turnoverCount++;
+                        tcGoalCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-P", false) == 0)
                     {
-                        cgpCount++;
-                        cepCount++;
+                        turnoverCount++;
+                        tcPointCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-W", false) == 0)
                     {
-                        cgpCount++;
-                        cewCount++;
+                        turnoverCount++;
+                        tcWidesCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-T", false) == 0)
                     {
-                        cgpCount++;
+                        turnoverCount++;
                     }
                     else if (Operators.CompareString(outcome, "NC", false) == 0 | Operators.CompareString(outcome, "EL", false) == 0)
                     {
@@ -527,7 +527,7 @@ namespace FootballStats
             }
             else
             {
-                return Utils.makeList(totalCount, cegCount, cepCount);
+                return Utils.makeList(totalCount, tcGoalCount, tcPointCount);
             }
         }
         

@@ -45,25 +45,25 @@ namespace FootballStats
                 fp = new SP_PossessionsHurling();
             }
             fp.vs.fullTable = true;
-            List<MatchEvent> matchEventList1 = fp.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-            Dictionary<string, double> ppDict = fp.getRightPanelRowData(matchEventList1, 1d);
+            List<MatchEvent> ppEvents = fp.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+            Dictionary<string, double> ppDict = fp.getRightPanelRowData(ppEvents, 1d);
             SP_Goals scoreToPhaseSP = new SP_Goals();
-            List<MatchEvent> matchEventList2 = scoreToPhaseSP.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-            Dictionary<string, double> scoreToPhaseDict = scoreToPhaseSP.getRightPanelRowData(matchEventList2, 1d);
+            List<MatchEvent> scoreToPhaseEvents = scoreToPhaseSP.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+            Dictionary<string, double> scoreToPhaseDict = scoreToPhaseSP.getRightPanelRowData(scoreToPhaseEvents, 1d);
             SP_LongKickouts lkoSP = new SP_LongKickouts();
-            List<MatchEvent> matchEventList5 = lkoSP.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-            var lkoDict = lkoSP.getRightPanelRowData(matchEventList5, 1d);
+            List<MatchEvent> lkoEvents = lkoSP.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+            var lkoDict = lkoSP.getRightPanelRowData(lkoEvents, 1d);
             SP_BreakAnalysis baSP = new SP_BreakAnalysis();
-            List<MatchEvent> matchEventList7 = baSP.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-            Dictionary<string, double> baDict = baSP.getRightPanelRowData(matchEventList7, 1d);
-            List<int> icCounters = TurnoverReport.getReportData(plrName, m.id, "B1+B2+F+SB");
-            List<int> icCounters1 = TurnoverReport.getReportData(plrName, m.id, "B1");
-            List<int> icCounters2 = TurnoverReport.getReportData(plrName, m.id, "B2");
-            List<int> icCounters3 = TurnoverReport.getReportData(plrName, m.id, "F");
-            List<int> icCounters4 = TurnoverReport.getReportData(plrName, m.id, "SB");
+            List<MatchEvent> baEvents = baSP.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+            Dictionary<string, double> baDict = baSP.getRightPanelRowData(baEvents, 1d);
+            List<int> breachCounters = TurnoverReport.getReportData(plrName, m.id, "B1+B2+F+SB");
+            List<int> grade1Counters = TurnoverReport.getReportData(plrName, m.id, "B1");
+            List<int> grade2Counters = TurnoverReport.getReportData(plrName, m.id, "B2");
+            List<int> foulCounters = TurnoverReport.getReportData(plrName, m.id, "F");
+            List<int> scoringBreachCounters = TurnoverReport.getReportData(plrName, m.id, "SB");
             List<int> mmLossCounters = TurnoverReport.getReportData(plrName, m.id, "ML");
-            List<int> intCounters = TurnoverReport.getReportData(plrName, m.id, "MI");
-            List<int> intCounters1 = TurnoverReport.getReportData(plrName, m.id, "Int");
+            List<int> mmInterceptionCounters = TurnoverReport.getReportData(plrName, m.id, "MI");
+            List<int> interceptionCounters = TurnoverReport.getReportData(plrName, m.id, "Int");
             List<int> disCounters = TurnoverReport.getReportData(plrName, m.id, "Dis");
             List<int> totCounters = TurnoverReport.getReportData(plrName, m.id, "MI+Dis+Int");
             List<double> posPhData = PosPhaseReport.getEventsData(plrName, m.id, teamIdx);
@@ -71,11 +71,11 @@ namespace FootballStats
             double timePlayedPart;
             if (teamIdx == 0)
             {
-                timePlayedPart = (double)m.playersTeam1.Find(plt => plt.playerName == plrName).timePlayed / (double)m.realDuration;
+                timePlayedPart = (double)m.playersTeam1.Find(plt => plt.playerName == plrName).timePlayed / m.realDuration;
             }
             else
             {
-                timePlayedPart = (double)m.playersTeam2.Find(plt => plt.playerName == plrName).timePlayed / (double)m.realDuration;
+                timePlayedPart = (double)m.playersTeam2.Find(plt => plt.playerName == plrName).timePlayed / m.realDuration;
             }
 
             Utils.addColumnsToGrid(ref grd, new int[] { 240, 20, 80, 80, 20, 80, 80, 20, 80, 80 });
@@ -102,20 +102,20 @@ namespace FootballStats
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Assists", "[]", "" + scoreToPhaseDict["A-G"] + "-" + scoreToPhaseDict["A-P"]);
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "[]");
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Defensive^14593663", "[]", "[]", "[]", "[]", "Resulted in score^14593663{2");
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Breaches", "[]", "" + icCounters[0], "[]", "[]", (icCounters[1] + "-" + icCounters[2]));
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Grade 1 (beaten directly)", "[]", "" + icCounters1[0], "[]", "[]", (icCounters1[1] + "-" + icCounters1[2]));
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Grade 2 (beaten indirectly)", "[]", "" + icCounters2[0], "[]", "[]", (icCounters2[1] + "-" + icCounters2[2]));
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Foul", "[]", "" + icCounters3[0], "[]", "[]", (icCounters3[1] + "-" + icCounters3[2]));
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Scoring breach (failed to prevent score)", "[]", "" + icCounters4[0], "[]", "[]", (icCounters4[1] + "-" + icCounters4[2]));
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Breaches", "[]", "" + breachCounters[0], "[]", "[]", (breachCounters[1] + "-" + breachCounters[2]));
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Grade 1 (beaten directly)", "[]", "" + grade1Counters[0], "[]", "[]", (grade1Counters[1] + "-" + grade1Counters[2]));
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Grade 2 (beaten indirectly)", "[]", "" + grade2Counters[0], "[]", "[]", (grade2Counters[1] + "-" + grade2Counters[2]));
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Foul", "[]", "" + foulCounters[0], "[]", "[]", (foulCounters[1] + "-" + foulCounters[2]));
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Scoring breach (failed to prevent score)", "[]", "" + scoringBreachCounters[0], "[]", "[]", (scoringBreachCounters[1] + "-" + scoringBreachCounters[2]));
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "[]");
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Man-marking loss", "[]", "" + mmLossCounters[0], "[]", "[]", (mmLossCounters[1] + "-" + mmLossCounters[2]));
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Man-marking interception", "[]", "[]", "" + intCounters[0], "[]", "[]", (intCounters[1] + "-" + intCounters[2]));
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Man-marking interception", "[]", "[]", "" + mmInterceptionCounters[0], "[]", "[]", (mmInterceptionCounters[1] + "-" + mmInterceptionCounters[2]));
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "[]");
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Interception / block", "[]", "[]", "" + intCounters1[0], "[]", "[]", (intCounters1[1] + "-" + intCounters1[2]));
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Interception / block", "[]", "[]", "" + interceptionCounters[0], "[]", "[]", (interceptionCounters[1] + "-" + interceptionCounters[2]));
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Dispossession", "[]", "[]", "" + disCounters[0], "[]", "[]", (disCounters[1] + "-" + disCounters[2]));
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Total", "[]", "[]", "" + (intCounters1[0] + disCounters[0]), "[]", "[]", "" + (intCounters1[1] + disCounters[1]) + "-" + (intCounters1[2] + disCounters[2]));
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Total", "[]", "[]", "" + (interceptionCounters[0] + disCounters[0]), "[]", "[]", "" + (interceptionCounters[1] + disCounters[1]) + "-" + (interceptionCounters[2] + disCounters[2]));
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "[]");
-            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Total Conceded / Scored", "[]", "" + (icCounters[0] + mmLossCounters[0]), "" + totCounters[0], "[]", "" + (icCounters[1] + mmLossCounters[1]) + "-" + (icCounters[2] + mmLossCounters[2]), "" + totCounters[1] + "-" + totCounters[2]);
+            Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Total Conceded / Scored", "[]", "" + (breachCounters[0] + mmLossCounters[0]), "" + totCounters[0], "[]", "" + (breachCounters[1] + mmLossCounters[1]) + "-" + (breachCounters[2] + mmLossCounters[2]), "" + totCounters[1] + "-" + totCounters[2]);
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "[]");
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "[]", "[]", "Won Clean / Lost Clean^14593663{2", "[]", "[]", "Won / Lost Off Break^14593663{2", "[]", "[]", "Total Won / Lost^14593663{2", "[]");
             Utils.rowOfLabelsInGrid(grd, grd.RowDefinitions.Count, "Kick-outs^14593663", "[]", "" + lkoDict["WC"], "" + lkoDict["LC"], "[]", "" + lkoDict["WB"], "" + lkoDict["LB"], "[]", "" + (lkoDict["WC"] + lkoDict["WB"]), "" + (lkoDict["LC"] + lkoDict["LB"]));
@@ -158,24 +158,24 @@ namespace FootballStats
             List<MatchEvent> events = new List<MatchEvent>(DataStorage.getAllEvents(false).Where(e => e.matchId == m.id));
             if (page is SP_DeadBall)
             {
-                List<MatchEvent> matchEventList9 = page.filterByObject(new LeftPanelObject(plrName + " - Close", "Close", "Close"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-                Utils.rowOfLabelsInGrid(grd, 1, Utils.appendToList("Close", page.getRightPanelRow(matchEventList9, 1d)).ToArray());
+                List<MatchEvent> closeEvents = page.filterByObject(new LeftPanelObject(plrName + " - Close", "Close", "Close"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+                Utils.rowOfLabelsInGrid(grd, 1, Utils.appendToList("Close", page.getRightPanelRow(closeEvents, 1d)).ToArray());
 
-                List<MatchEvent> matchEventList10 = page.filterByObject(new LeftPanelObject(plrName + " - Medium", "Medium", "Med"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-                Utils.rowOfLabelsInGrid(grd, 2, Utils.appendToList("Medium", page.getRightPanelRow(matchEventList10, 1d)).ToArray());
-                List<MatchEvent> matchEventList11 = page.filterByObject(new LeftPanelObject(plrName + " - Long", "Long", "Long"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-                Utils.rowOfLabelsInGrid(grd, 3, Utils.appendToList("Long", page.getRightPanelRow(matchEventList11, 1d)).ToArray());
-                List<MatchEvent> matchEventList12 = page.filterByObject(new LeftPanelObject(plrName + " - Wide Angle", "Wide Angle", "Wide"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-                Utils.rowOfLabelsInGrid(grd, 4, Utils.appendToList("Wide", page.getRightPanelRow(matchEventList12, 1d)).ToArray());
-                List<MatchEvent> matchEventList13 = page.filterByObject(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.DeadBallPlayerTotal, plrName + " - Total -close", "Total -close", "Tot -cl"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-                Utils.rowOfLabelsInGrid(grd, 5, Utils.appendToList("Tot -cl", page.getRightPanelRow(matchEventList13, 1d)).ToArray());
-                List<MatchEvent> matchEventList14 = page.filterByObject(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.DeadBallPlayerTotal, plrName + " - Total", "Total", "Total"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-                Utils.rowOfLabelsInGrid(grd, 6, Utils.appendToList("Total", page.getRightPanelRow(matchEventList14, 1d)).ToArray());
+                List<MatchEvent> mediumEvents = page.filterByObject(new LeftPanelObject(plrName + " - Medium", "Medium", "Med"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+                Utils.rowOfLabelsInGrid(grd, 2, Utils.appendToList("Medium", page.getRightPanelRow(mediumEvents, 1d)).ToArray());
+                List<MatchEvent> longEvents = page.filterByObject(new LeftPanelObject(plrName + " - Long", "Long", "Long"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+                Utils.rowOfLabelsInGrid(grd, 3, Utils.appendToList("Long", page.getRightPanelRow(longEvents, 1d)).ToArray());
+                List<MatchEvent> wideEvents = page.filterByObject(new LeftPanelObject(plrName + " - Wide Angle", "Wide Angle", "Wide"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+                Utils.rowOfLabelsInGrid(grd, 4, Utils.appendToList("Wide", page.getRightPanelRow(wideEvents, 1d)).ToArray());
+                List<MatchEvent> totalExceptCloseEvents = page.filterByObject(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.DeadBallPlayerTotal, plrName + " - Total -close", "Total -close", "Tot -cl"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+                Utils.rowOfLabelsInGrid(grd, 5, Utils.appendToList("Tot -cl", page.getRightPanelRow(totalExceptCloseEvents, 1d)).ToArray());
+                List<MatchEvent> totalEvents = page.filterByObject(new LeftPanelObject(LeftPanelObject.LeftPanelObjectType.DeadBallPlayerTotal, plrName + " - Total", "Total", "Total"), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+                Utils.rowOfLabelsInGrid(grd, 6, Utils.appendToList("Total", page.getRightPanelRow(totalEvents, 1d)).ToArray());
             }
             else
             {
-                List<MatchEvent> matchEventList15 = page.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
-                Utils.rowOfLabelsInGrid(grd, 1, page.getRightPanelRow(matchEventList15, 1d).ToArray());
+                List<MatchEvent> playerEvents = page.filterByObject(new LeftPanelObject(plrName, null, null), events).OrderBy(el => el.timeInVideo.getTimeForSorting()).ToList();
+                Utils.rowOfLabelsInGrid(grd, 1, page.getRightPanelRow(playerEvents, 1d).ToArray());
             }
         }
 

@@ -41,7 +41,7 @@ namespace FootballStats
             chkGoalAs1.Visibility = Visibility.Visible;
             bool impliedOdds;
 
-            bool gasOne;
+            bool goalAsOne;
 
             SP_Kickouts k;
 
@@ -49,25 +49,25 @@ namespace FootballStats
             string c2 = "^" + lessSaturatedColorAsInteger(((SolidColorBrush)(m.team2Color)).Color);
             string csrc = "^13882323";
 
-            List<SP_Kickouts.KOReportEntry> results_l_op;
-            List<SP_Kickouts.KOReportEntry> results_l;
+            List<SP_Kickouts.KOReportEntry> goalShotResults;
+            List<SP_Kickouts.KOReportEntry> twoPointShotResults;
             List<SP_Kickouts.KOReportEntry> results;
             List<string> sinBinSummary = new List<string>();
 
             k = new SP_Kickouts();
             
             impliedOdds = (bool)chkImpliedOdds.IsChecked;
-            gasOne = (bool)chkGoalAs1.IsChecked; 
+            goalAsOne = (bool)chkGoalAs1.IsChecked; 
 
 
             k.vs.tableMode = 0;
             k.vs.koGoalShotsOnly = true;
             k.vs.ko2PShotsOnly = false;
-            results_l_op = k.getKOReport(m, ref sinBinSummary, impliedOdds);
+            goalShotResults = k.getKOReport(m, ref sinBinSummary, impliedOdds);
 
             k.vs.koGoalShotsOnly = false;
             k.vs.ko2PShotsOnly = true;
-            results_l = k.getKOReport(m, ref sinBinSummary, impliedOdds);
+            twoPointShotResults = k.getKOReport(m, ref sinBinSummary, impliedOdds);
 
             k.vs.koGoalShotsOnly = false;
             k.vs.ko2PShotsOnly = false;
@@ -97,30 +97,30 @@ namespace FootballStats
             Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "(" + Utils.makeRatioString(Convert.ToDouble(results[0].phasesWithShots), results[0].possessions, 0) + ")     " + results[0].phasesWithShots + c1, "Phases with Shots"+csrc, "" + results[5].phasesWithShots + "     (" + Utils.makeRatioString(Convert.ToDouble(results[5].phasesWithShots), results[5].possessions, 0) + ")" + c2 });
             if (results[0].possessions > 0 & results[5].possessions > 0)
             {
-                if (gasOne)
+                if (goalAsOne)
                 {
-                    Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", ((double)((results[0].G + results[0].P2 + results[0].P) * 10) / (double)results[0].possessions).ToString("0.0") + c1, "Total Score per ten phases"+csrc, ((double)((results[5].G + results[5].P2 + results[5].P) * 10) / (double)results[5].possessions).ToString("0.0") + c2 });
+                    Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", ((double)((results[0].G + results[0].P2 + results[0].P) * 10) / results[0].possessions).ToString("0.0") + c1, "Total Score per ten phases"+csrc, ((double)((results[5].G + results[5].P2 + results[5].P) * 10) / results[5].possessions).ToString("0.0") + c2 });
                 }
                 else
                 {
-                    Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", ((double)((results[0].G * 3 + results[0].P2 * 2 + results[0].P) * 10) / (double)results[0].possessions).ToString("0.0") + c1, "Total Score per ten phases"+csrc, ((double)((results[5].G * 3 + results[5].P2 * 2 + results[5].P) * 10) / (double)results[5].possessions).ToString("0.0") + c2 });
+                    Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", ((double)((results[0].G * 3 + results[0].P2 * 2 + results[0].P) * 10) / results[0].possessions).ToString("0.0") + c1, "Total Score per ten phases"+csrc, ((double)((results[5].G * 3 + results[5].P2 * 2 + results[5].P) * 10) / results[5].possessions).ToString("0.0") + c2 });
                 }
-                Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", ((double)results[0].expS * 10 / results[0].possessions).ToString("0.0") + c1, "Expected Score per ten phases"+csrc, ((double)results[5].expS * 10 / results[5].possessions).ToString("0.0") + c2 });
+                Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", (results[0].expS * 10 / results[0].possessions).ToString("0.0") + c1, "Expected Score per ten phases"+csrc, (results[5].expS * 10 / results[5].possessions).ToString("0.0") + c2 });
             }
 
             Utils.addRowToGrid(ref grdEvents,5);
             Utils.addRowToGrid(ref grdEvents,24);
             Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count - 1, new string[] { "[]", "[]", "Shots", "[]" });
-            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + "(" + (results[0].shots - results_l[0].shots - results_l_op[0].shots).ToString("0") + ")     " + Utils.makeRatioString(results[0].expS - results_l[0].expS - results_l_op[0].expS, results[0].shots - results_l[0].shots - results_l_op[0].shots, 0) + c1, "Expected score per 1 Point Shot"+csrc, Utils.makeRatioString(results[5].expS - results_l[5].expS - results_l_op[5].expS, results[5].shots - results_l[5].shots - results_l_op[5].shots, 0) + "     (" + (results[5].shots - results_l[5].shots - results_l_op[5].shots).ToString("0")+")" + c2 });
-            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + Utils.makeRatioString((double)results[0].P, results[0].shots - results_l[0].shots - results_l_op[0].shots, 0) + c1, "1 Point Shot conversion rate"+csrc, "" + Utils.makeRatioString((double)results[5].P, results[5].shots - results_l[5].shots - results_l_op[5].shots, 0) + c2 });
+            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + "(" + (results[0].shots - twoPointShotResults[0].shots - goalShotResults[0].shots).ToString("0") + ")     " + Utils.makeRatioString(results[0].expS - twoPointShotResults[0].expS - goalShotResults[0].expS, results[0].shots - twoPointShotResults[0].shots - goalShotResults[0].shots, 0) + c1, "Expected score per 1 Point Shot"+csrc, Utils.makeRatioString(results[5].expS - twoPointShotResults[5].expS - goalShotResults[5].expS, results[5].shots - twoPointShotResults[5].shots - goalShotResults[5].shots, 0) + "     (" + (results[5].shots - twoPointShotResults[5].shots - goalShotResults[5].shots).ToString("0")+")" + c2 });
+            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + Utils.makeRatioString(results[0].P, results[0].shots - twoPointShotResults[0].shots - goalShotResults[0].shots, 0) + c1, "1 Point Shot conversion rate"+csrc, "" + Utils.makeRatioString(results[5].P, results[5].shots - twoPointShotResults[5].shots - goalShotResults[5].shots, 0) + c2 });
             if (Window1.curMatch.gameType == Match.GameTypeEnum.MensFootball & DataStorage.getSettingBoolean("new2Points", false))
             {
-                Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + "(" + results_l[0].shots.ToString("0") + ")     " + Utils.makeRatioString(results_l[0].expS / 2.0d, results_l[0].shots, 0) + c1, "Expected conversion per 2 Point Shot"+csrc, Utils.makeRatioString(results_l[5].expS / 2.0d, results_l[5].shots, 0) + "     (" + results_l[5].shots.ToString("0") + ")" + c2 });
-                Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + Utils.makeRatioString((double)results_l[0].P2, results_l[0].shots, 0) + c1,"2 Point Shot conversion rate"+csrc,Utils.makeRatioString((double)results_l[5].P2, results_l[5].shots, 0) + c2 });
+                Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + "(" + twoPointShotResults[0].shots.ToString("0") + ")     " + Utils.makeRatioString(twoPointShotResults[0].expS / 2.0d, twoPointShotResults[0].shots, 0) + c1, "Expected conversion per 2 Point Shot"+csrc, Utils.makeRatioString(twoPointShotResults[5].expS / 2.0d, twoPointShotResults[5].shots, 0) + "     (" + twoPointShotResults[5].shots.ToString("0") + ")" + c2 });
+                Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + Utils.makeRatioString(twoPointShotResults[0].P2, twoPointShotResults[0].shots, 0) + c1,"2 Point Shot conversion rate"+csrc,Utils.makeRatioString(twoPointShotResults[5].P2, twoPointShotResults[5].shots, 0) + c2 });
             }
             Utils.addRowToGrid(ref grdEvents,3);
-            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + "(" + results_l_op[0].shots.ToString("0") + ")     " + results_l_op[0].expS.ToString("0.00") + " points" + c1,"Goal Shots expected score"+csrc,results_l_op[5].expS.ToString("0.00") + " points     (" + results_l_op[5].shots.ToString("0")+")" + c2 });
-            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + (results_l_op[0].G * 3 + results_l_op[0].P).ToString("0") + " points" + c1, "Goal Shots total score"+csrc, "" + (results_l_op[5].G * 3 + results_l_op[5].P).ToString("0") + " points" + c2 });
+            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + "(" + goalShotResults[0].shots.ToString("0") + ")     " + goalShotResults[0].expS.ToString("0.00") + " points" + c1,"Goal Shots expected score"+csrc,goalShotResults[5].expS.ToString("0.00") + " points     (" + goalShotResults[5].shots.ToString("0")+")" + c2 });
+            Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "[]", "" + (goalShotResults[0].G * 3 + goalShotResults[0].P).ToString("0") + " points" + c1, "Goal Shots total score"+csrc, "" + (goalShotResults[5].G * 3 + goalShotResults[5].P).ToString("0") + " points" + c2 });
             Utils.addRowToGrid(ref grdEvents,20); 
 
             Utils.makeColumnAligned(grdEvents, 1, HorizontalAlignment.Right);
@@ -185,20 +185,20 @@ namespace FootballStats
 
         private KORightPanelEntry getRightPanelEntry(List<MatchEvent> events, bool team1, int tableMode, int tableMode2)
         {
-            List<MatchEvent> t1Events;
+            List<MatchEvent> teamEvents;
             SP_Kickouts k;
             List<string> res;
             KORightPanelEntry ret = new KORightPanelEntry();
 
             if (team1)
             {
-                t1Events = (from ev in events
+                teamEvents = (from ev in events
                             where ev.player[0] == '1'
                             select ev).ToList();
             }
             else
             {
-                t1Events = (from ev in events
+                teamEvents = (from ev in events
                             where ev.player[0] == '2'
                             select ev).ToList();
 
@@ -207,7 +207,7 @@ namespace FootballStats
             k.vs.newKO = true;
             k.vs.tableMode = tableMode;
             k.vs.tableMode2 = tableMode2;
-            res = k.getRightPanelRow(t1Events, 1.0d);
+            res = k.getRightPanelRow(teamEvents, 1.0d);
             try
             {
                 ret.W = double.Parse(res[1]);
@@ -385,8 +385,8 @@ namespace FootballStats
             var resRowDiffShotOutcomes2Ps = new List<SP_Kickouts.KOReportEntry>();
             var resRowDiff1stPOppShots = new List<SP_Kickouts.KOReportEntry>();
 
-            string MyColor = match.team1;
-            string OppColor = match.team2;
+            string myTeam = match.team1;
+            string oppTeam = match.team2;
 
 
             sinBinSummary = new List<string>();
@@ -433,45 +433,45 @@ namespace FootballStats
               resRowDiffAll2Shots.Add(resRowDiffShotOutcomes1Ps[x] - resRowDiffShotOutcomes2Ps[x]);
               resRowDiff1stPOppShots.Add(resRowDiffAllShots[x] - resRowDiffAll1Shots[x]);
             }
-            var id = "kickout";
-            var Id = "K-O";
+            var koName = "kickout";
+            var koShort = "K-O";
             if (!m.isFootball())
             {
-                id = "puckout";
-                Id = "P-O";
+                koName = "puckout";
+                koShort = "P-O";
             }
             grdEvents.RowDefinitions.Clear();
             Utils.rowOfLabelsInGrid(grdEvents, grdEvents.RowDefinitions.Count, new string[] { "Team", "Source", "", "Possessions", "", "Phases with shots{2", "", "", "Total Shots{2", "", "", "Scores{2", "", "", "Raw score", "", "Expected score{2", "", "[]", "PStS (dead ball)|Point shots to Score (dead ball)", "PStS (open play)|Point shots to Score (open play)", "Goal StS|Goal shots to Score", "Shots to Score" });
-            KOReportOneLine(results[0], resRowDiff1stP[0], resComboK[0], resShotOutcomes[0], resRowDiffShotOutcomes[0], resComboKShotOutcomes[0], MyColor, "Total");
-            KOReportOneLine(results[1], resRowDiff1stP[1], resComboK[1], resShotOutcomes[1], resRowDiffShotOutcomes[1], resComboKShotOutcomes[1], MyColor, "Throw in");
-            KOReportOneLine(results[2], resRowDiff1stP[2], resComboK[2], resShotOutcomes[2], resRowDiffShotOutcomes[2], resComboKShotOutcomes[2], MyColor, "Own " + Id + " Won");
-            KOReportOneLine(results[3], resRowDiff1stP[3], resComboK[3], resShotOutcomes[3], resRowDiffShotOutcomes[3], resComboKShotOutcomes[3], MyColor, "Opposition " + Id + " Won");
-            KOReportOneLine(results[4], resRowDiff1stP[4], resComboK[4], resShotOutcomes[4], resRowDiffShotOutcomes[4], resComboKShotOutcomes[4], MyColor, "Turnover");
+            KOReportOneLine(results[0], resRowDiff1stP[0], resComboK[0], resShotOutcomes[0], resRowDiffShotOutcomes[0], resComboKShotOutcomes[0], myTeam, "Total");
+            KOReportOneLine(results[1], resRowDiff1stP[1], resComboK[1], resShotOutcomes[1], resRowDiffShotOutcomes[1], resComboKShotOutcomes[1], myTeam, "Throw in");
+            KOReportOneLine(results[2], resRowDiff1stP[2], resComboK[2], resShotOutcomes[2], resRowDiffShotOutcomes[2], resComboKShotOutcomes[2], myTeam, "Own " + koShort + " Won");
+            KOReportOneLine(results[3], resRowDiff1stP[3], resComboK[3], resShotOutcomes[3], resRowDiffShotOutcomes[3], resComboKShotOutcomes[3], myTeam, "Opposition " + koShort + " Won");
+            KOReportOneLine(results[4], resRowDiff1stP[4], resComboK[4], resShotOutcomes[4], resRowDiffShotOutcomes[4], resComboKShotOutcomes[4], myTeam, "Turnover");
             Utils.addRowToGrid(ref grdEvents,5);
-            KOReportOneLine(results[5], resRowDiff1stP[5], resComboK[5], resShotOutcomes[5], resRowDiffShotOutcomes[5], resComboKShotOutcomes[5], OppColor, "Total");
-            KOReportOneLine(results[6], resRowDiff1stP[6], resComboK[6], resShotOutcomes[6], resRowDiffShotOutcomes[6], resComboKShotOutcomes[6], OppColor, "Throw in");
-            KOReportOneLine(results[7], resRowDiff1stP[7], resComboK[7], resShotOutcomes[7], resRowDiffShotOutcomes[7], resComboKShotOutcomes[7], OppColor, "Own " + Id + " Won");
-            KOReportOneLine(results[8], resRowDiff1stP[8], resComboK[8], resShotOutcomes[8], resRowDiffShotOutcomes[8], resComboKShotOutcomes[8], OppColor, "Opposition " + Id + " Won");
-            KOReportOneLine(results[9], resRowDiff1stP[9], resComboK[9], resShotOutcomes[9], resRowDiffShotOutcomes[9], resComboKShotOutcomes[9], OppColor, "Turnover");
-            Utils.addRowToGrid(ref grdEvents,5);
-            Utils.addRowToGrid(ref grdEvents,25);
-            Utils.labelInGrid(grdEvents, 0, grdEvents.RowDefinitions.Count - 1, "Match score after 1st possession on " + id + "s", false, -1, grdEvents.ColumnDefinitions.Count).FontSize = 11;
-            KOReportOneLine(resSimpleK[0], resRowDiffOpp[0], resComboK2[0], resRowDiffShotOutcomes1Ps[0], resRowDiffAll2Shots[0], resRowDiffShotOutcomes2Ps[0], MyColor, "Total");
-            KOReportOneLine(resSimpleK[1], resRowDiffOpp[1], resComboK2[1], resRowDiffShotOutcomes1Ps[1], resRowDiffAll2Shots[1], resRowDiffShotOutcomes2Ps[1], MyColor, "Throw in");
-            KOReportOneLine(resSimpleK[2], resRowDiffOpp[2], resComboK2[2], resRowDiffShotOutcomes1Ps[2], resRowDiffAll2Shots[2], resRowDiffShotOutcomes2Ps[2], MyColor, "Own " + Id + " Won");
-            KOReportOneLine(resSimpleK[3], resRowDiffOpp[3], resComboK2[3], resRowDiffShotOutcomes1Ps[3], resRowDiffAll2Shots[3], resRowDiffShotOutcomes2Ps[3], MyColor, "Opposition " + Id + " Won");
-            KOReportOneLine(resSimpleK[4], resRowDiffOpp[4], resComboK2[4], resRowDiffShotOutcomes1Ps[4], resRowDiffAll2Shots[4], resRowDiffShotOutcomes2Ps[4], MyColor, "Turnover");
-            Utils.addRowToGrid(ref grdEvents,5);
-            KOReportOneLine(resSimpleK[5], resRowDiffOpp[5], resComboK2[5], resRowDiffShotOutcomes1Ps[5], resRowDiffAll2Shots[5], resRowDiffShotOutcomes2Ps[5], OppColor, "Total");
-            KOReportOneLine(resSimpleK[6], resRowDiffOpp[6], resComboK2[6], resRowDiffShotOutcomes1Ps[6], resRowDiffAll2Shots[6], resRowDiffShotOutcomes2Ps[6], OppColor, "Throw in");
-            KOReportOneLine(resSimpleK[7], resRowDiffOpp[7], resComboK2[7], resRowDiffShotOutcomes1Ps[7], resRowDiffAll2Shots[7], resRowDiffShotOutcomes2Ps[7], OppColor, "Own " + Id + " Won");
-            KOReportOneLine(resSimpleK[8], resRowDiffOpp[8], resComboK2[8], resRowDiffShotOutcomes1Ps[8], resRowDiffAll2Shots[8], resRowDiffShotOutcomes2Ps[8], OppColor, "Opposition " + Id + " Won");
-            KOReportOneLine(resSimpleK[9], resRowDiffOpp[9], resComboK2[9], resRowDiffShotOutcomes1Ps[9], resRowDiffAll2Shots[9], resRowDiffShotOutcomes2Ps[9], OppColor, "Turnover");
+            KOReportOneLine(results[5], resRowDiff1stP[5], resComboK[5], resShotOutcomes[5], resRowDiffShotOutcomes[5], resComboKShotOutcomes[5], oppTeam, "Total");
+            KOReportOneLine(results[6], resRowDiff1stP[6], resComboK[6], resShotOutcomes[6], resRowDiffShotOutcomes[6], resComboKShotOutcomes[6], oppTeam, "Throw in");
+            KOReportOneLine(results[7], resRowDiff1stP[7], resComboK[7], resShotOutcomes[7], resRowDiffShotOutcomes[7], resComboKShotOutcomes[7], oppTeam, "Own " + koShort + " Won");
+            KOReportOneLine(results[8], resRowDiff1stP[8], resComboK[8], resShotOutcomes[8], resRowDiffShotOutcomes[8], resComboKShotOutcomes[8], oppTeam, "Opposition " + koShort + " Won");
+            KOReportOneLine(results[9], resRowDiff1stP[9], resComboK[9], resShotOutcomes[9], resRowDiffShotOutcomes[9], resComboKShotOutcomes[9], oppTeam, "Turnover");
             Utils.addRowToGrid(ref grdEvents,5);
             Utils.addRowToGrid(ref grdEvents,25);
-            Utils.labelInGrid(grdEvents, 0, grdEvents.RowDefinitions.Count - 1, "Full match score excluding 1st possession on " + id + "s", false, -1, grdEvents.ColumnDefinitions.Count).FontSize = 11;
-            KOReportOneLine(resRowDiffAll[4], resRowDiff1stPOpp[4], resRowDiffComboK[4], resRowDiffAllShots[4], resRowDiff1stPOppShots[4], resRowDiffAll1Shots[4], MyColor, "Turnover");
-            KOReportOneLine(resRowDiffAll[9], resRowDiff1stPOpp[9], resRowDiffComboK[9], resRowDiffAllShots[9], resRowDiff1stPOppShots[9], resRowDiffAll1Shots[9], OppColor, "Turnover");
+            Utils.labelInGrid(grdEvents, 0, grdEvents.RowDefinitions.Count - 1, "Match score after 1st possession on " + koName + "s", false, -1, grdEvents.ColumnDefinitions.Count).FontSize = 11;
+            KOReportOneLine(resSimpleK[0], resRowDiffOpp[0], resComboK2[0], resRowDiffShotOutcomes1Ps[0], resRowDiffAll2Shots[0], resRowDiffShotOutcomes2Ps[0], myTeam, "Total");
+            KOReportOneLine(resSimpleK[1], resRowDiffOpp[1], resComboK2[1], resRowDiffShotOutcomes1Ps[1], resRowDiffAll2Shots[1], resRowDiffShotOutcomes2Ps[1], myTeam, "Throw in");
+            KOReportOneLine(resSimpleK[2], resRowDiffOpp[2], resComboK2[2], resRowDiffShotOutcomes1Ps[2], resRowDiffAll2Shots[2], resRowDiffShotOutcomes2Ps[2], myTeam, "Own " + koShort + " Won");
+            KOReportOneLine(resSimpleK[3], resRowDiffOpp[3], resComboK2[3], resRowDiffShotOutcomes1Ps[3], resRowDiffAll2Shots[3], resRowDiffShotOutcomes2Ps[3], myTeam, "Opposition " + koShort + " Won");
+            KOReportOneLine(resSimpleK[4], resRowDiffOpp[4], resComboK2[4], resRowDiffShotOutcomes1Ps[4], resRowDiffAll2Shots[4], resRowDiffShotOutcomes2Ps[4], myTeam, "Turnover");
+            Utils.addRowToGrid(ref grdEvents,5);
+            KOReportOneLine(resSimpleK[5], resRowDiffOpp[5], resComboK2[5], resRowDiffShotOutcomes1Ps[5], resRowDiffAll2Shots[5], resRowDiffShotOutcomes2Ps[5], oppTeam, "Total");
+            KOReportOneLine(resSimpleK[6], resRowDiffOpp[6], resComboK2[6], resRowDiffShotOutcomes1Ps[6], resRowDiffAll2Shots[6], resRowDiffShotOutcomes2Ps[6], oppTeam, "Throw in");
+            KOReportOneLine(resSimpleK[7], resRowDiffOpp[7], resComboK2[7], resRowDiffShotOutcomes1Ps[7], resRowDiffAll2Shots[7], resRowDiffShotOutcomes2Ps[7], oppTeam, "Own " + koShort + " Won");
+            KOReportOneLine(resSimpleK[8], resRowDiffOpp[8], resComboK2[8], resRowDiffShotOutcomes1Ps[8], resRowDiffAll2Shots[8], resRowDiffShotOutcomes2Ps[8], oppTeam, "Opposition " + koShort + " Won");
+            KOReportOneLine(resSimpleK[9], resRowDiffOpp[9], resComboK2[9], resRowDiffShotOutcomes1Ps[9], resRowDiffAll2Shots[9], resRowDiffShotOutcomes2Ps[9], oppTeam, "Turnover");
+            Utils.addRowToGrid(ref grdEvents,5);
+            Utils.addRowToGrid(ref grdEvents,25);
+            Utils.labelInGrid(grdEvents, 0, grdEvents.RowDefinitions.Count - 1, "Full match score excluding 1st possession on " + koName + "s", false, -1, grdEvents.ColumnDefinitions.Count).FontSize = 11;
+            KOReportOneLine(resRowDiffAll[4], resRowDiff1stPOpp[4], resRowDiffComboK[4], resRowDiffAllShots[4], resRowDiff1stPOppShots[4], resRowDiffAll1Shots[4], myTeam, "Turnover");
+            KOReportOneLine(resRowDiffAll[9], resRowDiff1stPOpp[9], resRowDiffComboK[9], resRowDiffAllShots[9], resRowDiff1stPOppShots[9], resRowDiffAll1Shots[9], oppTeam, "Turnover");
 
             Utils.makeColumnBold(grdEvents, 0);
             Utils.makeColumnBold(grdEvents, 6);

@@ -155,9 +155,9 @@ public partial class StatsWnd : Window
                             select m.team1).Concat(from m in DataStorage.getAllMatches(false)
                             where m.gameType == this.gameType
                             select m.team2).GroupBy(teamName=> teamName, teamName=> teamName, (teamName, a)=> new {
-                                Column2 = teamName, 
-                                Column1 = a,
-                            }).OrderByDescending(a=> a.Column1.Count()).Select(a=> a.Column2).ToList();
+                                TeamName = teamName, 
+                                Appearances = a,
+                            }).OrderByDescending(a=> a.Appearances.Count()).Select(a=> a.TeamName).ToList();
                 if (query.Count() > 5) {
                     foreach (var t in (from t in query.Take(5)
                                 orderby t
@@ -589,7 +589,7 @@ if (ev1.timeInVideo.getTimeForSorting() < ev2.timeInVideo.getTimeForSorting()) {
     }
     
     private void tabSections_SelectionChanged(object sender, SelectionChangedEventArgs e) {
-        this.switchPage((int)Conversions.ToInteger(NewLateBinding.LateGet(this.tabSections.SelectedItem, null, "Tag", new object[] {}, null, null, null)));
+        this.switchPage(Conversions.ToInteger(NewLateBinding.LateGet(this.tabSections.SelectedItem, null, "Tag", new object[] {}, null, null, null)));
     }
     
     private void optFootball_Click(object sender, RoutedEventArgs e) {
@@ -734,10 +734,9 @@ statsShowReportHandler(Conversions.ToString(p), str); }, "", Utils.makeList<stri
             ExpScoreChart wnd = new ExpScoreChart();
             wnd.matches = new List < Match>();
             foreach (object match in this.lstMatches.SelectedItems) {
-                string stringIndex = Conversions.ToString(match);
-                string indexString = stringIndex.Substring(0, stringIndex.IndexOf(" "));
-                int intIndex = int.Parse(indexString);
-                wnd.matches.Add(DataStorage.getMatchByLocalId(intIndex));
+                string matchDescription = Conversions.ToString(match);
+                int localId = int.Parse(matchDescription.Substring(0, matchDescription.IndexOf(" ")));
+                wnd.matches.Add(DataStorage.getMatchByLocalId(localId));
             }
             wnd.m1 = Window1.curMatch;
             wnd.showChart();
@@ -757,14 +756,12 @@ statsShowReportHandler(Conversions.ToString(p), str); }, "", Utils.makeList<stri
         AllEvents wnd = new AllEvents();
         wnd.matchIds = new List < int>();
         foreach (object match in this.lstMatches.SelectedItems) {
-            string stringIndex = Conversions.ToString(match);
-            string indexString = stringIndex.Substring(0, stringIndex.IndexOf(" "));
-            int intIndex = int.Parse(indexString);
-            wnd.matchIds.Add(DataStorage.getMatchByLocalId(intIndex).id);
+            string matchDescription = Conversions.ToString(match);
+            int localId = int.Parse(matchDescription.Substring(0, matchDescription.IndexOf(" ")));
+            wnd.matchIds.Add(DataStorage.getMatchByLocalId(localId).id);
         }
         if ((this.lstPlayers.SelectedItems.Count == 1)) {
-            string plr = Strings.Trim(((PlayerAndTeam) this.lstPlayers.SelectedValue).playerName);
-            wnd.filterPlayer = plr;
+            wnd.filterPlayer = Strings.Trim(((PlayerAndTeam) this.lstPlayers.SelectedValue).playerName);
         }
         wnd.showEvents();
         wnd.Show();
@@ -781,10 +778,9 @@ statsShowReportHandler(Conversions.ToString(p), str); }, "", Utils.makeList<stri
         }
         List<int> matchIdList = new List<int>();
         foreach (object match in this.lstMatches.SelectedItems) {
-            string stringIndex = Conversions.ToString(match);
-            string indexString = stringIndex.Substring(0, stringIndex.IndexOf(" "));
-            int intIndex = int.Parse(indexString);
-            matchIdList.Add(DataStorage.getMatchByLocalId(intIndex).id);
+            string matchDescription = Conversions.ToString(match);
+            int localId = int.Parse(matchDescription.Substring(0, matchDescription.IndexOf(" ")));
+            matchIdList.Add(DataStorage.getMatchByLocalId(localId).id);
         }
         List<string> playerList = new List<string>();
         foreach (object plr in this.lstPlayers.SelectedItems) {
@@ -823,10 +819,9 @@ statsShowReportHandler(Conversions.ToString(p), str); }, "", Utils.makeList<stri
         }
         List<int> matchIdList = new List<int>();
         foreach (object match in this.lstMatches.SelectedItems) {
-            string stringIndex = Conversions.ToString(match);
-            string indexString = stringIndex.Substring(0, stringIndex.IndexOf(" "));
-            int intIndex = int.Parse(indexString);
-            matchIdList.Add(DataStorage.getMatchByLocalId(intIndex).id);
+            string matchDescription = Conversions.ToString(match);
+            int localId = int.Parse(matchDescription.Substring(0, matchDescription.IndexOf(" ")));
+            matchIdList.Add(DataStorage.getMatchByLocalId(localId).id);
         }
         List<string> playerList = new List<string>();
         foreach (object plr in this.lstPlayers.SelectedItems) {
@@ -867,10 +862,9 @@ statsShowReportHandler(Conversions.ToString(p), str); }, "", Utils.makeList<stri
     private void btnViewPitch_Click(object sender, RoutedEventArgs e) {
         List<int> matchIdList = new List<int>();
         foreach (object match in this.lstMatches.SelectedItems) {
-            string stringIndex = Conversions.ToString(match);
-            string indexString = stringIndex.Substring(0, stringIndex.IndexOf(" "));
-            int intIndex = int.Parse(indexString);
-            matchIdList.Add(DataStorage.getMatchByLocalId(intIndex).id);
+            string matchDescription = Conversions.ToString(match);
+            int localId = int.Parse(matchDescription.Substring(0, matchDescription.IndexOf(" ")));
+            matchIdList.Add(DataStorage.getMatchByLocalId(localId).id);
         }
         PitchWnd wnd;
         wnd = StatisticsView.getPitchWnd();

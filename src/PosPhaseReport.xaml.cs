@@ -73,52 +73,51 @@ namespace FootballStats
         }
         private bool isCorrectMatch(string posEvent, string koEvent)
         {
-            string key = posEvent;
-            if (((Operators.CompareString(key, "NG", false) == 0) || (Operators.CompareString(key, "NG X", false) == 0)) || (Operators.CompareString(key, "LB L", false) == 0))
+            if (((Operators.CompareString(posEvent, "NG", false) == 0) || (Operators.CompareString(posEvent, "NG X", false) == 0)) || (Operators.CompareString(posEvent, "LB L", false) == 0))
             {
                 return (koEvent.StartsWith("T") | Operators.CompareString(koEvent, "EL", false) == 0);
             }
-            if ((Operators.CompareString(key, "PP G", false) == 0) || (Operators.CompareString(key, "PP FP G", false) == 0))
+            if ((Operators.CompareString(posEvent, "PP G", false) == 0) || (Operators.CompareString(posEvent, "PP FP G", false) == 0))
             {
                 return koEvent.EndsWith(" G");
             }
-            if ((Operators.CompareString(key, "PP P", false) == 0) || (Operators.CompareString(key, "PP FP P", false) == 0) || (Operators.CompareString(key, "PP 2P", false) == 0) || (Operators.CompareString(key, "PP FP 2P", false) == 0))
+            if ((Operators.CompareString(posEvent, "PP P", false) == 0) || (Operators.CompareString(posEvent, "PP FP P", false) == 0) || (Operators.CompareString(posEvent, "PP 2P", false) == 0) || (Operators.CompareString(posEvent, "PP FP 2P", false) == 0))
             {
                 return koEvent.EndsWith(" P");
             }
-            if (Operators.CompareString(key, "PP SF G", false) == 0)
+            if (Operators.CompareString(posEvent, "PP SF G", false) == 0)
             {
                 return (koEvent.EndsWith(" G") & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM ")));
             }
-            if ((Operators.CompareString(key, "PP SF P", false) == 0) || (Operators.CompareString(key, "PP SF 2P", false) == 0))
+            if ((Operators.CompareString(posEvent, "PP SF P", false) == 0) || (Operators.CompareString(posEvent, "PP SF 2P", false) == 0))
             {
                 return (koEvent.EndsWith(" P") & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM ")));
             }
-            if (Operators.CompareString(key, "PP SF NS", false) == 0)
+            if (Operators.CompareString(posEvent, "PP SF NS", false) == 0)
             {
                 return (((koEvent.EndsWith(" NS") | koEvent.EndsWith(" W")) | koEvent.Contains(" ShL")) | koEvent.Contains(" SPL")) & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM "));
             }
-            if (Operators.CompareString(key, "PP SF S", false) == 0)
+            if (Operators.CompareString(posEvent, "PP SF S", false) == 0)
             {
                 return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM "));
             }
-            if ((Operators.CompareString(key, "PP FP NS", false) == 0) || (Operators.CompareString(key, "PP FP S", false) == 0))
+            if ((Operators.CompareString(posEvent, "PP FP NS", false) == 0) || (Operators.CompareString(posEvent, "PP FP S", false) == 0))
             {
                 return true;
             }
-            if (Operators.CompareString(key, "OP L", false) == 0)
+            if (Operators.CompareString(posEvent, "OP L", false) == 0)
             {
                 return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) & (koEvent.StartsWith("PS ") | koEvent.StartsWith("GS "));
             }
-            if (Operators.CompareString(key, "GS L", false) == 0)
+            if (Operators.CompareString(posEvent, "GS L", false) == 0)
             {
                 return ((koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) | koEvent.Contains(" RbL")) & koEvent.StartsWith("GS ");
             }
-            if (Operators.CompareString(key, "W", false) == 0)
+            if (Operators.CompareString(posEvent, "W", false) == 0)
             {
                 return koEvent.EndsWith(" W");
             }
-            if (Operators.CompareString(key, "SA", false) == 0)
+            if (Operators.CompareString(posEvent, "SA", false) == 0)
             {
                 return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL"));
             }
@@ -206,8 +205,6 @@ namespace FootballStats
         }
         public void showEvents()
         {
-            string str = this.cmbPlayerFilterName.Text;
-            string str2 = this.cmbPlayerFilterOption.Text;
             this.grdEvents.RowDefinitions.Clear();
             this.grdEvents.ColumnDefinitions.Clear();
             this.grdEvents.Children.Clear();
@@ -246,10 +243,8 @@ namespace FootballStats
                             select ev).ToList<MatchEvent>();
                 }
             }
-            Grid grid;
             if (this.modeShort)
             {
-                grid = this.grdEvents;
                 int[] widths = new int[30];
                 widths[0] = 220;
                 widths[1] = 40;
@@ -281,12 +276,10 @@ namespace FootballStats
                 widths[0x1b] = 40;
                 widths[0x1c] = 60;
                 widths[0x1d] = 60;
-                Utils.addColumnsToGrid(ref grid, widths);
-                this.grdEvents = grid;
+                Utils.addColumnsToGrid(ref this.grdEvents, widths);
             }
             else
             {
-                grid = this.grdEvents;
                 int[] widths = new int[30];
                 widths[0] = 220;
                 widths[1] = 40;
@@ -318,12 +311,9 @@ namespace FootballStats
                 widths[0x1b] = 40;
                 widths[0x1c] = 60;
                 widths[0x1d] = 60;
-                Utils.addColumnsToGrid(ref grid, widths);
-                this.grdEvents = grid;
+                Utils.addColumnsToGrid(ref this.grdEvents, widths);
             }
-            grid = this.grdEvents;
-            Utils.addRowToGrid(ref grid, 25);
-            this.grdEvents = grid;
+            Utils.addRowToGrid(ref this.grdEvents, 25);
             int num = 0;
             Utils.editRowOfLabelsInGridWithHandler(this.grdEvents, new MouseButtonEventHandler(this.sortByLabel_Click), 0, 0, new string[] {
                 "Player",
@@ -358,9 +348,7 @@ namespace FootballStats
                 "Shots"
             });
             num++;
-            grid = this.grdEvents;
-            Utils.addRowToGrid(ref grid, 25);
-            this.grdEvents = grid;
+            Utils.addRowToGrid(ref this.grdEvents, 25);
             Utils.labelInGrid(this.grdEvents, 1, num, "  with player", false, 0xdeae7f, 11).FontSize = 11;
             Utils.labelInGrid(this.grdEvents, 0x13, num, "  without player", false, 0xdeae7f, 11).FontSize = 11;
             num++;
@@ -456,9 +444,7 @@ namespace FootballStats
                                                                    orderby el.Value descending
                                                                    select el.Key).Take<PosPhaseReport.PosPhaseReportLine>(50))
             {
-                grid = this.grdEvents;
-                Utils.addRowToGrid(ref grid, 0x1a);
-                this.grdEvents = grid;
+                Utils.addRowToGrid(ref this.grdEvents, 0x1a);
                 if (current.playerNames.Count == 2)
                 {
                     this.showReportLine(current, num, Utils.makeList<PosPhaseReport.PosPhaseReportLine>(new PosPhaseReport.PosPhaseReportLine[] {this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[0] }), list2),
@@ -475,15 +461,11 @@ namespace FootballStats
             Utils.makeColumnBold(this.grdEvents, 0);
             if (!this.modeShort & (list.Count > 0))
             {
-                grid = this.grdEvents;
-                Utils.addRowToGrid(ref grid, 25);
-                this.grdEvents = grid;
+                Utils.addRowToGrid(ref this.grdEvents, 25);
                 num = checked(num + 1);
                 List<int> scoreForTime = SP_Kickouts.getScoreForTime(DataStorage.getMatch(list[0].matchId), 0xf4240);
                 List<int> list5 = SP_Goals.getScoreForTimePos(DataStorage.getMatch(list[0].matchId), 0, 0xf4240);
-                grid = this.grdEvents;
-                Utils.addRowToGrid(ref grid, 25);
-                this.grdEvents = grid;
+                Utils.addRowToGrid(ref this.grdEvents, 25);
                 Label label = Utils.labelInGrid(this.grdEvents, 0, num, "Score from Possessions: " + list5[0].ToString() + "-" + list5[1].ToString() + ", from Zonal Kick-outs: " + scoreForTime[0].ToString() + "-" + scoreForTime[1].ToString(), false, 0, 40);
                 label.FontSize = 11;
                 if (!((scoreForTime[0] == list5[0]) && (scoreForTime[1] == list5[1])))
@@ -529,9 +511,7 @@ namespace FootballStats
                             outcomeText = "missed free";
                             break;
                     }
-                    grid = this.grdEvents;
-                    Utils.addRowToGrid(ref grid, 0x1a);
-                    this.grdEvents = grid;
+                    Utils.addRowToGrid(ref this.grdEvents, 0x1a);
                     label = Utils.labelInGrid(this.grdEvents, 0, num, "Possession phase " + checked(num7 + 1).ToString() + " - " + phase.posCount.ToString() + " possessions - " + outcomeText + " (" + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)] + ")", false, 0, 0x15);
                     label.FontSize = 11;
                     if (Operators.CompareString(phase.correspondingKOEvent, "", false) != 0)
@@ -575,9 +555,8 @@ namespace FootballStats
                 gameType = DataStorage.getMatch(events[0].matchId).gameType;
             }
             SP_Kickouts kickouts = new SP_Kickouts();
-            foreach (int num4 in this.matchIdList)
+            foreach (int matchNumber in this.matchIdList)
             {
-                int matchNumber = num4;
                 var list4 = (from ev in DataStorage.getAllEvents(false)
                              where ((ev.matchId == matchNumber) & (ev.anType == 1))
                              orderby ev.timeInVideo.getTimeForSorting()
@@ -633,8 +612,7 @@ namespace FootballStats
                         item.players.Add(event2.player);
                     }
                 }
-                PosPhaseReport.PosPhase objectValue = item;
-                objectValue.posCount = checked(objectValue.posCount + 1);
+                item.posCount = checked(item.posCount + 1);
                 item.lastEventType = event2.eType;
                 num3 = event2.matchId;
                 if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
@@ -709,8 +687,7 @@ namespace FootballStats
                     }
                     if (event2.eType.EndsWith("Snig"))
                     {
-                        objectValue = item;
-                        objectValue.posCount = checked(objectValue.posCount - 1);
+                        item.posCount = checked(item.posCount - 1);
                     }
                 }
                 if (item.outcome != PosPhaseReport.PosPhase.PosPhaseOutcome.None)
@@ -720,10 +697,7 @@ namespace FootballStats
                         item.expS = dictionary[event2.matchId][koCount[event2.matchId]];
                         item.correspondingKOEvent = correspondingKOEvent[koOffset[event2.matchId] + koCount[event2.matchId]];
                     }
-                    Dictionary<int, int> dictionary3 = koCount;
-                    Dictionary<int, int> dictionary4 = dictionary3;
-                    int matchId = event2.matchId;
-                    dictionary4[matchId] = checked(dictionary3[matchId] + 1);
+                    koCount[event2.matchId] = checked(koCount[event2.matchId] + 1);
                     list.Add(item);
                     item = new PosPhaseReport.PosPhase();
                 }
@@ -768,48 +742,38 @@ namespace FootballStats
                 {
                     element = line.wo;
                 }
-                PosPhaseReport.PosPhaseReportElement element2;
                 switch (ph.outcome)
                 {
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.Goal:
-                        element2 = element;
-                        element2.G = checked(element2.G + 1);
+                        element.G = checked(element.G + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.Point:
-                        element2 = element;
-                        element2.P = checked(element2.P + 1);
+                        element.P = checked(element.P + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints:
-                        element2 = element;
-                        element2.P2 = checked(element2.P2 + 1);
+                        element.P2 = checked(element.P2 + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree:
-                        element2 = element;
-                        element2.SF = checked(element2.SF + 1);
+                        element.SF = checked(element.SF + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover:
-                        element2 = element;
-                        element2.T = checked(element2.T + 1);
+                        element.T = checked(element.T + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.Wide:
-                        element2 = element;
-                        element2.WM = checked(element2.WM + 1);
+                        element.WM = checked(element.WM + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree:
-                        element2 = element;
-                        element2.MF = checked(element2.MF + 1);
+                        element.MF = checked(element.MF + 1);
                         break;
                 }
-                element2 = element;
-                element2.V += ph.expS;
-                element2 = element;
-                element2.total = checked(element2.total + 1);
+                element.V += ph.expS;
+                element.total = checked(element.total + 1);
             }
             line.makeSortingIndex();
             return line;
@@ -844,7 +808,6 @@ namespace FootballStats
                 {
                     list2.Add(line.makeReportRow());
                 }
-                int index = 0;
                 int count = checked(list.Count - 1);
                 for (int num4 = 0; num4 <= count; num4 = checked(num4 + 1))
                 {
@@ -853,17 +816,15 @@ namespace FootballStats
                         int num6 = checked(tooltipLines.Count - 1);
                         for (int i = 0; i <= num6; i = checked(i + 1))
                         {
-                            index = num4;
                             if (i == 0)
                             {
-                                list[index] += "|";
+                                list[num4] += "|";
                             }
                             else
                             {
-                                list[index] += "\r";
+                                list[num4] += "\r";
                             }
-                            index = num4;
-                            list[index] = list[index] + tooltipLines[i].playerNames[0] + ": " + list2[i][num4];
+                            list[num4] = list[num4] + tooltipLines[i].playerNames[0] + ": " + list2[i][num4];
                         }
                     }
                 }
@@ -1041,9 +1002,8 @@ namespace FootballStats
             var expSByPosNumber = new Dictionary<int, List<double>>();
             SP_Kickouts kickouts = new SP_Kickouts();
             var list3 = new List<string>();
-            foreach (int num2 in Utils.makeList<int>(new int[] { matchId }))
+            foreach (int matchNumber in Utils.makeList<int>(new int[] { matchId }))
             {
-                int matchNumber = num2;
                 var list2 = (from ev in DataStorage.getAllEvents(false)
                              where (ev.matchId == matchNumber) & (ev.anType == 1)
                              orderby ev.timeInVideo.getTimeForSorting()
@@ -1295,10 +1255,7 @@ namespace FootballStats
                         {
                             num17 = checked(num17 + 1);
                         }
-                        Dictionary<int, int> dictionary3 = dictionary;
-                        Dictionary<int, int> dictionary4 = dictionary3;
-                        int matchId = event2.matchId;
-                        dictionary4[matchId] = checked(dictionary3[matchId] + 1);
+                        dictionary[event2.matchId] = checked(dictionary[event2.matchId] + 1);
                         num2 = 0;
                         flag = false;
                     }
@@ -1324,7 +1281,6 @@ namespace FootballStats
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
             if (num != this.lastNPossessions)
@@ -1344,7 +1300,6 @@ namespace FootballStats
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
             if (num != this.numberOfPlayersInCombination)

@@ -1016,259 +1016,259 @@ namespace FootballStats
 
         public static List<double> getDataForPlayer(string playerName, List<MatchEvent> events, Dictionary<int, List<double>> expSByPosNumber)
         {
-            int num2 = 0;
-            bool flag = false;
+            int posCount = 0;
+            bool throughHands = false;
             string text = "";
-            bool flag2 = false;
-            bool flag3 = true;
-            int num = -1;
+            bool phaseEnded = false;
+            bool closeEnded = true;
+            int lastMatchId = -1;
             Match.GameTypeEnum gameType = Match.GameTypeEnum.MensFootball;
             if (events.Count > 0)
             {
                 gameType = DataStorage.getMatch(events[0].matchId).gameType;
             }
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 0;
-            int num7 = 0;
-            int num8 = 0;
-            int num9 = 0;
-            int num10 = 0;
-            double num11 = 0.0;
-            int num12 = 0;
-            double num13 = 0.0;
-            int num14 = 0;
-            int num15 = 0;
-            int num17 = 0;
-            int num18 = 0;
-            int num19 = 0;
-            var dictionary = new Dictionary<int, int>();
+            int wides = 0;
+            int goals = 0;
+            int points = 0;
+            int scoredFrees = 0;
+            int missedFrees = 0;
+            int turnovers = 0;
+            int phases = 0;
+            int goalsNotThrough = 0;
+            double expScore = 0.0;
+            int pointsNotThrough = 0;
+            double expScoreNotThrough = 0.0;
+            int scoredFreesNotThrough = 0;
+            int turnoversNotThrough = 0;
+            int phasesNotThrough = 0;
+            int widesNotThrough = 0;
+            int missedFreesNotThrough = 0;
+            var koCount = new Dictionary<int, int>();
             foreach (int item in (from ev in events
                                   select ev.matchId).Distinct<int>())
             {
-                dictionary.Add(item, 0);
+                koCount.Add(item, 0);
             }
-            foreach (MatchEvent event2 in events)
+            foreach (MatchEvent ev in events)
             {
-                if (((num2 > 0) & flag3) & (event2.timeInVideo.matchHalf == 2))
+                if (((posCount > 0) & closeEnded) & (ev.timeInVideo.matchHalf == 2))
                 {
                     text = "end of half";
-                    num2 = 0;
-                    flag = false;
-                    flag3 = false;
+                    posCount = 0;
+                    throughHands = false;
+                    closeEnded = false;
                 }
-                if ((num2 > 0) & (event2.matchId != num))
+                if ((posCount > 0) & (ev.matchId != lastMatchId))
                 {
                     text = "end of match";
-                    num2 = 0;
-                    flag = false;
-                    flag3 = true;
+                    posCount = 0;
+                    throughHands = false;
+                    closeEnded = true;
                 }
-                if ((Operators.CompareString(event2.player, playerName, false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0))
+                if ((Operators.CompareString(ev.player, playerName, false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0))
                 {
                     if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
                     {
-                        flag = true;
+                        throughHands = true;
                     }
-                    else if (!((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0)))
+                    else if (!((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0)))
                     {
-                        flag = true;
+                        throughHands = true;
                     }
                 }
-                num2 = checked(num2 + 1);
-                flag2 = false;
-                num = event2.matchId;
-                if ((Operators.CompareString(playerName, "", false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0) | (DataStorage.getMatch(event2.matchId).getPlayersInTeam(0).Contains(playerName) | DataStorage.getMatch(event2.matchId).getPlayersInTeam(1).Contains(playerName)))
+                posCount = checked(posCount + 1);
+                phaseEnded = false;
+                lastMatchId = ev.matchId;
+                if ((Operators.CompareString(playerName, "", false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0) | (DataStorage.getMatch(ev.matchId).getPlayersInTeam(0).Contains(playerName) | DataStorage.getMatch(ev.matchId).getPlayersInTeam(1).Contains(playerName)))
                 {
                     if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
                     {
-                        if ((Operators.CompareString(event2.eType, "PP G", false) == 0) || (Operators.CompareString(event2.eType, "PP SF G", false) == 0) || (Operators.CompareString(event2.eType, "PP FP G", false) == 0) || (Operators.CompareString(event2.eType, "GS 45 G", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP G", false) == 0) || (Operators.CompareString(ev.eType, "PP SF G", false) == 0) || (Operators.CompareString(ev.eType, "PP FP G", false) == 0) || (Operators.CompareString(ev.eType, "GS 45 G", false) == 0))
                         {
                             text = "goal";
-                            num4 = checked(num4 + 1);
-                            if (!flag)
+                            goals = checked(goals + 1);
+                            if (!throughHands)
                             {
-                                num10 = checked(num10 + 1);
+                                goalsNotThrough = checked(goalsNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP P", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP P", false) == 0) || (Operators.CompareString(ev.eType, "PP FP P", false) == 0))
                         {
                             text = "point";
-                            num5 = checked(num5 + 1);
-                            if (!flag)
+                            points = checked(points + 1);
+                            if (!throughHands)
                             {
-                                num12 = checked(num12 + 1);
+                                pointsNotThrough = checked(pointsNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF 2P", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP 2P", false) == 0) || (Operators.CompareString(ev.eType, "PP FP 2P", false) == 0) || (Operators.CompareString(ev.eType, "PP SF 2P", false) == 0))
                         {
                             text = "point";
-                            num5 = checked(num5 + 2);
-                            if (!flag)
+                            points = checked(points + 2);
+                            if (!throughHands)
                             {
-                                num12 = checked(num12 + 2);
+                                pointsNotThrough = checked(pointsNotThrough + 2);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP SF P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF", false) == 0) || (Operators.CompareString(event2.eType, "GS 45 P", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP SF P", false) == 0) || (Operators.CompareString(ev.eType, "PP SF", false) == 0) || (Operators.CompareString(ev.eType, "GS 45 P", false) == 0))
                         {
                             text = "scored free";
-                            num6 = checked(num6 + 1);
-                            if (!flag)
+                            scoredFrees = checked(scoredFrees + 1);
+                            if (!throughHands)
                             {
-                                num14 = checked(num14 + 1);
+                                scoredFreesNotThrough = checked(scoredFreesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "NG", false) == 0) || (Operators.CompareString(event2.eType, "NG X", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "NG", false) == 0) || (Operators.CompareString(ev.eType, "NG X", false) == 0))
                         {
                             text = "no score";
-                            num8 = checked(num8 + 1);
-                            if (!flag)
+                            turnovers = checked(turnovers + 1);
+                            if (!throughHands)
                             {
-                                num15 = checked(num15 + 1);
+                                turnoversNotThrough = checked(turnoversNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "W", false) == 0) || (Operators.CompareString(event2.eType, "SA", false) == 0) || (Operators.CompareString(event2.eType, "PP SF S", false) == 0) || (Operators.CompareString(event2.eType, "PP FP S", false) == 0) || (Operators.CompareString(event2.eType, "GS L", false) == 0) || (Operators.CompareString(event2.eType, "LB L", false) == 0) || (Operators.CompareString(event2.eType, "OP L", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "W", false) == 0) || (Operators.CompareString(ev.eType, "SA", false) == 0) || (Operators.CompareString(ev.eType, "PP SF S", false) == 0) || (Operators.CompareString(ev.eType, "PP FP S", false) == 0) || (Operators.CompareString(ev.eType, "GS L", false) == 0) || (Operators.CompareString(ev.eType, "LB L", false) == 0) || (Operators.CompareString(ev.eType, "OP L", false) == 0))
                         {
                             text = "no score";
-                            num3 = checked(num3 + 1);
-                            if (!flag)
+                            wides = checked(wides + 1);
+                            if (!throughHands)
                             {
-                                num18 = checked(num18 + 1);
+                                widesNotThrough = checked(widesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP FP NS", false) == 0) || (Operators.CompareString(event2.eType, "PP SF NS", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP FP NS", false) == 0) || (Operators.CompareString(ev.eType, "PP SF NS", false) == 0))
                         {
                             text = "missed free";
-                            num7 = checked(num7 + 1);
-                            if (!flag)
+                            missedFrees = checked(missedFrees + 1);
+                            if (!throughHands)
                             {
-                                num19 = checked(num19 + 1);
+                                missedFreesNotThrough = checked(missedFreesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
                     }
                     else
                     {
-                        if (event2.eType.EndsWith("Sc G"))
+                        if (ev.eType.EndsWith("Sc G"))
                         {
                             text = "goal";
-                            num4 = checked(num4 + 1);
-                            if (!flag)
+                            goals = checked(goals + 1);
+                            if (!throughHands)
                             {
-                                num10 = checked(num10 + 1);
+                                goalsNotThrough = checked(goalsNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (event2.eType.EndsWith("Sc P"))
+                        if (ev.eType.EndsWith("Sc P"))
                         {
                             text = "point";
-                            num5 = checked(num5 + 1);
-                            if (!flag)
+                            points = checked(points + 1);
+                            if (!throughHands)
                             {
-                                num12 = checked(num12 + 1);
+                                pointsNotThrough = checked(pointsNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (event2.eType.EndsWith("Sc F P"))
+                        if (ev.eType.EndsWith("Sc F P"))
                         {
                             text = "scored free";
-                            num6 = checked(num6 + 1);
-                            if (!flag)
+                            scoredFrees = checked(scoredFrees + 1);
+                            if (!throughHands)
                             {
-                                num14 = checked(num14 + 1);
+                                scoredFreesNotThrough = checked(scoredFreesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (((event2.eType.EndsWith("St L") | event2.eType.EndsWith("HP L")) | event2.eType.EndsWith("DP")) | event2.eType.EndsWith("FB"))
+                        if (((ev.eType.EndsWith("St L") | ev.eType.EndsWith("HP L")) | ev.eType.EndsWith("DP")) | ev.eType.EndsWith("FB"))
                         {
                             text = "no score";
-                            num8 = checked(num8 + 1);
-                            if (!flag)
+                            turnovers = checked(turnovers + 1);
+                            if (!throughHands)
                             {
-                                num15 = checked(num15 + 1);
+                                turnoversNotThrough = checked(turnoversNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((event2.eType.EndsWith("-L") | event2.eType.EndsWith("-LC")) | event2.eType.EndsWith("-LB"))
+                        if ((ev.eType.EndsWith("-L") | ev.eType.EndsWith("-LC")) | ev.eType.EndsWith("-LB"))
                         {
-                            bool flag4 = (((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0)) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) |
-                                               ((Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0));
-                            if ((num2 == 1) & flag4)
+                            bool flag4 = (((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0)) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) |
+                                               ((Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0));
+                            if ((posCount == 1) & flag4)
                             {
-                                num2 = 0;
+                                posCount = 0;
                             }
                             else
                             {
                                 text = "no score";
-                                num8 = checked(num8 + 1);
-                                if (!flag)
+                                turnovers = checked(turnovers + 1);
+                                if (!throughHands)
                                 {
-                                    num15 = checked(num15 + 1);
+                                    turnoversNotThrough = checked(turnoversNotThrough + 1);
                                 }
-                                flag2 = true;
+                                phaseEnded = true;
                             }
                         }
-                        if (event2.eType.EndsWith("WM") | event2.eType.EndsWith("GSM"))
+                        if (ev.eType.EndsWith("WM") | ev.eType.EndsWith("GSM"))
                         {
                             text = "no score";
-                            num3 = checked(num3 + 1);
-                            if (!flag)
+                            wides = checked(wides + 1);
+                            if (!throughHands)
                             {
-                                num18 = checked(num18 + 1);
+                                widesNotThrough = checked(widesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (event2.eType.EndsWith("Sc F NS"))
+                        if (ev.eType.EndsWith("Sc F NS"))
                         {
                             text = "missed free";
-                            num7 = checked(num7 + 1);
-                            if (!flag)
+                            missedFrees = checked(missedFrees + 1);
+                            if (!throughHands)
                             {
-                                num19 = checked(num19 + 1);
+                                missedFreesNotThrough = checked(missedFreesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (event2.eType.EndsWith("Snig"))
+                        if (ev.eType.EndsWith("Snig"))
                         {
-                            num2 = checked(num2 - 1);
+                            posCount = checked(posCount - 1);
                         }
                     }
-                    if (flag2)
+                    if (phaseEnded)
                     {
-                        if (expSByPosNumber[event2.matchId].Count > dictionary[event2.matchId])
+                        if (expSByPosNumber[ev.matchId].Count > koCount[ev.matchId])
                         {
-                            num11 += expSByPosNumber[event2.matchId][dictionary[event2.matchId]];
-                            if (!flag)
+                            expScore += expSByPosNumber[ev.matchId][koCount[ev.matchId]];
+                            if (!throughHands)
                             {
-                                num13 += expSByPosNumber[event2.matchId][dictionary[event2.matchId]];
+                                expScoreNotThrough += expSByPosNumber[ev.matchId][koCount[ev.matchId]];
                             }
                         }
-                        num9 = checked(num9 + 1);
-                        if (!flag)
+                        phases = checked(phases + 1);
+                        if (!throughHands)
                         {
-                            num17 = checked(num17 + 1);
+                            phasesNotThrough = checked(phasesNotThrough + 1);
                         }
-                        dictionary[event2.matchId] = checked(dictionary[event2.matchId] + 1);
-                        num2 = 0;
-                        flag = false;
+                        koCount[ev.matchId] = checked(koCount[ev.matchId] + 1);
+                        posCount = 0;
+                        throughHands = false;
                     }
                 }
             }
-            if (num2 > 0)
+            if (posCount > 0)
             {
                 text = "end of match";
-                num2 = 0;
-                flag = false;
-                flag3 = true;
+                posCount = 0;
+                throughHands = false;
+                closeEnded = true;
             }
-            return Utils.makeList<double>(new double[] { ((double)checked(num9 - num17)), ((double)checked(num4 - num10)), checked((num5 - num12) + (num6 - num14)), (num11 - num13), ((double)num17), ((double)num10), ((double)checked(num12 + num14)), num13 });
+            return Utils.makeList<double>(new double[] { ((double)checked(phases - phasesNotThrough)), ((double)checked(goals - goalsNotThrough)), checked((points - pointsNotThrough) + (scoredFrees - scoredFreesNotThrough)), (expScore - expScoreNotThrough), ((double)phasesNotThrough), ((double)goalsNotThrough), ((double)checked(pointsNotThrough + scoredFreesNotThrough)), expScoreNotThrough });
         }
 
         private void cmbLastNPossessions_SelectionChanged(object sender, SelectionChangedEventArgs e)

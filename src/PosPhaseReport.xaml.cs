@@ -217,7 +217,7 @@ namespace FootballStats
             {
                 sTeam = DataStorage.getMatch(this.matchIdList[0]).team2;
             }
-            List<MatchEvent> list = new List<MatchEvent>(from ev in DataStorage.getAllEvents(false)
+            List<MatchEvent> events = new List<MatchEvent>(from ev in DataStorage.getAllEvents(false)
                                                          where (this.matchIdList.Contains(ev.matchId) & (ev.anType == 2)) & (Operators.CompareString(ev.team, sTeam, false) == 0)
                                                          orderby ev.timeInVideo.getTimeForSorting()
                                                          orderby ev.matchId
@@ -226,19 +226,19 @@ namespace FootballStats
             {
                 if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "playing", false))
                 {
-                    list = (from ev in list
+                    events = (from ev in events
                             where this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
                             select ev).ToList<MatchEvent>();
                 }
                 else if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "not playing", false))
                 {
-                    list = (from ev in list
+                    events = (from ev in events
                             where !this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
                             select ev).ToList<MatchEvent>();
                 }
                 else if (Operators.ConditionalCompareObjectNotEqual(this.cmbPlayerFilterOption.SelectedValue, "", false))
                 {
-                    list = (from ev in list
+                    events = (from ev in events
                             where this.isPlayersPosition(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo, Conversions.ToString(this.cmbPlayerFilterOption.SelectedValue))
                             select ev).ToList<MatchEvent>();
                 }
@@ -314,7 +314,7 @@ namespace FootballStats
                 Utils.addColumnsToGrid(ref this.grdEvents, widths);
             }
             Utils.addRowToGrid(ref this.grdEvents, 25);
-            int num = 0;
+            int row = 0;
             Utils.editRowOfLabelsInGridWithHandler(this.grdEvents, new MouseButtonEventHandler(this.sortByLabel_Click), 0, 0, new string[] {
                 "Player",
                 "Total",
@@ -347,15 +347,15 @@ namespace FootballStats
                 "No score",
                 "Shots"
             });
-            num++;
+            row++;
             Utils.addRowToGrid(ref this.grdEvents, 25);
-            Utils.labelInGrid(this.grdEvents, 1, num, "  with player", false, 0xdeae7f, 11).FontSize = 11;
-            Utils.labelInGrid(this.grdEvents, 0x13, num, "  without player", false, 0xdeae7f, 11).FontSize = 11;
-            num++;
-            List<PosPhaseReport.PosPhase> list2 = this.getPosPhases(list);
+            Utils.labelInGrid(this.grdEvents, 1, row, "  with player", false, 0xdeae7f, 11).FontSize = 11;
+            Utils.labelInGrid(this.grdEvents, 0x13, row, "  without player", false, 0xdeae7f, 11).FontSize = 11;
+            row++;
+            List<PosPhaseReport.PosPhase> phases = this.getPosPhases(events);
             if (this.lastNPossessions > 0)
             {
-                foreach (PosPhaseReport.PosPhase current in list2)
+                foreach (PosPhaseReport.PosPhase current in phases)
                 {
                     if (current.players.Count > this.lastNPossessions)
                     {
@@ -365,56 +365,56 @@ namespace FootballStats
             }
             if (this.chkCountEnds.IsChecked == false)
             {
-                list2.RemoveAll(delegate (PosPhaseReport.PosPhase ph) {
+                phases.RemoveAll(delegate (PosPhaseReport.PosPhase ph) {
                     return ph.outcome == PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
                 });
             }
-            PosPhaseReport.PosPhaseReportLine reportLine = this.getReportLine(new List<string>(), list2);
-            int num2 = 0;
-            num2 = checked((int)Math.Round((double)(((double)reportLine.w.total) * 0.25)));
-            List<string> playerList = new List<string>();
-            List<List<string>> list3 = new List<List<string>>();
+            PosPhaseReport.PosPhaseReportLine reportLine = this.getReportLine(new List<string>(), phases);
+            int combinationThreshold = 0;
+            combinationThreshold = checked((int)Math.Round((double)(((double)reportLine.w.total) * 0.25)));
+            List<string> combinablePlayers = new List<string>();
+            List<List<string>> playerGroups = new List<List<string>>();
             foreach (string player in this.playerList)
             {
-                PosPhaseReport.PosPhaseReportLine line = this.getReportLine(Utils.makeList<string>(new string[] { player }), list2);
-                if (line.w.total > num2)
+                PosPhaseReport.PosPhaseReportLine line = this.getReportLine(Utils.makeList<string>(new string[] { player }), phases);
+                if (line.w.total > combinationThreshold)
                 {
-                    playerList.Add(player);
+                    combinablePlayers.Add(player);
                 }
                 if (!this.inStatsMode | line.w.total > 5)
                 {
-                    list3.Add(Utils.makeList<string>(new string[] { player }));
+                    playerGroups.Add(Utils.makeList<string>(new string[] { player }));
                 }
             }
             if (this.numberOfPlayersInCombination > 1)
             {
-                foreach (string str3 in playerList)
+                foreach (string first in combinablePlayers)
                 {
-                    foreach (string current in playerList)
+                    foreach (string second in combinablePlayers)
                     {
-                        if (Operators.CompareString(current, str3, false) == 0)
+                        if (Operators.CompareString(second, first, false) == 0)
                         {
                             break;
                         }
-                        list3.Add(Utils.makeList<string>(new string[] { str3, current }));
+                        playerGroups.Add(Utils.makeList<string>(new string[] { first, second }));
                         if (this.numberOfPlayersInCombination > 2)
                         {
-                            foreach (string str4 in playerList)
+                            foreach (string third in combinablePlayers)
                             {
-                                if (Operators.CompareString(str4, current, false) == 0)
+                                if (Operators.CompareString(third, second, false) == 0)
                                 {
                                     break;
                                 }
-                                list3.Add(Utils.makeList<string>(new string[] { str3, current, str4 }));
+                                playerGroups.Add(Utils.makeList<string>(new string[] { first, second, third }));
                                 if (this.numberOfPlayersInCombination > 3)
                                 {
-                                    foreach (string str5 in playerList)
+                                    foreach (string fourth in combinablePlayers)
                                     {
-                                        if (Operators.CompareString(str5, str4, false) == 0)
+                                        if (Operators.CompareString(fourth, third, false) == 0)
                                         {
                                             break;
                                         }
-                                        list3.Add(Utils.makeList<string>(new string[] { str3, current, str4, str5 }));
+                                        playerGroups.Add(Utils.makeList<string>(new string[] { first, second, third, fourth }));
                                     }
                                 }
                             }
@@ -422,60 +422,60 @@ namespace FootballStats
                     }
                 }
             }
-            var dictionary = new Dictionary<PosPhaseReport.PosPhaseReportLine, double>();
-            int num5 = 0;
-            foreach (List<string> names in list3)
+            var lineSortValues = new Dictionary<PosPhaseReport.PosPhaseReportLine, double>();
+            int lineCount = 0;
+            foreach (List<string> names in playerGroups)
             {
-                PosPhaseReport.PosPhaseReportLine reportLine2 = this.getReportLine(names, list2);
-                if (checked(reportLine2.w.total + reportLine2.wo.total) > 0)
+                PosPhaseReport.PosPhaseReportLine groupLine = this.getReportLine(names, phases);
+                if (checked(groupLine.w.total + groupLine.wo.total) > 0)
                 {
                     if (this.sortIndex >= 0)
                     {
-                        dictionary.Add(reportLine2, reportLine2.sortIndex[this.sortIndex]);
+                        lineSortValues.Add(groupLine, groupLine.sortIndex[this.sortIndex]);
                     }
                     else
                     {
-                        dictionary.Add(reportLine2, (double)checked(0 - num5));
+                        lineSortValues.Add(groupLine, (double)checked(0 - lineCount));
                     }
-                    num5 = checked(num5 + 1);
+                    lineCount = checked(lineCount + 1);
                 }
             }
-            foreach (PosPhaseReport.PosPhaseReportLine current in (from el in dictionary
+            foreach (PosPhaseReport.PosPhaseReportLine current in (from el in lineSortValues
                                                                    orderby el.Value descending
                                                                    select el.Key).Take<PosPhaseReport.PosPhaseReportLine>(50))
             {
                 Utils.addRowToGrid(ref this.grdEvents, 0x1a);
                 if (current.playerNames.Count == 2)
                 {
-                    this.showReportLine(current, num, Utils.makeList<PosPhaseReport.PosPhaseReportLine>(new PosPhaseReport.PosPhaseReportLine[] {this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[0] }), list2),
-                    this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[1] }), list2)}));
+                    this.showReportLine(current, row, Utils.makeList<PosPhaseReport.PosPhaseReportLine>(new PosPhaseReport.PosPhaseReportLine[] {this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[0] }), phases),
+                    this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[1] }), phases)}));
                 }
                 else
                 {
-                    this.showReportLine(current, num, null);
+                    this.showReportLine(current, row, null);
                 }
-                num = checked(num + 1);
+                row = checked(row + 1);
             }
-            this.showReportLine(this.getReportLine(null, list2), num, null);
-            num = checked(num + 1);
+            this.showReportLine(this.getReportLine(null, phases), row, null);
+            row = checked(row + 1);
             Utils.makeColumnBold(this.grdEvents, 0);
-            if (!this.modeShort & (list.Count > 0))
+            if (!this.modeShort & (events.Count > 0))
             {
                 Utils.addRowToGrid(ref this.grdEvents, 25);
-                num = checked(num + 1);
-                List<int> scoreForTime = SP_Kickouts.getScoreForTime(DataStorage.getMatch(list[0].matchId), 0xf4240);
-                List<int> list5 = SP_Goals.getScoreForTimePos(DataStorage.getMatch(list[0].matchId), 0, 0xf4240);
+                row = checked(row + 1);
+                List<int> scoreForTime = SP_Kickouts.getScoreForTime(DataStorage.getMatch(events[0].matchId), 0xf4240);
+                List<int> posScore = SP_Goals.getScoreForTimePos(DataStorage.getMatch(events[0].matchId), 0, 0xf4240);
                 Utils.addRowToGrid(ref this.grdEvents, 25);
-                Label label = Utils.labelInGrid(this.grdEvents, 0, num, "Score from Possessions: " + list5[0].ToString() + "-" + list5[1].ToString() + ", from Zonal Kick-outs: " + scoreForTime[0].ToString() + "-" + scoreForTime[1].ToString(), false, 0, 40);
+                Label label = Utils.labelInGrid(this.grdEvents, 0, row, "Score from Possessions: " + posScore[0].ToString() + "-" + posScore[1].ToString() + ", from Zonal Kick-outs: " + scoreForTime[0].ToString() + "-" + scoreForTime[1].ToString(), false, 0, 40);
                 label.FontSize = 11;
-                if (!((scoreForTime[0] == list5[0]) && (scoreForTime[1] == list5[1])))
+                if (!((scoreForTime[0] == posScore[0]) && (scoreForTime[1] == posScore[1])))
                 {
                     label.Background = Brushes.LightPink;
                 }
-                num = checked(num + 1);
-                int num7 = 0;
+                row = checked(row + 1);
+                int phaseIndex = 0;
                 string outcomeText = "Error";
-                foreach (PosPhaseReport.PosPhase phase in list2)
+                foreach (PosPhaseReport.PosPhase phase in phases)
                 {
                     switch (phase.outcome)
                     {
@@ -512,43 +512,43 @@ namespace FootballStats
                             break;
                     }
                     Utils.addRowToGrid(ref this.grdEvents, 0x1a);
-                    label = Utils.labelInGrid(this.grdEvents, 0, num, "Possession phase " + checked(num7 + 1).ToString() + " - " + phase.posCount.ToString() + " possessions - " + outcomeText + " (" + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)] + ")", false, 0, 0x15);
+                    label = Utils.labelInGrid(this.grdEvents, 0, row, "Possession phase " + checked(phaseIndex + 1).ToString() + " - " + phase.posCount.ToString() + " possessions - " + outcomeText + " (" + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)] + ")", false, 0, 0x15);
                     label.FontSize = 11;
                     if (Operators.CompareString(phase.correspondingKOEvent, "", false) != 0)
                     {
                         string scoreOutcome = phase.correspondingKOEvent.Substring(checked(phase.correspondingKOEvent.IndexOf("with ") + 5));
                         if (this.isCorrectMatch(phase.lastEventType, scoreOutcome))
                         {
-                            Utils.labelInGrid(this.grdEvents, 10, num, phase.correspondingKOEvent, false, 0, 15).FontSize = 11;
+                            Utils.labelInGrid(this.grdEvents, 10, row, phase.correspondingKOEvent, false, 0, 15).FontSize = 11;
                         }
                         else
                         {
-                            label = Utils.labelInGrid(this.grdEvents, 10, num, phase.correspondingKOEvent, false, 0, 15);
+                            label = Utils.labelInGrid(this.grdEvents, 10, row, phase.correspondingKOEvent, false, 0, 15);
                             label.FontSize = 11;
                             label.ToolTip = "Error near event: " + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)];
                             label.Background = Brushes.LightPink;
                         }
                     }
-                    num = checked(num + 1);
-                    num7 = checked(num7 + 1);
+                    row = checked(row + 1);
+                    phaseIndex = checked(phaseIndex + 1);
                 }
             }
         }
         private List<PosPhaseReport.PosPhase> getPosPhases(List<MatchEvent> events)
         {
-            PosPhaseReport.PosPhase item = new PosPhaseReport.PosPhase();
-            var dictionary = new Dictionary<int, List<double>>();
-            List<PosPhaseReport.PosPhase> list = new List<PosPhaseReport.PosPhase>();
+            PosPhaseReport.PosPhase phase = new PosPhaseReport.PosPhase();
+            var expSByPosNumber = new Dictionary<int, List<double>>();
+            List<PosPhaseReport.PosPhase> phases = new List<PosPhaseReport.PosPhase>();
             List<string> correspondingKOEvent = new List<string>();
             Dictionary<int, int> koCount = new Dictionary<int, int>();
             Dictionary<int, int> koOffset = new Dictionary<int, int>();
-            foreach (int num2 in (from ev in events
+            foreach (int matchId in (from ev in events
                                   select ev.matchId).Distinct<int>())
             {
-                koCount.Add(num2, 0);
+                koCount.Add(matchId, 0);
             }
             bool closeEnded = true;
-            int num3 = -1;
+            int lastMatchId = -1;
             Match.GameTypeEnum gameType = Match.GameTypeEnum.MensFootball;
             if (events.Count > 0)
             {
@@ -557,7 +557,7 @@ namespace FootballStats
             SP_Kickouts kickouts = new SP_Kickouts();
             foreach (int matchNumber in this.matchIdList)
             {
-                var list4 = (from ev in DataStorage.getAllEvents(false)
+                var koEvents = (from ev in DataStorage.getAllEvents(false)
                              where ((ev.matchId == matchNumber) & (ev.anType == 1))
                              orderby ev.timeInVideo.getTimeForSorting()
                              select ev).ToList<MatchEvent>();
@@ -565,149 +565,149 @@ namespace FootballStats
                 {
                     if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "playing", false))
                     {
-                        list4 = (from ev in list4
+                        koEvents = (from ev in koEvents
                                  where this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
                                  select ev).ToList<MatchEvent>();
                     }
                     else if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "not playing", false))
                     {
-                        list4 = (from ev in list4
+                        koEvents = (from ev in koEvents
                                  where !this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
                                  select ev).ToList<MatchEvent>();
                     }
                     else if (Operators.ConditionalCompareObjectNotEqual(this.cmbPlayerFilterOption.SelectedValue, "", false))
                     {
-                        list4 = (from ev in list4
+                        koEvents = (from ev in koEvents
                                  where this.isPlayersPosition(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo, Conversions.ToString(this.cmbPlayerFilterOption.SelectedValue))
                                  select ev).ToList<MatchEvent>();
                     }
                 }
                 koOffset.Add(matchNumber, correspondingKOEvent.Count);
-                dictionary.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref correspondingKOEvent, list4, this.teamIdx));
+                expSByPosNumber.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref correspondingKOEvent, koEvents, this.teamIdx));
             }
-            foreach (MatchEvent event2 in events)
+            foreach (MatchEvent ev in events)
             {
-                if (((item.posCount > 0) & closeEnded) & (event2.timeInVideo.matchHalf == 2))
+                if (((phase.posCount > 0) & closeEnded) & (ev.timeInVideo.matchHalf == 2))
                 {
-                    item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
-                    list.Add(item);
-                    item = new PosPhaseReport.PosPhase();
+                    phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                    phases.Add(phase);
+                    phase = new PosPhaseReport.PosPhase();
                     closeEnded = false;
                 }
-                if ((item.posCount > 0) & (event2.matchId != num3))
+                if ((phase.posCount > 0) & (ev.matchId != lastMatchId))
                 {
-                    item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
-                    list.Add(item);
-                    item = new PosPhaseReport.PosPhase();
+                    phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                    phases.Add(phase);
+                    phase = new PosPhaseReport.PosPhase();
                     closeEnded = true;
                 }
-                if ((item.players.Count == 0) || (Operators.CompareString(item.players[checked(item.players.Count - 1)], event2.player, false) != 0))
+                if ((phase.players.Count == 0) || (Operators.CompareString(phase.players[checked(phase.players.Count - 1)], ev.player, false) != 0))
                 {
                     if ((gameType == Match.GameTypeEnum.MensFootball) | (gameType == Match.GameTypeEnum.LadiesFootball))
                     {
-                        item.players.Add(event2.player);
+                        phase.players.Add(ev.player);
                     }
-                    else if (!((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0)))
+                    else if (!((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0)))
                     {
-                        item.players.Add(event2.player);
+                        phase.players.Add(ev.player);
                     }
                 }
-                item.posCount = checked(item.posCount + 1);
-                item.lastEventType = event2.eType;
-                num3 = event2.matchId;
+                phase.posCount = checked(phase.posCount + 1);
+                phase.lastEventType = ev.eType;
+                lastMatchId = ev.matchId;
                 if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
                 {
-                    if ((((Operators.CompareString(event2.eType, "PP G", false) == 0) || (Operators.CompareString(event2.eType, "PP SF G", false) == 0)) || (Operators.CompareString(event2.eType, "PP FP G", false) == 0)) || (Operators.CompareString(event2.eType, "GS 45 G", false) == 0))
+                    if ((((Operators.CompareString(ev.eType, "PP G", false) == 0) || (Operators.CompareString(ev.eType, "PP SF G", false) == 0)) || (Operators.CompareString(ev.eType, "PP FP G", false) == 0)) || (Operators.CompareString(ev.eType, "GS 45 G", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
                     }
-                    if ((Operators.CompareString(event2.eType, "PP P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP P", false) == 0))
+                    if ((Operators.CompareString(ev.eType, "PP P", false) == 0) || (Operators.CompareString(ev.eType, "PP FP P", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
                     }
-                    if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP 2P", false) == 0))
+                    if ((Operators.CompareString(ev.eType, "PP 2P", false) == 0) || (Operators.CompareString(ev.eType, "PP SF 2P", false) == 0) || (Operators.CompareString(ev.eType, "PP FP 2P", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints;
                     }
-                    if (((Operators.CompareString(event2.eType, "PP SF P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF", false) == 0)) || (Operators.CompareString(event2.eType, "GS 45 P", false) == 0))
+                    if (((Operators.CompareString(ev.eType, "PP SF P", false) == 0) || (Operators.CompareString(ev.eType, "PP SF", false) == 0)) || (Operators.CompareString(ev.eType, "GS 45 P", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
                     }
-                    if ((Operators.CompareString(event2.eType, "NG", false) == 0) || (Operators.CompareString(event2.eType, "NG X", false) == 0))
+                    if ((Operators.CompareString(ev.eType, "NG", false) == 0) || (Operators.CompareString(ev.eType, "NG X", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
                     }
-                    if (((((((Operators.CompareString(event2.eType, "W", false) == 0) || (Operators.CompareString(event2.eType, "SA", false) == 0)) || (Operators.CompareString(event2.eType, "PP SF S", false) == 0)) || (Operators.CompareString(event2.eType, "PP FP S", false) == 0)) || (Operators.CompareString(event2.eType, "GS L", false) == 0)) || (Operators.CompareString(event2.eType, "LB L", false) == 0)) || (Operators.CompareString(event2.eType, "OP L", false) == 0))
+                    if (((((((Operators.CompareString(ev.eType, "W", false) == 0) || (Operators.CompareString(ev.eType, "SA", false) == 0)) || (Operators.CompareString(ev.eType, "PP SF S", false) == 0)) || (Operators.CompareString(ev.eType, "PP FP S", false) == 0)) || (Operators.CompareString(ev.eType, "GS L", false) == 0)) || (Operators.CompareString(ev.eType, "LB L", false) == 0)) || (Operators.CompareString(ev.eType, "OP L", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
                     }
-                    if ((Operators.CompareString(event2.eType, "PP FP NS", false) == 0) || (Operators.CompareString(event2.eType, "PP SF NS", false) == 0))
+                    if ((Operators.CompareString(ev.eType, "PP FP NS", false) == 0) || (Operators.CompareString(ev.eType, "PP SF NS", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
                     }
                 }
                 else
                 {
-                    if (event2.eType.EndsWith("Sc G"))
+                    if (ev.eType.EndsWith("Sc G"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
                     }
-                    if (event2.eType.EndsWith("Sc P"))
+                    if (ev.eType.EndsWith("Sc P"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
                     }
-                    if (event2.eType.EndsWith("Sc F P"))
+                    if (ev.eType.EndsWith("Sc F P"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
                     }
-                    if (((event2.eType.EndsWith("St L") | event2.eType.EndsWith("HP L")) | event2.eType.EndsWith("DP")) | event2.eType.EndsWith("FB"))
+                    if (((ev.eType.EndsWith("St L") | ev.eType.EndsWith("HP L")) | ev.eType.EndsWith("DP")) | ev.eType.EndsWith("FB"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
                     }
-                    if ((event2.eType.EndsWith("-L") | event2.eType.EndsWith("-LC")) | event2.eType.EndsWith("-LB"))
+                    if ((ev.eType.EndsWith("-L") | ev.eType.EndsWith("-LC")) | ev.eType.EndsWith("-LB"))
                     {
-                        bool flag = (((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0)) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) |
-                                           ((Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0));
-                        if ((item.posCount == 1) & flag)
+                        bool flag = (((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0)) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) |
+                                           ((Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0));
+                        if ((phase.posCount == 1) & flag)
                         {
-                            item.posCount = 0;
+                            phase.posCount = 0;
                         }
                         else
                         {
-                            item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                            phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
                         }
                     }
-                    if (event2.eType.EndsWith("WM") | event2.eType.EndsWith("GSM"))
+                    if (ev.eType.EndsWith("WM") | ev.eType.EndsWith("GSM"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
                     }
-                    if (event2.eType.EndsWith("Sc F NS"))
+                    if (ev.eType.EndsWith("Sc F NS"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
                     }
-                    if (event2.eType.EndsWith("Snig"))
+                    if (ev.eType.EndsWith("Snig"))
                     {
-                        item.posCount = checked(item.posCount - 1);
+                        phase.posCount = checked(phase.posCount - 1);
                     }
                 }
-                if (item.outcome != PosPhaseReport.PosPhase.PosPhaseOutcome.None)
+                if (phase.outcome != PosPhaseReport.PosPhase.PosPhaseOutcome.None)
                 {
-                    if (dictionary[event2.matchId].Count > koCount[event2.matchId])
+                    if (expSByPosNumber[ev.matchId].Count > koCount[ev.matchId])
                     {
-                        item.expS = dictionary[event2.matchId][koCount[event2.matchId]];
-                        item.correspondingKOEvent = correspondingKOEvent[koOffset[event2.matchId] + koCount[event2.matchId]];
+                        phase.expS = expSByPosNumber[ev.matchId][koCount[ev.matchId]];
+                        phase.correspondingKOEvent = correspondingKOEvent[koOffset[ev.matchId] + koCount[ev.matchId]];
                     }
-                    koCount[event2.matchId] = checked(koCount[event2.matchId] + 1);
-                    list.Add(item);
-                    item = new PosPhaseReport.PosPhase();
+                    koCount[ev.matchId] = checked(koCount[ev.matchId] + 1);
+                    phases.Add(phase);
+                    phase = new PosPhaseReport.PosPhase();
                 }
             }
-            if (item.posCount > 0)
+            if (phase.posCount > 0)
             {
-                item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
-                list.Add(item);
+                phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                phases.Add(phase);
             }
-            return list;
+            return phases;
         }
 
         public PosPhaseReport.PosPhaseReportLine getReportLine(List<string> playerNames, List<PosPhaseReport.PosPhase> phases)

@@ -51,15 +51,15 @@ namespace FootballStats
                 enumerator = grd.Children.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
-                    object objectValue = RuntimeHelpers.GetObjectValue(enumerator.Current);
-                    if ((objectValue is Label) && (Grid.GetRow((UIElement)objectValue) > 1) & (Grid.GetColumn((UIElement)objectValue) > 0))
+                    object child = RuntimeHelpers.GetObjectValue(enumerator.Current);
+                    if ((child is Label) && (Grid.GetRow((UIElement)child) > 1) & (Grid.GetColumn((UIElement)child) > 0))
                     {
-                        if ((Grid.GetColumn((UIElement)objectValue) == col1) | (Grid.GetColumn((UIElement)objectValue) == col2))
+                        if ((Grid.GetColumn((UIElement)child) == col1) | (Grid.GetColumn((UIElement)child) == col2))
                         {
-                            ((Label)objectValue).FontWeight = FontWeights.Bold;
+                            ((Label)child).FontWeight = FontWeights.Bold;
                             continue;
                         }
-                        ((Label)objectValue).FontWeight = FontWeights.Normal;
+                        ((Label)child).FontWeight = FontWeights.Normal;
                     }
                 }
             }
@@ -144,14 +144,14 @@ namespace FootballStats
             {
                 return true;
             }
-            bool flag = false;
+            bool present = false;
             if (Operators.CompareString(list[0].eType, "In", false) == 0)
             {
-                flag = false;
+                present = false;
             }
             else
             {
-                flag = true;
+                present = true;
             }
             foreach (MatchEvent current in list)
             {
@@ -161,14 +161,14 @@ namespace FootballStats
                 }
                 if (Operators.CompareString(current.eType, "In", false) == 0)
                 {
-                    flag = true;
+                    present = true;
                 }
                 if (Operators.CompareString(current.eType, "Out", false) == 0)
                 {
-                    flag = false;
+                    present = false;
                 }
             }
-            return flag;
+            return present;
         }
         private bool isPlayersPosition(Match m, string playerName, MatchEventTimestamp t, string positionName)
         {
@@ -187,7 +187,7 @@ namespace FootballStats
             list.Sort(delegate (MatchEvent a0, MatchEvent a1) {
                 return Conversions.ToInteger(MatchEvent.compare(a0, a1));
             });
-            bool flag = false;
+            bool inPosition = false;
             foreach (MatchEvent current in list)
             {
                 if (current.timeInVideo.getTimeForSorting() > t.getTimeForSorting())
@@ -196,12 +196,12 @@ namespace FootballStats
                 }
                 if (Operators.CompareString(current.eType, positionName, false) == 0)
                 {
-                    flag = true;
+                    inPosition = true;
                     continue;
                 }
-                flag = false;
+                inPosition = false;
             }
-            return flag;
+            return inPosition;
         }
         public void showEvents()
         {
@@ -714,27 +714,27 @@ namespace FootballStats
         {
             var line = new PosPhaseReport.PosPhaseReportLine();
             line.playerNames = playerNames;
-            bool flag = false;
+            bool withPlayers = false;
             foreach (PosPhaseReport.PosPhase ph in phases)
             {
                 PosPhaseReport.PosPhaseReportElement element;
                 if (playerNames == null)
                 {
-                    flag = true;
+                    withPlayers = true;
                 }
                 else
                 {
-                    flag = false;
+                    withPlayers = false;
                     foreach (string pl in playerNames)
                     {
                         if (ph.players.Contains(pl))
                         {
-                            flag = true;
+                            withPlayers = true;
                             break;
                         }
                     }
                 }
-                if (flag)
+                if (withPlayers)
                 {
                     element = line.w;
                 }
@@ -800,47 +800,47 @@ namespace FootballStats
                     }
                 }
             }
-            List<string> list = reportLine.makeReportRow();
+            List<string> row = reportLine.makeReportRow();
             if (tooltipLines != null)
             {
-                List<List<string>> list2 = new List<List<string>>();
+                List<List<string>> tooltipRows = new List<List<string>>();
                 foreach (PosPhaseReport.PosPhaseReportLine line in tooltipLines)
                 {
-                    list2.Add(line.makeReportRow());
+                    tooltipRows.Add(line.makeReportRow());
                 }
-                int count = checked(list.Count - 1);
-                for (int num4 = 0; num4 <= count; num4 = checked(num4 + 1))
+                int lastCol = checked(row.Count - 1);
+                for (int col = 0; col <= lastCol; col = checked(col + 1))
                 {
-                    if (Operators.CompareString(list[num4], "[]", false) != 0)
+                    if (Operators.CompareString(row[col], "[]", false) != 0)
                     {
-                        int num6 = checked(tooltipLines.Count - 1);
-                        for (int i = 0; i <= num6; i = checked(i + 1))
+                        int lastTooltip = checked(tooltipLines.Count - 1);
+                        for (int i = 0; i <= lastTooltip; i = checked(i + 1))
                         {
                             if (i == 0)
                             {
-                                list[num4] += "|";
+                                row[col] += "|";
                             }
                             else
                             {
-                                list[num4] += "\r";
+                                row[col] += "\r";
                             }
-                            list[num4] = list[num4] + tooltipLines[i].playerNames[0] + ": " + list2[i][num4];
+                            row[col] = row[col] + tooltipLines[i].playerNames[0] + ": " + tooltipRows[i][col];
                         }
                     }
                 }
             }
             if ((((reportLine.playerNames != null) && (reportLine.playerNames.Count == 2)) && (tooltipLines != null)) && (tooltipLines.Count >= 2))
             {
-                int num = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
-                text = string.Concat(new string[] { text, "", Conversions.ToString(checked(tooltipLines[0].w.total - num)), " / ", Conversions.ToString(num), " / ", Conversions.ToString(checked(tooltipLines[1].w.total - num)) });
+                int together = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
+                text = string.Concat(new string[] { text, "", Conversions.ToString(checked(tooltipLines[0].w.total - together)), " / ", Conversions.ToString(together), " / ", Conversions.ToString(checked(tooltipLines[1].w.total - together)) });
             }
-            Utils.rowOfLabelsInGridColored(this.grdEvents, r, false, color, Utils.appendToList<string>(text, list).ToArray());
+            Utils.rowOfLabelsInGridColored(this.grdEvents, r, false, color, Utils.appendToList<string>(text, row).ToArray());
             if ((((reportLine.playerNames != null) && (reportLine.playerNames.Count == 2)) && (tooltipLines != null)) && (tooltipLines.Count >= 2))
             {
-                int num2 = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
+                int together = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
                 checked
                 {
-                    this.smallBarChart(0, r, (double)(tooltipLines[0].w.total - num2), (double)num2, (double)(tooltipLines[1].w.total - num2));
+                    this.smallBarChart(0, r, (double)(tooltipLines[0].w.total - together), (double)together, (double)(tooltipLines[1].w.total - together));
                 }
             }
             if ((reportLine.playerNames != null) && (reportLine.playerNames.Count > 2))
@@ -984,34 +984,34 @@ namespace FootballStats
 
         public static List<double> getEventsData(string playerName, int matchId, int teamIdx)
         {
-            List<MatchEvent> list;
-            string str = "";
+            List<MatchEvent> events;
+            string teamName = "";
             if (teamIdx == 0)
             {
-                str = DataStorage.getMatch(matchId).team1;
+                teamName = DataStorage.getMatch(matchId).team1;
             }
             else
             {
-                str = DataStorage.getMatch(matchId).team2;
+                teamName = DataStorage.getMatch(matchId).team2;
             }
-            list = (from ev in DataStorage.getAllEvents(false)
-                    where ((ev.matchId == matchId) & (ev.anType == 2)) & (Operators.CompareString(ev.team, str, false) == 0)
+            events = (from ev in DataStorage.getAllEvents(false)
+                    where ((ev.matchId == matchId) & (ev.anType == 2)) & (Operators.CompareString(ev.team, teamName, false) == 0)
                     orderby ev.timeInVideo.getTimeForSorting()
                     orderby ev.matchId
                     select ev).ToList<MatchEvent>();
             var expSByPosNumber = new Dictionary<int, List<double>>();
             SP_Kickouts kickouts = new SP_Kickouts();
-            var list3 = new List<string>();
+            var correspondingKOEvent = new List<string>();
             foreach (int matchNumber in Utils.makeList<int>(new int[] { matchId }))
             {
-                var list2 = (from ev in DataStorage.getAllEvents(false)
+                var koEvents = (from ev in DataStorage.getAllEvents(false)
                              where (ev.matchId == matchNumber) & (ev.anType == 1)
                              orderby ev.timeInVideo.getTimeForSorting()
                              select ev).ToList<MatchEvent>();
-                expSByPosNumber.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref list3, list2, teamIdx));
+                expSByPosNumber.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref correspondingKOEvent, koEvents, teamIdx));
             }
 
-            return PosPhaseReport.getDataForPlayer(playerName, list, expSByPosNumber);
+            return PosPhaseReport.getDataForPlayer(playerName, events, expSByPosNumber);
         }
 
         public static List<double> getDataForPlayer(string playerName, List<MatchEvent> events, Dictionary<int, List<double>> expSByPosNumber)
@@ -1273,38 +1273,38 @@ namespace FootballStats
 
         private void cmbLastNPossessions_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            int num = this.lastNPossessions;
+            int selected = this.lastNPossessions;
             try
             {
-                num = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbLastNPossessions.SelectedItem).Tag));
+                selected = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbLastNPossessions.SelectedItem).Tag));
             }
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
                 ProjectData.ClearProjectError();
             }
-            if (num != this.lastNPossessions)
+            if (selected != this.lastNPossessions)
             {
-                this.lastNPossessions = num;
+                this.lastNPossessions = selected;
                 this.showEvents();
             }
         }
 
         private void cmbPlayersInCombination_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            int num = this.numberOfPlayersInCombination;
+            int selected = this.numberOfPlayersInCombination;
             try
             {
-                num = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbPlayersInCombination.SelectedItem).Tag));
+                selected = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbPlayersInCombination.SelectedItem).Tag));
             }
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
                 ProjectData.ClearProjectError();
             }
-            if (num != this.numberOfPlayersInCombination)
+            if (selected != this.numberOfPlayersInCombination)
             {
-                this.numberOfPlayersInCombination = num;
+                this.numberOfPlayersInCombination = selected;
                 this.showEvents();
             }
         }
@@ -1328,15 +1328,15 @@ namespace FootballStats
 
         private void grdEvents_MouseMove(object sender, MouseEventArgs e)
         {
-            int num = Grid.GetColumn((UIElement)e.Source);
-            if (num > 0x12)
+            int column = Grid.GetColumn((UIElement)e.Source);
+            if (column > 0x12)
             {
-                num = checked(num - 0x12);
+                column = checked(column - 0x12);
             }
-            if ((num > 0) & (num != this.oldColumn))
+            if ((column > 0) & (column != this.oldColumn))
             {
-                this.oldColumn = num;
-                this.setColumnsBold(this.grdEvents, num, checked(num + 0x12));
+                this.oldColumn = column;
+                this.setColumnsBold(this.grdEvents, column, checked(column + 0x12));
             }
         }
 

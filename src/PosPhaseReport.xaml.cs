@@ -371,7 +371,7 @@ namespace FootballStats
             }
             PosPhaseReport.PosPhaseReportLine reportLine = this.getReportLine(new List<string>(), phases);
             int combinationThreshold = 0;
-            combinationThreshold = checked((int)Math.Round((double)(((double)reportLine.w.total) * 0.25)));
+            combinationThreshold = checked((int)Math.Round(reportLine.w.total * 0.25));
             List<string> combinablePlayers = new List<string>();
             List<List<string>> playerGroups = new List<List<string>>();
             foreach (string player in this.playerList)
@@ -435,7 +435,7 @@ namespace FootballStats
                     }
                     else
                     {
-                        lineSortValues.Add(groupLine, (double)checked(0 - lineCount));
+                        lineSortValues.Add(groupLine, checked(0 - lineCount));
                     }
                     lineCount = checked(lineCount + 1);
                 }
@@ -840,7 +840,7 @@ namespace FootballStats
                 int together = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
                 checked
                 {
-                    this.smallBarChart(0, r, (double)(tooltipLines[0].w.total - together), (double)together, (double)(tooltipLines[1].w.total - together));
+                    this.smallBarChart(0, r, tooltipLines[0].w.total - together, together, tooltipLines[1].w.total - together);
                 }
             }
             if ((reportLine.playerNames != null) && (reportLine.playerNames.Count > 2))
@@ -1268,7 +1268,7 @@ namespace FootballStats
                 throughHands = false;
                 closeEnded = true;
             }
-            return Utils.makeList<double>(new double[] { ((double)checked(phases - phasesNotThrough)), ((double)checked(goals - goalsNotThrough)), checked((points - pointsNotThrough) + (scoredFrees - scoredFreesNotThrough)), (expScore - expScoreNotThrough), ((double)phasesNotThrough), ((double)goalsNotThrough), ((double)checked(pointsNotThrough + scoredFreesNotThrough)), expScoreNotThrough });
+            return Utils.makeList<double>(new double[] { checked(phases - phasesNotThrough), checked(goals - goalsNotThrough), checked((points - pointsNotThrough) + (scoredFrees - scoredFreesNotThrough)), (expScore - expScoreNotThrough), phasesNotThrough, goalsNotThrough, checked(pointsNotThrough + scoredFreesNotThrough), expScoreNotThrough });
         }
 
         private void cmbLastNPossessions_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -1488,29 +1488,29 @@ namespace FootballStats
                 strArray2[2] = "-";
                 strArray2[3] = Conversions.ToString(checked(this.w.P + (this.w.P2 * 2) + this.w.SF));
                 strArray2[4] = " (";
-                strArray2[5] = Utils.formatDivide(checked(((((3 * this.w.G) + this.w.P) + (2 * this.w.P2)) + this.w.SF) * 100), (double)this.w.total, "0");
+                strArray2[5] = Utils.formatDivide(checked(((((3 * this.w.G) + this.w.P) + (2 * this.w.P2)) + this.w.SF) * 100), this.w.total, "0");
                 strArray2[6] = "%)";
                 row[6] = string.Concat(strArray2);
                 string[] strArray = new string[5];
                 strArray[0] = "";
                 strArray[1] = Conversions.ToString(checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF));
                 strArray[2] = " (";
-                strArray[3] = Utils.formatDivide(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100), (double)this.w.total, "0");
+                strArray[3] = Utils.formatDivide(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100), this.w.total, "0");
                 strArray[4] = "%)";
                 row[7] = string.Concat(strArray);
-                row[8] = Utils.makeRatioString(this.w.V, (double)this.w.total, 0);
+                row[8] = Utils.makeRatioString(this.w.V, this.w.total, 0);
                 string[] strArray3 = new string[5];
                 strArray3[0] = "";
                 strArray3[1] = Conversions.ToString(checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)));
                 strArray3[2] = " (";
-                strArray3[3] = Utils.formatDivide(checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * 100), (double)this.w.total, "0");
+                strArray3[3] = Utils.formatDivide(checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * 100), this.w.total, "0");
                 strArray3[4] = "%)";
                 row[9] = string.Concat(strArray3);
                 string[] strArray4 = new string[5];
                 strArray4[0] = "";
                 strArray4[1] = Conversions.ToString(checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF));
                 strArray4[2] = " (";
-                strArray4[3] = Utils.formatDivide(checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100), (double)this.w.total, "0");
+                strArray4[3] = Utils.formatDivide(checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100), this.w.total, "0");
                 strArray4[4] = "%)";
                 row[10] = string.Concat(strArray4);
                 row[11] = "[]";
@@ -1532,29 +1532,29 @@ namespace FootballStats
                 strArray6[2] = "-";
                 strArray6[3] = Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2) + this.wo.SF));
                 strArray6[4] = " (";
-                strArray6[5] = Utils.formatDivide(checked(((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), (double)this.wo.total, "0");
+                strArray6[5] = Utils.formatDivide(checked(((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), this.wo.total, "0");
                 strArray6[6] = "%)";
                 row[0x18] = string.Concat(strArray6);
                 string[] strArray5 = new string[5];
                 strArray5[0] = "";
                 strArray5[1] = Conversions.ToString(checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
                 strArray5[2] = " (";
-                strArray5[3] = Utils.formatDivide(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), (double)this.wo.total, "0");
+                strArray5[3] = Utils.formatDivide(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), this.wo.total, "0");
                 strArray5[4] = "%)";
                 row[0x19] = string.Concat(strArray5);
-                row[0x1a] = Utils.makeRatioString(this.wo.V, (double)this.wo.total, 0);
+                row[0x1a] = Utils.makeRatioString(this.wo.V, this.wo.total, 0);
                 string[] strArray7 = new string[5];
                 strArray7[0] = "";
                 strArray7[1] = Conversions.ToString(checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
                 strArray7[2] = " (";
-                strArray7[3] = Utils.formatDivide(checked((this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), (double)this.wo.total, "0");
+                strArray7[3] = Utils.formatDivide(checked((this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), this.wo.total, "0");
                 strArray7[4] = "%)";
                 row[0x1b] = string.Concat(strArray7);
                 string[] strArray8 = new string[5];
                 strArray8[0] = "";
                 strArray8[1] = Conversions.ToString(checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF));
                 strArray8[2] = " (";
-                strArray8[3] = Utils.formatDivide(checked((((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), (double)this.wo.total, "0");
+                strArray8[3] = Utils.formatDivide(checked((((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), this.wo.total, "0");
                 strArray8[4] = "%)";
                 row[0x1c] = string.Concat(strArray8);
                 return Utils.makeList<string>(row);
@@ -1562,77 +1562,77 @@ namespace FootballStats
 
             public void makeSortingIndex()
             {
-                this.sortIndex[0] = (double)this.w.total;
-                this.sortIndex[1] = (double)this.w.G;
-                this.sortIndex[2] = (double)checked(this.w.P + (2 * this.w.P2));
-                this.sortIndex[3] = (double)this.w.WM;
-                this.sortIndex[4] = (double)this.w.T;
-                this.sortIndex[5] = (double)this.w.SF;
-                this.sortIndex[6] = (double)this.w.MF;
-                this.sortIndex[7] = (double)this.w.G;
-                this.sortIndex[8] = (double)checked(this.w.P + this.w.SF);
-                this.sortIndex[9] = (double)checked((checked(((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * 100) / (double)this.w.total;
-                this.sortIndex[10] = (double)checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF)));
-                this.sortIndex[11] = (double)checked(checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF))) * 100) / (double)this.w.total;
-                this.sortIndex[12] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF);
-                this.sortIndex[13] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 / (double)this.w.total;
-                this.sortIndex[14] = (double)this.wo.total;
-                this.sortIndex[15] = (double)this.wo.G;
-                this.sortIndex[0x10] = (double)checked(this.wo.P + (2 * this.wo.P2));
-                this.sortIndex[0x11] = (double)this.wo.WM;
-                this.sortIndex[0x12] = (double)this.wo.T;
-                this.sortIndex[0x13] = (double)this.wo.SF;
-                this.sortIndex[20] = (double)this.wo.MF;
-                this.sortIndex[0x15] = (double)this.wo.G;
-                this.sortIndex[0x16] = (double)checked(checked(this.wo.P + this.wo.P2) + this.wo.SF);
-                this.sortIndex[0x17] = (double)checked(checked(((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF) * 100 / (double)this.wo.total;
-                this.sortIndex[0x18] = (double)checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
-                this.sortIndex[0x19] = (double)checked(checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) * 100) / (double)this.wo.total;
-                this.sortIndex[0x1a] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
-                this.sortIndex[0x1b] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100 / (double)this.wo.total;
-                this.sortIndex[0x1c] = (double)(checked((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 / (double)this.w.total;
-                this.sortIndex[0x1d] = (double)(checked((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100 / (double)this.wo.total;
-                this.sortIndex[0x1e] = this.w.V / ((double)this.w.total);
-                this.sortIndex[0x1f] = this.wo.V / ((double)this.wo.total);
+                this.sortIndex[0] = this.w.total;
+                this.sortIndex[1] = this.w.G;
+                this.sortIndex[2] = checked(this.w.P + (2 * this.w.P2));
+                this.sortIndex[3] = this.w.WM;
+                this.sortIndex[4] = this.w.T;
+                this.sortIndex[5] = this.w.SF;
+                this.sortIndex[6] = this.w.MF;
+                this.sortIndex[7] = this.w.G;
+                this.sortIndex[8] = checked(this.w.P + this.w.SF);
+                this.sortIndex[9] = (double)checked((checked(((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * 100) / this.w.total;
+                this.sortIndex[10] = checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF)));
+                this.sortIndex[11] = (double)checked(checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF))) * 100) / this.w.total;
+                this.sortIndex[12] = checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF);
+                this.sortIndex[13] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 / this.w.total;
+                this.sortIndex[14] = this.wo.total;
+                this.sortIndex[15] = this.wo.G;
+                this.sortIndex[0x10] = checked(this.wo.P + (2 * this.wo.P2));
+                this.sortIndex[0x11] = this.wo.WM;
+                this.sortIndex[0x12] = this.wo.T;
+                this.sortIndex[0x13] = this.wo.SF;
+                this.sortIndex[20] = this.wo.MF;
+                this.sortIndex[0x15] = this.wo.G;
+                this.sortIndex[0x16] = checked(checked(this.wo.P + this.wo.P2) + this.wo.SF);
+                this.sortIndex[0x17] = (double)checked(checked(((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF) * 100 / this.wo.total;
+                this.sortIndex[0x18] = checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
+                this.sortIndex[0x19] = (double)checked(checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) * 100) / this.wo.total;
+                this.sortIndex[0x1a] = checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
+                this.sortIndex[0x1b] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100 / this.wo.total;
+                this.sortIndex[0x1c] = (double)(checked((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 / this.w.total;
+                this.sortIndex[0x1d] = (double)(checked((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100 / this.wo.total;
+                this.sortIndex[0x1e] = this.w.V / this.w.total;
+                this.sortIndex[0x1f] = this.wo.V / this.wo.total;
                 if (checked(this.w.total * ((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF)) != 0)
                 {
-                    this.sortIndex[0x20] = (double)checked(((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * this.wo.total) / (double)this.w.total / (double)checked((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF);
+                    this.sortIndex[0x20] = (double)checked(((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * this.wo.total) / this.w.total / checked((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x20] = (double)checked((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) / (double)this.w.total * 100000.0;
+                    this.sortIndex[0x20] = (double)checked((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) != 0)
                 {
-                    this.sortIndex[0x21] = (double)checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * this.wo.total) / (double)this.w.total / (double)checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF);
+                    this.sortIndex[0x21] = (double)checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * this.wo.total) / this.w.total / checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x21] = (double)checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF) / (double)this.w.total * 100000.0;
+                    this.sortIndex[0x21] = (double)checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF) / this.w.total * 100000.0;
                 }
                 if ((this.w.total * this.wo.V) != 0.0)
                 {
-                    this.sortIndex[0x22] = (this.w.V * this.wo.total) / ((double)this.w.total) / this.wo.V;
+                    this.sortIndex[0x22] = (this.w.V * this.wo.total) / this.w.total / this.wo.V;
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x22] = this.w.V / ((double)this.w.total) * 100000.0;
+                    this.sortIndex[0x22] = this.w.V / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) != 0)
                 {
-                    this.sortIndex[0x23] = (double)checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * this.wo.total) / (double)this.w.total / (double)checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
+                    this.sortIndex[0x23] = (double)checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * this.wo.total) / this.w.total / checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x23] = (double)checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) / (double)this.w.total * 100000.0;
+                    this.sortIndex[0x23] = (double)checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF)) != 0)
                 {
-                    this.sortIndex[0x24] = (double)checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * this.wo.total) / (double)this.w.total / (double)checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
+                    this.sortIndex[0x24] = (double)checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * this.wo.total) / this.w.total / checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x24] = (double)checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) / (double)this.w.total * 100000.0;
+                    this.sortIndex[0x24] = (double)checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) / this.w.total * 100000.0;
                 }
             }
         }

@@ -33,7 +33,7 @@ namespace FootballStats
         // Methods
         public PosPhaseReport()
         {
-            this.Loaded += new RoutedEventHandler(this.PosDetails_Loaded);
+            this.Loaded += new RoutedEventHandler(this.PosPhaseReport_Loaded);
             this.sortIndex = -1;
             this.inStatsMode = false;
             this.modeShort = false;
@@ -1364,7 +1364,7 @@ namespace FootballStats
             this.showEvents();
         }
 
-        private void PosDetails_Loaded(object sender, RoutedEventArgs e)
+        private void PosPhaseReport_Loaded(object sender, RoutedEventArgs e)
         {
             foreach (string current in this.playerList)
             {

@@ -245,9 +245,9 @@ namespace FootballStats
             Utils.rowOfLabelsInGrid(grdEvents,grdEvents.RowDefinitions.Count,eType , "" + allShots, "" + scored,"" + wides,Utils.makeRatioString(scored,allShots,0),"" + SP_Kickouts.getValue(eType));
         }
 
-        private void savePitch()
+        private void saveReportImage()
         {
-            using DrawingOld.Bitmap bmp = getPitchBitmap();
+            using DrawingOld.Bitmap bmp = getReportBitmap();
             Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog();
             dlg.Title = "Save image as";
             dlg.DefaultExt = "png";
@@ -258,7 +258,7 @@ namespace FootballStats
             }
         }
 
-        private DrawingOld.Bitmap getPitchBitmap()
+        private DrawingOld.Bitmap getReportBitmap()
         {
             Matrix m = PresentationSource.FromVisual(grdEvents).CompositionTarget.TransformToDevice;
 
@@ -275,7 +275,7 @@ namespace FootballStats
 
         private void btnSaveReport_Click(object sender, RoutedEventArgs e)
         {
-            savePitch();
+            saveReportImage();
         }
     }
 }

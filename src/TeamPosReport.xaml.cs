@@ -134,9 +134,9 @@ namespace FootballStats
             grdEvents.Background = Window1.niceBackground;
         }
 
-        private void savePitch(){
-            System.Drawing.Bitmap pitch;
-            pitch = getPitchBitmap();
+        private void saveReportImage(){
+            System.Drawing.Bitmap bitmap;
+            bitmap = getReportBitmap();
             Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog();
             dlg.Title = "Save image as";
             dlg.DefaultExt = "png"; // Default file extension
@@ -144,20 +144,20 @@ namespace FootballStats
             bool? result = dlg.ShowDialog();
             if (result == true)
             {
-                pitch.Save(dlg.FileName);
+                bitmap.Save(dlg.FileName);
             }
-            pitch.Dispose();
+            bitmap.Dispose();
         }
 
-        private System.Drawing.Bitmap getPitchBitmap()
+        private System.Drawing.Bitmap getReportBitmap()
         {
             System.Windows.Media.Matrix matrix = PresentationSource.FromVisual(grdEvents).CompositionTarget.TransformToDevice;
-            Point pitchAbsPtBottomRight = new Point((int)Math.Round(grdEvents.ActualWidth),(int)Math.Round(grdEvents.ActualHeight));
-            Point pitchAbsPtBottomRightDevice = matrix.Transform(pitchAbsPtBottomRight);
+            Point bottomRight = new Point((int)Math.Round(grdEvents.ActualWidth),(int)Math.Round(grdEvents.ActualHeight));
+            Point bottomRightDevice = matrix.Transform(bottomRight);
             int X,Y;
             System.Drawing.Bitmap bm;
-            X = (int)Math.Round((int)Math.Round(pitchAbsPtBottomRightDevice.X) * 1.5);
-            Y = (int)Math.Round((int)Math.Round(pitchAbsPtBottomRightDevice.Y) * 1.5);
+            X = (int)Math.Round((int)Math.Round(bottomRightDevice.X) * 1.5);
+            Y = (int)Math.Round((int)Math.Round(bottomRightDevice.Y) * 1.5);
             bm = new System.Drawing.Bitmap(X, Y);
             using System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm);
             Point topLeft = grdEvents.PointToScreen(new Point(0,0));
@@ -498,7 +498,7 @@ namespace FootballStats
 
         private void btnSaveReport_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            savePitch();
+            saveReportImage();
         }
     }
 }

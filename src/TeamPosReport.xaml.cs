@@ -34,7 +34,7 @@ namespace FootballStats
             return r * 256 * 256 + g * 256 + b;
         }
 
-        public void showReport_NewReport(Match m)
+        public void showPossessionsSummary(Match m)
         {
             match = m;
             chkImpliedOdds.Visibility = Visibility.Visible;
@@ -224,7 +224,7 @@ namespace FootballStats
             return ret;
         }
 
-        public void showReport_NewReport2(Match m)
+        public void showKickoutsSummary(Match m)
         {
             match = m;
             chkImpliedOdds.Visibility = Visibility.Collapsed;
@@ -488,12 +488,12 @@ namespace FootballStats
 
         private void chkImpliedOdds_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            showReport_NewReport(Window1.curMatch);
+            showPossessionsSummary(Window1.curMatch);
         }
 
         private void chkGoalAs1_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            showReport_NewReport(Window1.curMatch);
+            showPossessionsSummary(Window1.curMatch);
         }
 
         private void btnSaveReport_Click(object sender, System.Windows.RoutedEventArgs e)

@@ -1379,7 +1379,7 @@ namespace FootballStats
                     {
                         var wndd = new TeamPosReport();
                         wndd.Title = "Team Possessions summary";
-                        wndd.showReport_NewReport(curMatch);
+                        wndd.showPossessionsSummary(curMatch);
                         wndd.Show();
                         break;
                     }
@@ -1388,7 +1388,7 @@ namespace FootballStats
                     {
                         var wndd = new TeamPosReport();
                         wndd.Title = "Team Kickouts summary";
-                        wndd.showReport_NewReport2(curMatch);
+                        wndd.showKickoutsSummary(curMatch);
                         wndd.Show();
                         break;
                     }

@@ -10,7 +10,7 @@ namespace FootballStats
 {
     public partial class ExpScoreChart : Window
     {
-        public Match m1;
+        public Match match;
         public List<Match> matches;
         public string chartTitle = "";
         private int minutes;
@@ -25,7 +25,7 @@ namespace FootballStats
         public void showChart()
         {
             Title += chartTitle;
-            List<Match> list = matches != null && matches.Count > 0 ? matches : Utils.makeList(m1);
+            List<Match> list = matches != null && matches.Count > 0 ? matches : Utils.makeList(match);
             SP_Kickouts k = new SP_Kickouts();
             if (!string.IsNullOrEmpty(chartTitle) && Window1.curPageClass is SP_Kickouts)
             {

@@ -738,7 +738,7 @@ statsShowReportHandler(Conversions.ToString(p), str); }, "", Utils.makeList<stri
                 int localId = int.Parse(matchDescription.Substring(0, matchDescription.IndexOf(" ")));
                 wnd.matches.Add(DataStorage.getMatchByLocalId(localId));
             }
-            wnd.m1 = Window1.curMatch;
+            wnd.match = Window1.curMatch;
             wnd.showChart();
             wnd.Show();
         }

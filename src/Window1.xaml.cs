@@ -1352,7 +1352,7 @@ namespace FootballStats
                 case "Expected Score":
                     {
                         var wndd = new ExpScoreChart();
-                        wndd.m1 = curMatch;
+                        wndd.match = curMatch;
                         wndd.matches = null;
                         if (this.tableModeName.StartsWith("@"))
                         {

@@ -1044,10 +1044,10 @@ namespace FootballStats
             int widesNotThrough = 0;
             int missedFreesNotThrough = 0;
             var koCount = new Dictionary<int, int>();
-            foreach (int item in (from ev in events
+            foreach (int matchId in (from ev in events
                                   select ev.matchId).Distinct<int>())
             {
-                koCount.Add(item, 0);
+                koCount.Add(matchId, 0);
             }
             foreach (MatchEvent ev in events)
             {

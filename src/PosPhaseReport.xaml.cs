@@ -33,7 +33,7 @@ namespace FootballStats
         // Methods
         public PosPhaseReport()
         {
-            this.Loaded += new RoutedEventHandler(this.PosDetails_Loaded);
+            this.Loaded += new RoutedEventHandler(this.PosPhaseReport_Loaded);
             this.sortIndex = -1;
             this.inStatsMode = false;
             this.modeShort = false;
@@ -51,15 +51,15 @@ namespace FootballStats
                 enumerator = grd.Children.GetEnumerator();
                 while (enumerator.MoveNext())
                 {
-                    object objectValue = RuntimeHelpers.GetObjectValue(enumerator.Current);
-                    if ((objectValue is Label) && (Grid.GetRow((UIElement)objectValue) > 1) & (Grid.GetColumn((UIElement)objectValue) > 0))
+                    object child = RuntimeHelpers.GetObjectValue(enumerator.Current);
+                    if ((child is Label) && (Grid.GetRow((UIElement)child) > 1) & (Grid.GetColumn((UIElement)child) > 0))
                     {
-                        if ((Grid.GetColumn((UIElement)objectValue) == col1) | (Grid.GetColumn((UIElement)objectValue) == col2))
+                        if ((Grid.GetColumn((UIElement)child) == col1) | (Grid.GetColumn((UIElement)child) == col2))
                         {
-                            ((Label)objectValue).FontWeight = FontWeights.Bold;
+                            ((Label)child).FontWeight = FontWeights.Bold;
                             continue;
                         }
-                        ((Label)objectValue).FontWeight = FontWeights.Normal;
+                        ((Label)child).FontWeight = FontWeights.Normal;
                     }
                 }
             }
@@ -73,52 +73,51 @@ namespace FootballStats
         }
         private bool isCorrectMatch(string posEvent, string koEvent)
         {
-            string key = posEvent;
-            if (((Operators.CompareString(key, "NG", false) == 0) || (Operators.CompareString(key, "NG X", false) == 0)) || (Operators.CompareString(key, "LB L", false) == 0))
+            if (((Operators.CompareString(posEvent, "NG", false) == 0) || (Operators.CompareString(posEvent, "NG X", false) == 0)) || (Operators.CompareString(posEvent, "LB L", false) == 0))
             {
                 return (koEvent.StartsWith("T") | Operators.CompareString(koEvent, "EL", false) == 0);
             }
-            if ((Operators.CompareString(key, "PP G", false) == 0) || (Operators.CompareString(key, "PP FP G", false) == 0))
+            if ((Operators.CompareString(posEvent, "PP G", false) == 0) || (Operators.CompareString(posEvent, "PP FP G", false) == 0))
             {
                 return koEvent.EndsWith(" G");
             }
-            if ((Operators.CompareString(key, "PP P", false) == 0) || (Operators.CompareString(key, "PP FP P", false) == 0) || (Operators.CompareString(key, "PP 2P", false) == 0) || (Operators.CompareString(key, "PP FP 2P", false) == 0))
+            if ((Operators.CompareString(posEvent, "PP P", false) == 0) || (Operators.CompareString(posEvent, "PP FP P", false) == 0) || (Operators.CompareString(posEvent, "PP 2P", false) == 0) || (Operators.CompareString(posEvent, "PP FP 2P", false) == 0))
             {
                 return koEvent.EndsWith(" P");
             }
-            if (Operators.CompareString(key, "PP SF G", false) == 0)
+            if (Operators.CompareString(posEvent, "PP SF G", false) == 0)
             {
                 return (koEvent.EndsWith(" G") & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM ")));
             }
-            if ((Operators.CompareString(key, "PP SF P", false) == 0) || (Operators.CompareString(key, "PP SF 2P", false) == 0))
+            if ((Operators.CompareString(posEvent, "PP SF P", false) == 0) || (Operators.CompareString(posEvent, "PP SF 2P", false) == 0))
             {
                 return (koEvent.EndsWith(" P") & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM ")));
             }
-            if (Operators.CompareString(key, "PP SF NS", false) == 0)
+            if (Operators.CompareString(posEvent, "PP SF NS", false) == 0)
             {
                 return (((koEvent.EndsWith(" NS") | koEvent.EndsWith(" W")) | koEvent.Contains(" ShL")) | koEvent.Contains(" SPL")) & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM "));
             }
-            if (Operators.CompareString(key, "PP SF S", false) == 0)
+            if (Operators.CompareString(posEvent, "PP SF S", false) == 0)
             {
                 return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) & (koEvent.StartsWith("F ") | koEvent.StartsWith("AM "));
             }
-            if ((Operators.CompareString(key, "PP FP NS", false) == 0) || (Operators.CompareString(key, "PP FP S", false) == 0))
+            if ((Operators.CompareString(posEvent, "PP FP NS", false) == 0) || (Operators.CompareString(posEvent, "PP FP S", false) == 0))
             {
                 return true;
             }
-            if (Operators.CompareString(key, "OP L", false) == 0)
+            if (Operators.CompareString(posEvent, "OP L", false) == 0)
             {
                 return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) & (koEvent.StartsWith("PS ") | koEvent.StartsWith("GS "));
             }
-            if (Operators.CompareString(key, "GS L", false) == 0)
+            if (Operators.CompareString(posEvent, "GS L", false) == 0)
             {
                 return ((koEvent.Contains(" ShL") | koEvent.Contains(" SPL")) | koEvent.Contains(" RbL")) & koEvent.StartsWith("GS ");
             }
-            if (Operators.CompareString(key, "W", false) == 0)
+            if (Operators.CompareString(posEvent, "W", false) == 0)
             {
                 return koEvent.EndsWith(" W");
             }
-            if (Operators.CompareString(key, "SA", false) == 0)
+            if (Operators.CompareString(posEvent, "SA", false) == 0)
             {
                 return (koEvent.Contains(" ShL") | koEvent.Contains(" SPL"));
             }
@@ -145,14 +144,14 @@ namespace FootballStats
             {
                 return true;
             }
-            bool flag = false;
+            bool present = false;
             if (Operators.CompareString(list[0].eType, "In", false) == 0)
             {
-                flag = false;
+                present = false;
             }
             else
             {
-                flag = true;
+                present = true;
             }
             foreach (MatchEvent current in list)
             {
@@ -162,14 +161,14 @@ namespace FootballStats
                 }
                 if (Operators.CompareString(current.eType, "In", false) == 0)
                 {
-                    flag = true;
+                    present = true;
                 }
                 if (Operators.CompareString(current.eType, "Out", false) == 0)
                 {
-                    flag = false;
+                    present = false;
                 }
             }
-            return flag;
+            return present;
         }
         private bool isPlayersPosition(Match m, string playerName, MatchEventTimestamp t, string positionName)
         {
@@ -188,7 +187,7 @@ namespace FootballStats
             list.Sort(delegate (MatchEvent a0, MatchEvent a1) {
                 return Conversions.ToInteger(MatchEvent.compare(a0, a1));
             });
-            bool flag = false;
+            bool inPosition = false;
             foreach (MatchEvent current in list)
             {
                 if (current.timeInVideo.getTimeForSorting() > t.getTimeForSorting())
@@ -197,17 +196,15 @@ namespace FootballStats
                 }
                 if (Operators.CompareString(current.eType, positionName, false) == 0)
                 {
-                    flag = true;
+                    inPosition = true;
                     continue;
                 }
-                flag = false;
+                inPosition = false;
             }
-            return flag;
+            return inPosition;
         }
         public void showEvents()
         {
-            string str = this.cmbPlayerFilterName.Text;
-            string str2 = this.cmbPlayerFilterOption.Text;
             this.grdEvents.RowDefinitions.Clear();
             this.grdEvents.ColumnDefinitions.Clear();
             this.grdEvents.Children.Clear();
@@ -220,7 +217,7 @@ namespace FootballStats
             {
                 sTeam = DataStorage.getMatch(this.matchIdList[0]).team2;
             }
-            List<MatchEvent> list = new List<MatchEvent>(from ev in DataStorage.getAllEvents(false)
+            List<MatchEvent> events = new List<MatchEvent>(from ev in DataStorage.getAllEvents(false)
                                                          where (this.matchIdList.Contains(ev.matchId) & (ev.anType == 2)) & (Operators.CompareString(ev.team, sTeam, false) == 0)
                                                          orderby ev.timeInVideo.getTimeForSorting()
                                                          orderby ev.matchId
@@ -229,27 +226,25 @@ namespace FootballStats
             {
                 if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "playing", false))
                 {
-                    list = (from ev in list
+                    events = (from ev in events
                             where this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
                             select ev).ToList<MatchEvent>();
                 }
                 else if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "not playing", false))
                 {
-                    list = (from ev in list
+                    events = (from ev in events
                             where !this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
                             select ev).ToList<MatchEvent>();
                 }
                 else if (Operators.ConditionalCompareObjectNotEqual(this.cmbPlayerFilterOption.SelectedValue, "", false))
                 {
-                    list = (from ev in list
+                    events = (from ev in events
                             where this.isPlayersPosition(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo, Conversions.ToString(this.cmbPlayerFilterOption.SelectedValue))
                             select ev).ToList<MatchEvent>();
                 }
             }
-            Grid grid;
             if (this.modeShort)
             {
-                grid = this.grdEvents;
                 int[] widths = new int[30];
                 widths[0] = 220;
                 widths[1] = 40;
@@ -281,12 +276,10 @@ namespace FootballStats
                 widths[0x1b] = 40;
                 widths[0x1c] = 60;
                 widths[0x1d] = 60;
-                Utils.addColumnsToGrid(ref grid, widths);
-                this.grdEvents = grid;
+                Utils.addColumnsToGrid(ref this.grdEvents, widths);
             }
             else
             {
-                grid = this.grdEvents;
                 int[] widths = new int[30];
                 widths[0] = 220;
                 widths[1] = 40;
@@ -318,13 +311,10 @@ namespace FootballStats
                 widths[0x1b] = 40;
                 widths[0x1c] = 60;
                 widths[0x1d] = 60;
-                Utils.addColumnsToGrid(ref grid, widths);
-                this.grdEvents = grid;
+                Utils.addColumnsToGrid(ref this.grdEvents, widths);
             }
-            grid = this.grdEvents;
-            Utils.addRowToGrid(ref grid, 25);
-            this.grdEvents = grid;
-            int num = 0;
+            Utils.addRowToGrid(ref this.grdEvents, 25);
+            int row = 0;
             Utils.editRowOfLabelsInGridWithHandler(this.grdEvents, new MouseButtonEventHandler(this.sortByLabel_Click), 0, 0, new string[] {
                 "Player",
                 "Total",
@@ -357,17 +347,15 @@ namespace FootballStats
                 "No score",
                 "Shots"
             });
-            num++;
-            grid = this.grdEvents;
-            Utils.addRowToGrid(ref grid, 25);
-            this.grdEvents = grid;
-            Utils.labelInGrid(this.grdEvents, 1, num, "  with player", false, 0xdeae7f, 11).FontSize = 11;
-            Utils.labelInGrid(this.grdEvents, 0x13, num, "  without player", false, 0xdeae7f, 11).FontSize = 11;
-            num++;
-            List<PosPhaseReport.PosPhase> list2 = this.getPosPhases(list);
+            row++;
+            Utils.addRowToGrid(ref this.grdEvents, 25);
+            Utils.labelInGrid(this.grdEvents, 1, row, "  with player", false, 0xdeae7f, 11).FontSize = 11;
+            Utils.labelInGrid(this.grdEvents, 0x13, row, "  without player", false, 0xdeae7f, 11).FontSize = 11;
+            row++;
+            List<PosPhaseReport.PosPhase> phases = this.getPosPhases(events);
             if (this.lastNPossessions > 0)
             {
-                foreach (PosPhaseReport.PosPhase current in list2)
+                foreach (PosPhaseReport.PosPhase current in phases)
                 {
                     if (current.players.Count > this.lastNPossessions)
                     {
@@ -377,56 +365,56 @@ namespace FootballStats
             }
             if (this.chkCountEnds.IsChecked == false)
             {
-                list2.RemoveAll(delegate (PosPhaseReport.PosPhase ph) {
+                phases.RemoveAll(delegate (PosPhaseReport.PosPhase ph) {
                     return ph.outcome == PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
                 });
             }
-            PosPhaseReport.PosPhaseReportLine reportLine = this.getReportLine(new List<string>(), list2);
-            int num2 = 0;
-            num2 = checked((int)Math.Round((double)(((double)reportLine.w.total) * 0.25)));
-            List<string> playerList = new List<string>();
-            List<List<string>> list3 = new List<List<string>>();
+            PosPhaseReport.PosPhaseReportLine reportLine = this.getReportLine(new List<string>(), phases);
+            int combinationThreshold = 0;
+            combinationThreshold = checked((int)Math.Round(reportLine.w.total * 0.25));
+            List<string> combinablePlayers = new List<string>();
+            List<List<string>> playerGroups = new List<List<string>>();
             foreach (string player in this.playerList)
             {
-                PosPhaseReport.PosPhaseReportLine line = this.getReportLine(Utils.makeList<string>(new string[] { player }), list2);
-                if (line.w.total > num2)
+                PosPhaseReport.PosPhaseReportLine line = this.getReportLine(Utils.makeList<string>(new string[] { player }), phases);
+                if (line.w.total > combinationThreshold)
                 {
-                    playerList.Add(player);
+                    combinablePlayers.Add(player);
                 }
                 if (!this.inStatsMode | line.w.total > 5)
                 {
-                    list3.Add(Utils.makeList<string>(new string[] { player }));
+                    playerGroups.Add(Utils.makeList<string>(new string[] { player }));
                 }
             }
             if (this.numberOfPlayersInCombination > 1)
             {
-                foreach (string str3 in playerList)
+                foreach (string first in combinablePlayers)
                 {
-                    foreach (string current in playerList)
+                    foreach (string second in combinablePlayers)
                     {
-                        if (Operators.CompareString(current, str3, false) == 0)
+                        if (Operators.CompareString(second, first, false) == 0)
                         {
                             break;
                         }
-                        list3.Add(Utils.makeList<string>(new string[] { str3, current }));
+                        playerGroups.Add(Utils.makeList<string>(new string[] { first, second }));
                         if (this.numberOfPlayersInCombination > 2)
                         {
-                            foreach (string str4 in playerList)
+                            foreach (string third in combinablePlayers)
                             {
-                                if (Operators.CompareString(str4, current, false) == 0)
+                                if (Operators.CompareString(third, second, false) == 0)
                                 {
                                     break;
                                 }
-                                list3.Add(Utils.makeList<string>(new string[] { str3, current, str4 }));
+                                playerGroups.Add(Utils.makeList<string>(new string[] { first, second, third }));
                                 if (this.numberOfPlayersInCombination > 3)
                                 {
-                                    foreach (string str5 in playerList)
+                                    foreach (string fourth in combinablePlayers)
                                     {
-                                        if (Operators.CompareString(str5, str4, false) == 0)
+                                        if (Operators.CompareString(fourth, third, false) == 0)
                                         {
                                             break;
                                         }
-                                        list3.Add(Utils.makeList<string>(new string[] { str3, current, str4, str5 }));
+                                        playerGroups.Add(Utils.makeList<string>(new string[] { first, second, third, fourth }));
                                     }
                                 }
                             }
@@ -434,66 +422,60 @@ namespace FootballStats
                     }
                 }
             }
-            var dictionary = new Dictionary<PosPhaseReport.PosPhaseReportLine, double>();
-            int num5 = 0;
-            foreach (List<string> names in list3)
+            var lineSortValues = new Dictionary<PosPhaseReport.PosPhaseReportLine, double>();
+            int lineCount = 0;
+            foreach (List<string> names in playerGroups)
             {
-                PosPhaseReport.PosPhaseReportLine reportLine2 = this.getReportLine(names, list2);
-                if (checked(reportLine2.w.total + reportLine2.wo.total) > 0)
+                PosPhaseReport.PosPhaseReportLine groupLine = this.getReportLine(names, phases);
+                if (checked(groupLine.w.total + groupLine.wo.total) > 0)
                 {
                     if (this.sortIndex >= 0)
                     {
-                        dictionary.Add(reportLine2, reportLine2.sortIndex[this.sortIndex]);
+                        lineSortValues.Add(groupLine, groupLine.sortIndex[this.sortIndex]);
                     }
                     else
                     {
-                        dictionary.Add(reportLine2, (double)checked(0 - num5));
+                        lineSortValues.Add(groupLine, checked(0 - lineCount));
                     }
-                    num5 = checked(num5 + 1);
+                    lineCount = checked(lineCount + 1);
                 }
             }
-            foreach (PosPhaseReport.PosPhaseReportLine current in (from el in dictionary
+            foreach (PosPhaseReport.PosPhaseReportLine current in (from el in lineSortValues
                                                                    orderby el.Value descending
                                                                    select el.Key).Take<PosPhaseReport.PosPhaseReportLine>(50))
             {
-                grid = this.grdEvents;
-                Utils.addRowToGrid(ref grid, 0x1a);
-                this.grdEvents = grid;
+                Utils.addRowToGrid(ref this.grdEvents, 0x1a);
                 if (current.playerNames.Count == 2)
                 {
-                    this.showReportLine(current, num, Utils.makeList<PosPhaseReport.PosPhaseReportLine>(new PosPhaseReport.PosPhaseReportLine[] {this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[0] }), list2),
-                    this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[1] }), list2)}));
+                    this.showReportLine(current, row, Utils.makeList<PosPhaseReport.PosPhaseReportLine>(new PosPhaseReport.PosPhaseReportLine[] {this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[0] }), phases),
+                    this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[1] }), phases)}));
                 }
                 else
                 {
-                    this.showReportLine(current, num, null);
+                    this.showReportLine(current, row, null);
                 }
-                num = checked(num + 1);
+                row = checked(row + 1);
             }
-            this.showReportLine(this.getReportLine(null, list2), num, null);
-            num = checked(num + 1);
+            this.showReportLine(this.getReportLine(null, phases), row, null);
+            row = checked(row + 1);
             Utils.makeColumnBold(this.grdEvents, 0);
-            if (!this.modeShort & (list.Count > 0))
+            if (!this.modeShort & (events.Count > 0))
             {
-                grid = this.grdEvents;
-                Utils.addRowToGrid(ref grid, 25);
-                this.grdEvents = grid;
-                num = checked(num + 1);
-                List<int> scoreForTime = SP_Kickouts.getScoreForTime(DataStorage.getMatch(list[0].matchId), 0xf4240);
-                List<int> list5 = SP_Goals.getScoreForTimePos(DataStorage.getMatch(list[0].matchId), 0, 0xf4240);
-                grid = this.grdEvents;
-                Utils.addRowToGrid(ref grid, 25);
-                this.grdEvents = grid;
-                Label label = Utils.labelInGrid(this.grdEvents, 0, num, "Score from Possessions: " + list5[0].ToString() + "-" + list5[1].ToString() + ", from Zonal Kick-outs: " + scoreForTime[0].ToString() + "-" + scoreForTime[1].ToString(), false, 0, 40);
+                Utils.addRowToGrid(ref this.grdEvents, 25);
+                row = checked(row + 1);
+                List<int> scoreForTime = SP_Kickouts.getScoreForTime(DataStorage.getMatch(events[0].matchId), 0xf4240);
+                List<int> posScore = SP_Goals.getScoreForTimePos(DataStorage.getMatch(events[0].matchId), 0, 0xf4240);
+                Utils.addRowToGrid(ref this.grdEvents, 25);
+                Label label = Utils.labelInGrid(this.grdEvents, 0, row, "Score from Possessions: " + posScore[0].ToString() + "-" + posScore[1].ToString() + ", from Zonal Kick-outs: " + scoreForTime[0].ToString() + "-" + scoreForTime[1].ToString(), false, 0, 40);
                 label.FontSize = 11;
-                if (!((scoreForTime[0] == list5[0]) && (scoreForTime[1] == list5[1])))
+                if (!((scoreForTime[0] == posScore[0]) && (scoreForTime[1] == posScore[1])))
                 {
                     label.Background = Brushes.LightPink;
                 }
-                num = checked(num + 1);
-                int num7 = 0;
+                row = checked(row + 1);
+                int phaseIndex = 0;
                 string outcomeText = "Error";
-                foreach (PosPhaseReport.PosPhase phase in list2)
+                foreach (PosPhaseReport.PosPhase phase in phases)
                 {
                     switch (phase.outcome)
                     {
@@ -529,56 +511,53 @@ namespace FootballStats
                             outcomeText = "missed free";
                             break;
                     }
-                    grid = this.grdEvents;
-                    Utils.addRowToGrid(ref grid, 0x1a);
-                    this.grdEvents = grid;
-                    label = Utils.labelInGrid(this.grdEvents, 0, num, "Possession phase " + checked(num7 + 1).ToString() + " - " + phase.posCount.ToString() + " possessions - " + outcomeText + " (" + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)] + ")", false, 0, 0x15);
+                    Utils.addRowToGrid(ref this.grdEvents, 0x1a);
+                    label = Utils.labelInGrid(this.grdEvents, 0, row, "Possession phase " + checked(phaseIndex + 1).ToString() + " - " + phase.posCount.ToString() + " possessions - " + outcomeText + " (" + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)] + ")", false, 0, 0x15);
                     label.FontSize = 11;
                     if (Operators.CompareString(phase.correspondingKOEvent, "", false) != 0)
                     {
                         string scoreOutcome = phase.correspondingKOEvent.Substring(checked(phase.correspondingKOEvent.IndexOf("with ") + 5));
                         if (this.isCorrectMatch(phase.lastEventType, scoreOutcome))
                         {
-                            Utils.labelInGrid(this.grdEvents, 10, num, phase.correspondingKOEvent, false, 0, 15).FontSize = 11;
+                            Utils.labelInGrid(this.grdEvents, 10, row, phase.correspondingKOEvent, false, 0, 15).FontSize = 11;
                         }
                         else
                         {
-                            label = Utils.labelInGrid(this.grdEvents, 10, num, phase.correspondingKOEvent, false, 0, 15);
+                            label = Utils.labelInGrid(this.grdEvents, 10, row, phase.correspondingKOEvent, false, 0, 15);
                             label.FontSize = 11;
                             label.ToolTip = "Error near event: " + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)];
                             label.Background = Brushes.LightPink;
                         }
                     }
-                    num = checked(num + 1);
-                    num7 = checked(num7 + 1);
+                    row = checked(row + 1);
+                    phaseIndex = checked(phaseIndex + 1);
                 }
             }
         }
         private List<PosPhaseReport.PosPhase> getPosPhases(List<MatchEvent> events)
         {
-            PosPhaseReport.PosPhase item = new PosPhaseReport.PosPhase();
-            var dictionary = new Dictionary<int, List<double>>();
-            List<PosPhaseReport.PosPhase> list = new List<PosPhaseReport.PosPhase>();
+            PosPhaseReport.PosPhase phase = new PosPhaseReport.PosPhase();
+            var expSByPosNumber = new Dictionary<int, List<double>>();
+            List<PosPhaseReport.PosPhase> phases = new List<PosPhaseReport.PosPhase>();
             List<string> correspondingKOEvent = new List<string>();
             Dictionary<int, int> koCount = new Dictionary<int, int>();
             Dictionary<int, int> koOffset = new Dictionary<int, int>();
-            foreach (int num2 in (from ev in events
+            foreach (int matchId in (from ev in events
                                   select ev.matchId).Distinct<int>())
             {
-                koCount.Add(num2, 0);
+                koCount.Add(matchId, 0);
             }
             bool closeEnded = true;
-            int num3 = -1;
+            int lastMatchId = -1;
             Match.GameTypeEnum gameType = Match.GameTypeEnum.MensFootball;
             if (events.Count > 0)
             {
                 gameType = DataStorage.getMatch(events[0].matchId).gameType;
             }
             SP_Kickouts kickouts = new SP_Kickouts();
-            foreach (int num4 in this.matchIdList)
+            foreach (int matchNumber in this.matchIdList)
             {
-                int matchNumber = num4;
-                var list4 = (from ev in DataStorage.getAllEvents(false)
+                var koEvents = (from ev in DataStorage.getAllEvents(false)
                              where ((ev.matchId == matchNumber) & (ev.anType == 1))
                              orderby ev.timeInVideo.getTimeForSorting()
                              select ev).ToList<MatchEvent>();
@@ -586,181 +565,176 @@ namespace FootballStats
                 {
                     if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "playing", false))
                     {
-                        list4 = (from ev in list4
+                        koEvents = (from ev in koEvents
                                  where this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
                                  select ev).ToList<MatchEvent>();
                     }
                     else if (Operators.ConditionalCompareObjectEqual(this.cmbPlayerFilterOption.SelectedValue, "not playing", false))
                     {
-                        list4 = (from ev in list4
+                        koEvents = (from ev in koEvents
                                  where !this.isPlayerPresentAt(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo)
                                  select ev).ToList<MatchEvent>();
                     }
                     else if (Operators.ConditionalCompareObjectNotEqual(this.cmbPlayerFilterOption.SelectedValue, "", false))
                     {
-                        list4 = (from ev in list4
+                        koEvents = (from ev in koEvents
                                  where this.isPlayersPosition(DataStorage.getMatch(ev.matchId), Conversions.ToString(this.cmbPlayerFilterName.SelectedValue), ev.timeInVideo, Conversions.ToString(this.cmbPlayerFilterOption.SelectedValue))
                                  select ev).ToList<MatchEvent>();
                     }
                 }
                 koOffset.Add(matchNumber, correspondingKOEvent.Count);
-                dictionary.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref correspondingKOEvent, list4, this.teamIdx));
+                expSByPosNumber.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref correspondingKOEvent, koEvents, this.teamIdx));
             }
-            foreach (MatchEvent event2 in events)
+            foreach (MatchEvent ev in events)
             {
-                if (((item.posCount > 0) & closeEnded) & (event2.timeInVideo.matchHalf == 2))
+                if (((phase.posCount > 0) & closeEnded) & (ev.timeInVideo.matchHalf == 2))
                 {
-                    item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
-                    list.Add(item);
-                    item = new PosPhaseReport.PosPhase();
+                    phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                    phases.Add(phase);
+                    phase = new PosPhaseReport.PosPhase();
                     closeEnded = false;
                 }
-                if ((item.posCount > 0) & (event2.matchId != num3))
+                if ((phase.posCount > 0) & (ev.matchId != lastMatchId))
                 {
-                    item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
-                    list.Add(item);
-                    item = new PosPhaseReport.PosPhase();
+                    phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                    phases.Add(phase);
+                    phase = new PosPhaseReport.PosPhase();
                     closeEnded = true;
                 }
-                if ((item.players.Count == 0) || (Operators.CompareString(item.players[checked(item.players.Count - 1)], event2.player, false) != 0))
+                if ((phase.players.Count == 0) || (Operators.CompareString(phase.players[checked(phase.players.Count - 1)], ev.player, false) != 0))
                 {
                     if ((gameType == Match.GameTypeEnum.MensFootball) | (gameType == Match.GameTypeEnum.LadiesFootball))
                     {
-                        item.players.Add(event2.player);
+                        phase.players.Add(ev.player);
                     }
-                    else if (!((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0)))
+                    else if (!((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0)))
                     {
-                        item.players.Add(event2.player);
+                        phase.players.Add(ev.player);
                     }
                 }
-                PosPhaseReport.PosPhase objectValue = item;
-                objectValue.posCount = checked(objectValue.posCount + 1);
-                item.lastEventType = event2.eType;
-                num3 = event2.matchId;
+                phase.posCount = checked(phase.posCount + 1);
+                phase.lastEventType = ev.eType;
+                lastMatchId = ev.matchId;
                 if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
                 {
-                    if ((((Operators.CompareString(event2.eType, "PP G", false) == 0) || (Operators.CompareString(event2.eType, "PP SF G", false) == 0)) || (Operators.CompareString(event2.eType, "PP FP G", false) == 0)) || (Operators.CompareString(event2.eType, "GS 45 G", false) == 0))
+                    if ((((Operators.CompareString(ev.eType, "PP G", false) == 0) || (Operators.CompareString(ev.eType, "PP SF G", false) == 0)) || (Operators.CompareString(ev.eType, "PP FP G", false) == 0)) || (Operators.CompareString(ev.eType, "GS 45 G", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
                     }
-                    if ((Operators.CompareString(event2.eType, "PP P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP P", false) == 0))
+                    if ((Operators.CompareString(ev.eType, "PP P", false) == 0) || (Operators.CompareString(ev.eType, "PP FP P", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
                     }
-                    if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP 2P", false) == 0))
+                    if ((Operators.CompareString(ev.eType, "PP 2P", false) == 0) || (Operators.CompareString(ev.eType, "PP SF 2P", false) == 0) || (Operators.CompareString(ev.eType, "PP FP 2P", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints;
                     }
-                    if (((Operators.CompareString(event2.eType, "PP SF P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF", false) == 0)) || (Operators.CompareString(event2.eType, "GS 45 P", false) == 0))
+                    if (((Operators.CompareString(ev.eType, "PP SF P", false) == 0) || (Operators.CompareString(ev.eType, "PP SF", false) == 0)) || (Operators.CompareString(ev.eType, "GS 45 P", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
                     }
-                    if ((Operators.CompareString(event2.eType, "NG", false) == 0) || (Operators.CompareString(event2.eType, "NG X", false) == 0))
+                    if ((Operators.CompareString(ev.eType, "NG", false) == 0) || (Operators.CompareString(ev.eType, "NG X", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
                     }
-                    if (((((((Operators.CompareString(event2.eType, "W", false) == 0) || (Operators.CompareString(event2.eType, "SA", false) == 0)) || (Operators.CompareString(event2.eType, "PP SF S", false) == 0)) || (Operators.CompareString(event2.eType, "PP FP S", false) == 0)) || (Operators.CompareString(event2.eType, "GS L", false) == 0)) || (Operators.CompareString(event2.eType, "LB L", false) == 0)) || (Operators.CompareString(event2.eType, "OP L", false) == 0))
+                    if (((((((Operators.CompareString(ev.eType, "W", false) == 0) || (Operators.CompareString(ev.eType, "SA", false) == 0)) || (Operators.CompareString(ev.eType, "PP SF S", false) == 0)) || (Operators.CompareString(ev.eType, "PP FP S", false) == 0)) || (Operators.CompareString(ev.eType, "GS L", false) == 0)) || (Operators.CompareString(ev.eType, "LB L", false) == 0)) || (Operators.CompareString(ev.eType, "OP L", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
                     }
-                    if ((Operators.CompareString(event2.eType, "PP FP NS", false) == 0) || (Operators.CompareString(event2.eType, "PP SF NS", false) == 0))
+                    if ((Operators.CompareString(ev.eType, "PP FP NS", false) == 0) || (Operators.CompareString(ev.eType, "PP SF NS", false) == 0))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
                     }
                 }
                 else
                 {
-                    if (event2.eType.EndsWith("Sc G"))
+                    if (ev.eType.EndsWith("Sc G"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Goal;
                     }
-                    if (event2.eType.EndsWith("Sc P"))
+                    if (ev.eType.EndsWith("Sc P"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Point;
                     }
-                    if (event2.eType.EndsWith("Sc F P"))
+                    if (ev.eType.EndsWith("Sc F P"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree;
                     }
-                    if (((event2.eType.EndsWith("St L") | event2.eType.EndsWith("HP L")) | event2.eType.EndsWith("DP")) | event2.eType.EndsWith("FB"))
+                    if (((ev.eType.EndsWith("St L") | ev.eType.EndsWith("HP L")) | ev.eType.EndsWith("DP")) | ev.eType.EndsWith("FB"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
                     }
-                    if ((event2.eType.EndsWith("-L") | event2.eType.EndsWith("-LC")) | event2.eType.EndsWith("-LB"))
+                    if ((ev.eType.EndsWith("-L") | ev.eType.EndsWith("-LC")) | ev.eType.EndsWith("-LB"))
                     {
-                        bool flag = (((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0)) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) |
-                                           ((Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0));
-                        if ((item.posCount == 1) & flag)
+                        bool flag = (((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0)) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) |
+                                           ((Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0));
+                        if ((phase.posCount == 1) & flag)
                         {
-                            item.posCount = 0;
+                            phase.posCount = 0;
                         }
                         else
                         {
-                            item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
+                            phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover;
                         }
                     }
-                    if (event2.eType.EndsWith("WM") | event2.eType.EndsWith("GSM"))
+                    if (ev.eType.EndsWith("WM") | ev.eType.EndsWith("GSM"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.Wide;
                     }
-                    if (event2.eType.EndsWith("Sc F NS"))
+                    if (ev.eType.EndsWith("Sc F NS"))
                     {
-                        item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
+                        phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree;
                     }
-                    if (event2.eType.EndsWith("Snig"))
+                    if (ev.eType.EndsWith("Snig"))
                     {
-                        objectValue = item;
-                        objectValue.posCount = checked(objectValue.posCount - 1);
+                        phase.posCount = checked(phase.posCount - 1);
                     }
                 }
-                if (item.outcome != PosPhaseReport.PosPhase.PosPhaseOutcome.None)
+                if (phase.outcome != PosPhaseReport.PosPhase.PosPhaseOutcome.None)
                 {
-                    if (dictionary[event2.matchId].Count > koCount[event2.matchId])
+                    if (expSByPosNumber[ev.matchId].Count > koCount[ev.matchId])
                     {
-                        item.expS = dictionary[event2.matchId][koCount[event2.matchId]];
-                        item.correspondingKOEvent = correspondingKOEvent[koOffset[event2.matchId] + koCount[event2.matchId]];
+                        phase.expS = expSByPosNumber[ev.matchId][koCount[ev.matchId]];
+                        phase.correspondingKOEvent = correspondingKOEvent[koOffset[ev.matchId] + koCount[ev.matchId]];
                     }
-                    Dictionary<int, int> dictionary3 = koCount;
-                    Dictionary<int, int> dictionary4 = dictionary3;
-                    int matchId = event2.matchId;
-                    dictionary4[matchId] = checked(dictionary3[matchId] + 1);
-                    list.Add(item);
-                    item = new PosPhaseReport.PosPhase();
+                    koCount[ev.matchId] = checked(koCount[ev.matchId] + 1);
+                    phases.Add(phase);
+                    phase = new PosPhaseReport.PosPhase();
                 }
             }
-            if (item.posCount > 0)
+            if (phase.posCount > 0)
             {
-                item.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
-                list.Add(item);
+                phase.outcome = PosPhaseReport.PosPhase.PosPhaseOutcome.EndOfMatch;
+                phases.Add(phase);
             }
-            return list;
+            return phases;
         }
 
         public PosPhaseReport.PosPhaseReportLine getReportLine(List<string> playerNames, List<PosPhaseReport.PosPhase> phases)
         {
             var line = new PosPhaseReport.PosPhaseReportLine();
             line.playerNames = playerNames;
-            bool flag = false;
+            bool withPlayers = false;
             foreach (PosPhaseReport.PosPhase ph in phases)
             {
                 PosPhaseReport.PosPhaseReportElement element;
                 if (playerNames == null)
                 {
-                    flag = true;
+                    withPlayers = true;
                 }
                 else
                 {
-                    flag = false;
+                    withPlayers = false;
                     foreach (string pl in playerNames)
                     {
                         if (ph.players.Contains(pl))
                         {
-                            flag = true;
+                            withPlayers = true;
                             break;
                         }
                     }
                 }
-                if (flag)
+                if (withPlayers)
                 {
                     element = line.w;
                 }
@@ -768,48 +742,38 @@ namespace FootballStats
                 {
                     element = line.wo;
                 }
-                PosPhaseReport.PosPhaseReportElement element2;
                 switch (ph.outcome)
                 {
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.Goal:
-                        element2 = element;
-                        element2.G = checked(element2.G + 1);
+                        element.G = checked(element.G + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.Point:
-                        element2 = element;
-                        element2.P = checked(element2.P + 1);
+                        element.P = checked(element.P + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.TwoPoints:
-                        element2 = element;
-                        element2.P2 = checked(element2.P2 + 1);
+                        element.P2 = checked(element.P2 + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.ScoredFree:
-                        element2 = element;
-                        element2.SF = checked(element2.SF + 1);
+                        element.SF = checked(element.SF + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.Turnover:
-                        element2 = element;
-                        element2.T = checked(element2.T + 1);
+                        element.T = checked(element.T + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.Wide:
-                        element2 = element;
-                        element2.WM = checked(element2.WM + 1);
+                        element.WM = checked(element.WM + 1);
                         break;
 
                     case PosPhaseReport.PosPhase.PosPhaseOutcome.MissedFree:
-                        element2 = element;
-                        element2.MF = checked(element2.MF + 1);
+                        element.MF = checked(element.MF + 1);
                         break;
                 }
-                element2 = element;
-                element2.V += ph.expS;
-                element2 = element;
-                element2.total = checked(element2.total + 1);
+                element.V += ph.expS;
+                element.total = checked(element.total + 1);
             }
             line.makeSortingIndex();
             return line;
@@ -836,50 +800,47 @@ namespace FootballStats
                     }
                 }
             }
-            List<string> list = reportLine.makeReportRow();
+            List<string> row = reportLine.makeReportRow();
             if (tooltipLines != null)
             {
-                List<List<string>> list2 = new List<List<string>>();
+                List<List<string>> tooltipRows = new List<List<string>>();
                 foreach (PosPhaseReport.PosPhaseReportLine line in tooltipLines)
                 {
-                    list2.Add(line.makeReportRow());
+                    tooltipRows.Add(line.makeReportRow());
                 }
-                int index = 0;
-                int count = checked(list.Count - 1);
-                for (int num4 = 0; num4 <= count; num4 = checked(num4 + 1))
+                int lastCol = checked(row.Count - 1);
+                for (int col = 0; col <= lastCol; col = checked(col + 1))
                 {
-                    if (Operators.CompareString(list[num4], "[]", false) != 0)
+                    if (Operators.CompareString(row[col], "[]", false) != 0)
                     {
-                        int num6 = checked(tooltipLines.Count - 1);
-                        for (int i = 0; i <= num6; i = checked(i + 1))
+                        int lastTooltip = checked(tooltipLines.Count - 1);
+                        for (int i = 0; i <= lastTooltip; i = checked(i + 1))
                         {
-                            index = num4;
                             if (i == 0)
                             {
-                                list[index] += "|";
+                                row[col] += "|";
                             }
                             else
                             {
-                                list[index] += "\r";
+                                row[col] += "\r";
                             }
-                            index = num4;
-                            list[index] = list[index] + tooltipLines[i].playerNames[0] + ": " + list2[i][num4];
+                            row[col] = row[col] + tooltipLines[i].playerNames[0] + ": " + tooltipRows[i][col];
                         }
                     }
                 }
             }
             if ((((reportLine.playerNames != null) && (reportLine.playerNames.Count == 2)) && (tooltipLines != null)) && (tooltipLines.Count >= 2))
             {
-                int num = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
-                text = string.Concat(new string[] { text, "", Conversions.ToString(checked(tooltipLines[0].w.total - num)), " / ", Conversions.ToString(num), " / ", Conversions.ToString(checked(tooltipLines[1].w.total - num)) });
+                int together = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
+                text = string.Concat(new string[] { text, "", Conversions.ToString(checked(tooltipLines[0].w.total - together)), " / ", Conversions.ToString(together), " / ", Conversions.ToString(checked(tooltipLines[1].w.total - together)) });
             }
-            Utils.rowOfLabelsInGridColored(this.grdEvents, r, false, color, Utils.appendToList<string>(text, list).ToArray());
+            Utils.rowOfLabelsInGridColored(this.grdEvents, r, false, color, Utils.appendToList<string>(text, row).ToArray());
             if ((((reportLine.playerNames != null) && (reportLine.playerNames.Count == 2)) && (tooltipLines != null)) && (tooltipLines.Count >= 2))
             {
-                int num2 = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
+                int together = checked((tooltipLines[0].w.total + tooltipLines[1].w.total) - reportLine.w.total);
                 checked
                 {
-                    this.smallBarChart(0, r, (double)(tooltipLines[0].w.total - num2), (double)num2, (double)(tooltipLines[1].w.total - num2));
+                    this.smallBarChart(0, r, tooltipLines[0].w.total - together, together, tooltipLines[1].w.total - together);
                 }
             }
             if ((reportLine.playerNames != null) && (reportLine.playerNames.Count > 2))
@@ -1023,333 +984,327 @@ namespace FootballStats
 
         public static List<double> getEventsData(string playerName, int matchId, int teamIdx)
         {
-            List<MatchEvent> list;
-            string str = "";
+            List<MatchEvent> events;
+            string teamName = "";
             if (teamIdx == 0)
             {
-                str = DataStorage.getMatch(matchId).team1;
+                teamName = DataStorage.getMatch(matchId).team1;
             }
             else
             {
-                str = DataStorage.getMatch(matchId).team2;
+                teamName = DataStorage.getMatch(matchId).team2;
             }
-            list = (from ev in DataStorage.getAllEvents(false)
-                    where ((ev.matchId == matchId) & (ev.anType == 2)) & (Operators.CompareString(ev.team, str, false) == 0)
+            events = (from ev in DataStorage.getAllEvents(false)
+                    where ((ev.matchId == matchId) & (ev.anType == 2)) & (Operators.CompareString(ev.team, teamName, false) == 0)
                     orderby ev.timeInVideo.getTimeForSorting()
                     orderby ev.matchId
                     select ev).ToList<MatchEvent>();
             var expSByPosNumber = new Dictionary<int, List<double>>();
             SP_Kickouts kickouts = new SP_Kickouts();
-            var list3 = new List<string>();
-            foreach (int num2 in Utils.makeList<int>(new int[] { matchId }))
+            var correspondingKOEvent = new List<string>();
+            foreach (int matchNumber in Utils.makeList<int>(new int[] { matchId }))
             {
-                int matchNumber = num2;
-                var list2 = (from ev in DataStorage.getAllEvents(false)
+                var koEvents = (from ev in DataStorage.getAllEvents(false)
                              where (ev.matchId == matchNumber) & (ev.anType == 1)
                              orderby ev.timeInVideo.getTimeForSorting()
                              select ev).ToList<MatchEvent>();
-                expSByPosNumber.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref list3, list2, teamIdx));
+                expSByPosNumber.Add(matchNumber, kickouts.getKOPosMix(DataStorage.getMatch(matchNumber), ref correspondingKOEvent, koEvents, teamIdx));
             }
 
-            return PosPhaseReport.getDataForPlayer(playerName, list, expSByPosNumber);
+            return PosPhaseReport.getDataForPlayer(playerName, events, expSByPosNumber);
         }
 
         public static List<double> getDataForPlayer(string playerName, List<MatchEvent> events, Dictionary<int, List<double>> expSByPosNumber)
         {
-            int num2 = 0;
-            bool flag = false;
+            int posCount = 0;
+            bool throughHands = false;
             string text = "";
-            bool flag2 = false;
-            bool flag3 = true;
-            int num = -1;
+            bool phaseEnded = false;
+            bool closeEnded = true;
+            int lastMatchId = -1;
             Match.GameTypeEnum gameType = Match.GameTypeEnum.MensFootball;
             if (events.Count > 0)
             {
                 gameType = DataStorage.getMatch(events[0].matchId).gameType;
             }
-            int num3 = 0;
-            int num4 = 0;
-            int num5 = 0;
-            int num6 = 0;
-            int num7 = 0;
-            int num8 = 0;
-            int num9 = 0;
-            int num10 = 0;
-            double num11 = 0.0;
-            int num12 = 0;
-            double num13 = 0.0;
-            int num14 = 0;
-            int num15 = 0;
-            int num17 = 0;
-            int num18 = 0;
-            int num19 = 0;
-            var dictionary = new Dictionary<int, int>();
-            foreach (int item in (from ev in events
+            int wides = 0;
+            int goals = 0;
+            int points = 0;
+            int scoredFrees = 0;
+            int missedFrees = 0;
+            int turnovers = 0;
+            int phases = 0;
+            int goalsNotThrough = 0;
+            double expScore = 0.0;
+            int pointsNotThrough = 0;
+            double expScoreNotThrough = 0.0;
+            int scoredFreesNotThrough = 0;
+            int turnoversNotThrough = 0;
+            int phasesNotThrough = 0;
+            int widesNotThrough = 0;
+            int missedFreesNotThrough = 0;
+            var koCount = new Dictionary<int, int>();
+            foreach (int matchId in (from ev in events
                                   select ev.matchId).Distinct<int>())
             {
-                dictionary.Add(item, 0);
+                koCount.Add(matchId, 0);
             }
-            foreach (MatchEvent event2 in events)
+            foreach (MatchEvent ev in events)
             {
-                if (((num2 > 0) & flag3) & (event2.timeInVideo.matchHalf == 2))
+                if (((posCount > 0) & closeEnded) & (ev.timeInVideo.matchHalf == 2))
                 {
                     text = "end of half";
-                    num2 = 0;
-                    flag = false;
-                    flag3 = false;
+                    posCount = 0;
+                    throughHands = false;
+                    closeEnded = false;
                 }
-                if ((num2 > 0) & (event2.matchId != num))
+                if ((posCount > 0) & (ev.matchId != lastMatchId))
                 {
                     text = "end of match";
-                    num2 = 0;
-                    flag = false;
-                    flag3 = true;
+                    posCount = 0;
+                    throughHands = false;
+                    closeEnded = true;
                 }
-                if ((Operators.CompareString(event2.player, playerName, false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0))
+                if ((Operators.CompareString(ev.player, playerName, false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0))
                 {
                     if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
                     {
-                        flag = true;
+                        throughHands = true;
                     }
-                    else if (!((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0)))
+                    else if (!((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0)))
                     {
-                        flag = true;
+                        throughHands = true;
                     }
                 }
-                num2 = checked(num2 + 1);
-                flag2 = false;
-                num = event2.matchId;
-                if ((Operators.CompareString(playerName, "", false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0) | (DataStorage.getMatch(event2.matchId).getPlayersInTeam(0).Contains(playerName) | DataStorage.getMatch(event2.matchId).getPlayersInTeam(1).Contains(playerName)))
+                posCount = checked(posCount + 1);
+                phaseEnded = false;
+                lastMatchId = ev.matchId;
+                if ((Operators.CompareString(playerName, "", false) == 0) | (Operators.CompareString(playerName, "Whole team", false) == 0) | (DataStorage.getMatch(ev.matchId).getPlayersInTeam(0).Contains(playerName) | DataStorage.getMatch(ev.matchId).getPlayersInTeam(1).Contains(playerName)))
                 {
                     if ((gameType == Match.GameTypeEnum.MensFootball) || (gameType == Match.GameTypeEnum.LadiesFootball))
                     {
-                        if ((Operators.CompareString(event2.eType, "PP G", false) == 0) || (Operators.CompareString(event2.eType, "PP SF G", false) == 0) || (Operators.CompareString(event2.eType, "PP FP G", false) == 0) || (Operators.CompareString(event2.eType, "GS 45 G", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP G", false) == 0) || (Operators.CompareString(ev.eType, "PP SF G", false) == 0) || (Operators.CompareString(ev.eType, "PP FP G", false) == 0) || (Operators.CompareString(ev.eType, "GS 45 G", false) == 0))
                         {
                             text = "goal";
-                            num4 = checked(num4 + 1);
-                            if (!flag)
+                            goals = checked(goals + 1);
+                            if (!throughHands)
                             {
-                                num10 = checked(num10 + 1);
+                                goalsNotThrough = checked(goalsNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP P", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP P", false) == 0) || (Operators.CompareString(ev.eType, "PP FP P", false) == 0))
                         {
                             text = "point";
-                            num5 = checked(num5 + 1);
-                            if (!flag)
+                            points = checked(points + 1);
+                            if (!throughHands)
                             {
-                                num12 = checked(num12 + 1);
+                                pointsNotThrough = checked(pointsNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP FP 2P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF 2P", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP 2P", false) == 0) || (Operators.CompareString(ev.eType, "PP FP 2P", false) == 0) || (Operators.CompareString(ev.eType, "PP SF 2P", false) == 0))
                         {
                             text = "point";
-                            num5 = checked(num5 + 2);
-                            if (!flag)
+                            points = checked(points + 2);
+                            if (!throughHands)
                             {
-                                num12 = checked(num12 + 2);
+                                pointsNotThrough = checked(pointsNotThrough + 2);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP SF P", false) == 0) || (Operators.CompareString(event2.eType, "PP SF", false) == 0) || (Operators.CompareString(event2.eType, "GS 45 P", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP SF P", false) == 0) || (Operators.CompareString(ev.eType, "PP SF", false) == 0) || (Operators.CompareString(ev.eType, "GS 45 P", false) == 0))
                         {
                             text = "scored free";
-                            num6 = checked(num6 + 1);
-                            if (!flag)
+                            scoredFrees = checked(scoredFrees + 1);
+                            if (!throughHands)
                             {
-                                num14 = checked(num14 + 1);
+                                scoredFreesNotThrough = checked(scoredFreesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "NG", false) == 0) || (Operators.CompareString(event2.eType, "NG X", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "NG", false) == 0) || (Operators.CompareString(ev.eType, "NG X", false) == 0))
                         {
                             text = "no score";
-                            num8 = checked(num8 + 1);
-                            if (!flag)
+                            turnovers = checked(turnovers + 1);
+                            if (!throughHands)
                             {
-                                num15 = checked(num15 + 1);
+                                turnoversNotThrough = checked(turnoversNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "W", false) == 0) || (Operators.CompareString(event2.eType, "SA", false) == 0) || (Operators.CompareString(event2.eType, "PP SF S", false) == 0) || (Operators.CompareString(event2.eType, "PP FP S", false) == 0) || (Operators.CompareString(event2.eType, "GS L", false) == 0) || (Operators.CompareString(event2.eType, "LB L", false) == 0) || (Operators.CompareString(event2.eType, "OP L", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "W", false) == 0) || (Operators.CompareString(ev.eType, "SA", false) == 0) || (Operators.CompareString(ev.eType, "PP SF S", false) == 0) || (Operators.CompareString(ev.eType, "PP FP S", false) == 0) || (Operators.CompareString(ev.eType, "GS L", false) == 0) || (Operators.CompareString(ev.eType, "LB L", false) == 0) || (Operators.CompareString(ev.eType, "OP L", false) == 0))
                         {
                             text = "no score";
-                            num3 = checked(num3 + 1);
-                            if (!flag)
+                            wides = checked(wides + 1);
+                            if (!throughHands)
                             {
-                                num18 = checked(num18 + 1);
+                                widesNotThrough = checked(widesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((Operators.CompareString(event2.eType, "PP FP NS", false) == 0) || (Operators.CompareString(event2.eType, "PP SF NS", false) == 0))
+                        if ((Operators.CompareString(ev.eType, "PP FP NS", false) == 0) || (Operators.CompareString(ev.eType, "PP SF NS", false) == 0))
                         {
                             text = "missed free";
-                            num7 = checked(num7 + 1);
-                            if (!flag)
+                            missedFrees = checked(missedFrees + 1);
+                            if (!throughHands)
                             {
-                                num19 = checked(num19 + 1);
+                                missedFreesNotThrough = checked(missedFreesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
                     }
                     else
                     {
-                        if (event2.eType.EndsWith("Sc G"))
+                        if (ev.eType.EndsWith("Sc G"))
                         {
                             text = "goal";
-                            num4 = checked(num4 + 1);
-                            if (!flag)
+                            goals = checked(goals + 1);
+                            if (!throughHands)
                             {
-                                num10 = checked(num10 + 1);
+                                goalsNotThrough = checked(goalsNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (event2.eType.EndsWith("Sc P"))
+                        if (ev.eType.EndsWith("Sc P"))
                         {
                             text = "point";
-                            num5 = checked(num5 + 1);
-                            if (!flag)
+                            points = checked(points + 1);
+                            if (!throughHands)
                             {
-                                num12 = checked(num12 + 1);
+                                pointsNotThrough = checked(pointsNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (event2.eType.EndsWith("Sc F P"))
+                        if (ev.eType.EndsWith("Sc F P"))
                         {
                             text = "scored free";
-                            num6 = checked(num6 + 1);
-                            if (!flag)
+                            scoredFrees = checked(scoredFrees + 1);
+                            if (!throughHands)
                             {
-                                num14 = checked(num14 + 1);
+                                scoredFreesNotThrough = checked(scoredFreesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (((event2.eType.EndsWith("St L") | event2.eType.EndsWith("HP L")) | event2.eType.EndsWith("DP")) | event2.eType.EndsWith("FB"))
+                        if (((ev.eType.EndsWith("St L") | ev.eType.EndsWith("HP L")) | ev.eType.EndsWith("DP")) | ev.eType.EndsWith("FB"))
                         {
                             text = "no score";
-                            num8 = checked(num8 + 1);
-                            if (!flag)
+                            turnovers = checked(turnovers + 1);
+                            if (!throughHands)
                             {
-                                num15 = checked(num15 + 1);
+                                turnoversNotThrough = checked(turnoversNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if ((event2.eType.EndsWith("-L") | event2.eType.EndsWith("-LC")) | event2.eType.EndsWith("-LB"))
+                        if ((ev.eType.EndsWith("-L") | ev.eType.EndsWith("-LC")) | ev.eType.EndsWith("-LB"))
                         {
-                            bool flag4 = (((Operators.CompareString(event2.eType, "St B C-L", false) == 0) | (Operators.CompareString(event2.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(event2.eType, "FB C-L", false) == 0)) | (Operators.CompareString(event2.eType, "HB SC-L", false) == 0) |
-                                               ((Operators.CompareString(event2.eType, "HB C-LB", false) == 0) | (Operators.CompareString(event2.eType, "HB C-LC", false) == 0));
-                            if ((num2 == 1) & flag4)
+                            bool flag4 = (((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0)) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) |
+                                               ((Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0));
+                            if ((posCount == 1) & flag4)
                             {
-                                num2 = 0;
+                                posCount = 0;
                             }
                             else
                             {
                                 text = "no score";
-                                num8 = checked(num8 + 1);
-                                if (!flag)
+                                turnovers = checked(turnovers + 1);
+                                if (!throughHands)
                                 {
-                                    num15 = checked(num15 + 1);
+                                    turnoversNotThrough = checked(turnoversNotThrough + 1);
                                 }
-                                flag2 = true;
+                                phaseEnded = true;
                             }
                         }
-                        if (event2.eType.EndsWith("WM") | event2.eType.EndsWith("GSM"))
+                        if (ev.eType.EndsWith("WM") | ev.eType.EndsWith("GSM"))
                         {
                             text = "no score";
-                            num3 = checked(num3 + 1);
-                            if (!flag)
+                            wides = checked(wides + 1);
+                            if (!throughHands)
                             {
-                                num18 = checked(num18 + 1);
+                                widesNotThrough = checked(widesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (event2.eType.EndsWith("Sc F NS"))
+                        if (ev.eType.EndsWith("Sc F NS"))
                         {
                             text = "missed free";
-                            num7 = checked(num7 + 1);
-                            if (!flag)
+                            missedFrees = checked(missedFrees + 1);
+                            if (!throughHands)
                             {
-                                num19 = checked(num19 + 1);
+                                missedFreesNotThrough = checked(missedFreesNotThrough + 1);
                             }
-                            flag2 = true;
+                            phaseEnded = true;
                         }
-                        if (event2.eType.EndsWith("Snig"))
+                        if (ev.eType.EndsWith("Snig"))
                         {
-                            num2 = checked(num2 - 1);
+                            posCount = checked(posCount - 1);
                         }
                     }
-                    if (flag2)
+                    if (phaseEnded)
                     {
-                        if (expSByPosNumber[event2.matchId].Count > dictionary[event2.matchId])
+                        if (expSByPosNumber[ev.matchId].Count > koCount[ev.matchId])
                         {
-                            num11 += expSByPosNumber[event2.matchId][dictionary[event2.matchId]];
-                            if (!flag)
+                            expScore += expSByPosNumber[ev.matchId][koCount[ev.matchId]];
+                            if (!throughHands)
                             {
-                                num13 += expSByPosNumber[event2.matchId][dictionary[event2.matchId]];
+                                expScoreNotThrough += expSByPosNumber[ev.matchId][koCount[ev.matchId]];
                             }
                         }
-                        num9 = checked(num9 + 1);
-                        if (!flag)
+                        phases = checked(phases + 1);
+                        if (!throughHands)
                         {
-                            num17 = checked(num17 + 1);
+                            phasesNotThrough = checked(phasesNotThrough + 1);
                         }
-                        Dictionary<int, int> dictionary3 = dictionary;
-                        Dictionary<int, int> dictionary4 = dictionary3;
-                        int matchId = event2.matchId;
-                        dictionary4[matchId] = checked(dictionary3[matchId] + 1);
-                        num2 = 0;
-                        flag = false;
+                        koCount[ev.matchId] = checked(koCount[ev.matchId] + 1);
+                        posCount = 0;
+                        throughHands = false;
                     }
                 }
             }
-            if (num2 > 0)
+            if (posCount > 0)
             {
                 text = "end of match";
-                num2 = 0;
-                flag = false;
-                flag3 = true;
+                posCount = 0;
+                throughHands = false;
+                closeEnded = true;
             }
-            return Utils.makeList<double>(new double[] { ((double)checked(num9 - num17)), ((double)checked(num4 - num10)), checked((num5 - num12) + (num6 - num14)), (num11 - num13), ((double)num17), ((double)num10), ((double)checked(num12 + num14)), num13 });
+            return Utils.makeList<double>(new double[] { checked(phases - phasesNotThrough), checked(goals - goalsNotThrough), checked((points - pointsNotThrough) + (scoredFrees - scoredFreesNotThrough)), (expScore - expScoreNotThrough), phasesNotThrough, goalsNotThrough, checked(pointsNotThrough + scoredFreesNotThrough), expScoreNotThrough });
         }
 
         private void cmbLastNPossessions_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            int num = this.lastNPossessions;
+            int selected = this.lastNPossessions;
             try
             {
-                num = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbLastNPossessions.SelectedItem).Tag));
+                selected = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbLastNPossessions.SelectedItem).Tag));
             }
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
-            if (num != this.lastNPossessions)
+            if (selected != this.lastNPossessions)
             {
-                this.lastNPossessions = num;
+                this.lastNPossessions = selected;
                 this.showEvents();
             }
         }
 
         private void cmbPlayersInCombination_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            int num = this.numberOfPlayersInCombination;
+            int selected = this.numberOfPlayersInCombination;
             try
             {
-                num = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbPlayersInCombination.SelectedItem).Tag));
+                selected = int.Parse(Conversions.ToString(((ComboBoxItem)this.cmbPlayersInCombination.SelectedItem).Tag));
             }
             catch (Exception exception1)
             {
                 ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
-            if (num != this.numberOfPlayersInCombination)
+            if (selected != this.numberOfPlayersInCombination)
             {
-                this.numberOfPlayersInCombination = num;
+                this.numberOfPlayersInCombination = selected;
                 this.showEvents();
             }
         }
@@ -1373,15 +1328,15 @@ namespace FootballStats
 
         private void grdEvents_MouseMove(object sender, MouseEventArgs e)
         {
-            int num = Grid.GetColumn((UIElement)e.Source);
-            if (num > 0x12)
+            int column = Grid.GetColumn((UIElement)e.Source);
+            if (column > 0x12)
             {
-                num = checked(num - 0x12);
+                column = checked(column - 0x12);
             }
-            if ((num > 0) & (num != this.oldColumn))
+            if ((column > 0) & (column != this.oldColumn))
             {
-                this.oldColumn = num;
-                this.setColumnsBold(this.grdEvents, num, checked(num + 0x12));
+                this.oldColumn = column;
+                this.setColumnsBold(this.grdEvents, column, checked(column + 0x12));
             }
         }
 
@@ -1409,7 +1364,7 @@ namespace FootballStats
             this.showEvents();
         }
 
-        private void PosDetails_Loaded(object sender, RoutedEventArgs e)
+        private void PosPhaseReport_Loaded(object sender, RoutedEventArgs e)
         {
             foreach (string current in this.playerList)
             {
@@ -1527,37 +1482,11 @@ namespace FootballStats
                 row[3] = "" + Conversions.ToString(this.w.T);
                 row[4] = "" + Conversions.ToString(this.w.SF);
                 row[5] = "" + Conversions.ToString(this.w.MF);
-                string[] strArray2 = new string[7];
-                strArray2[0] = "";
-                strArray2[1] = Conversions.ToString(this.w.G);
-                strArray2[2] = "-";
-                strArray2[3] = Conversions.ToString(checked(this.w.P + (this.w.P2 * 2) + this.w.SF));
-                strArray2[4] = " (";
-                strArray2[5] = Utils.formatDivide(checked(((((3 * this.w.G) + this.w.P) + (2 * this.w.P2)) + this.w.SF) * 100), (double)this.w.total, "0");
-                strArray2[6] = "%)";
-                row[6] = string.Concat(strArray2);
-                string[] strArray = new string[5];
-                strArray[0] = "";
-                strArray[1] = Conversions.ToString(checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF));
-                strArray[2] = " (";
-                strArray[3] = Utils.formatDivide(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100), (double)this.w.total, "0");
-                strArray[4] = "%)";
-                row[7] = string.Concat(strArray);
-                row[8] = Utils.makeRatioString(this.w.V, (double)this.w.total, 0);
-                string[] strArray3 = new string[5];
-                strArray3[0] = "";
-                strArray3[1] = Conversions.ToString(checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)));
-                strArray3[2] = " (";
-                strArray3[3] = Utils.formatDivide(checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * 100), (double)this.w.total, "0");
-                strArray3[4] = "%)";
-                row[9] = string.Concat(strArray3);
-                string[] strArray4 = new string[5];
-                strArray4[0] = "";
-                strArray4[1] = Conversions.ToString(checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF));
-                strArray4[2] = " (";
-                strArray4[3] = Utils.formatDivide(checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100), (double)this.w.total, "0");
-                strArray4[4] = "%)";
-                row[10] = string.Concat(strArray4);
+                row[6] = "" + Conversions.ToString(this.w.G) + "-" + Conversions.ToString(checked(this.w.P + (this.w.P2 * 2) + this.w.SF)) + " (" + Utils.formatDivide(checked(((((3 * this.w.G) + this.w.P) + (2 * this.w.P2)) + this.w.SF) * 100), this.w.total, "0") + "%)";
+                row[7] = "" + Conversions.ToString(checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) + " (" + Utils.formatDivide(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100), this.w.total, "0") + "%)";
+                row[8] = Utils.makeRatioString(this.w.V, this.w.total, 0);
+                row[9] = "" + Conversions.ToString(checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF))) + " (" + Utils.formatDivide(checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * 100), this.w.total, "0") + "%)";
+                row[10] = "" + Conversions.ToString(checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF)) + " (" + Utils.formatDivide(checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100), this.w.total, "0") + "%)";
                 row[11] = "[]";
                 row[12] = Utils.formatDivide(checked(((((3 * this.w.G) + this.w.P) + (2 * this.w.P2)) + this.w.SF) * 100 * this.wo.total), checked(this.w.total * ((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), "0.00");
                 row[13] = Utils.formatDivide(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 * this.wo.total), checked(this.w.total * (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), "0.00");
@@ -1571,113 +1500,87 @@ namespace FootballStats
                 row[0x15] = "" + Conversions.ToString(this.wo.T);
                 row[0x16] = "" + Conversions.ToString(this.wo.SF);
                 row[0x17] = "" + Conversions.ToString(this.wo.MF);
-                string[] strArray6 = new string[7];
-                strArray6[0] = "";
-                strArray6[1] = Conversions.ToString(this.wo.G);
-                strArray6[2] = "-";
-                strArray6[3] = Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2) + this.wo.SF));
-                strArray6[4] = " (";
-                strArray6[5] = Utils.formatDivide(checked(((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), (double)this.wo.total, "0");
-                strArray6[6] = "%)";
-                row[0x18] = string.Concat(strArray6);
-                string[] strArray5 = new string[5];
-                strArray5[0] = "";
-                strArray5[1] = Conversions.ToString(checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
-                strArray5[2] = " (";
-                strArray5[3] = Utils.formatDivide(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), (double)this.wo.total, "0");
-                strArray5[4] = "%)";
-                row[0x19] = string.Concat(strArray5);
-                row[0x1a] = Utils.makeRatioString(this.wo.V, (double)this.wo.total, 0);
-                string[] strArray7 = new string[5];
-                strArray7[0] = "";
-                strArray7[1] = Conversions.ToString(checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
-                strArray7[2] = " (";
-                strArray7[3] = Utils.formatDivide(checked((this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), (double)this.wo.total, "0");
-                strArray7[4] = "%)";
-                row[0x1b] = string.Concat(strArray7);
-                string[] strArray8 = new string[5];
-                strArray8[0] = "";
-                strArray8[1] = Conversions.ToString(checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF));
-                strArray8[2] = " (";
-                strArray8[3] = Utils.formatDivide(checked((((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), (double)this.wo.total, "0");
-                strArray8[4] = "%)";
-                row[0x1c] = string.Concat(strArray8);
+                row[0x18] = "" + Conversions.ToString(this.wo.G) + "-" + Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2) + this.wo.SF)) + " (" + Utils.formatDivide(checked(((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), this.wo.total, "0") + "%)";
+                row[0x19] = "" + Conversions.ToString(checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) + " (" + Utils.formatDivide(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), this.wo.total, "0") + "%)";
+                row[0x1a] = Utils.makeRatioString(this.wo.V, this.wo.total, 0);
+                row[0x1b] = "" + Conversions.ToString(checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) + " (" + Utils.formatDivide(checked((this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), this.wo.total, "0") + "%)";
+                row[0x1c] = "" + Conversions.ToString(checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF)) + " (" + Utils.formatDivide(checked((((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), this.wo.total, "0") + "%)";
                 return Utils.makeList<string>(row);
             }
 
             public void makeSortingIndex()
             {
-                this.sortIndex[0] = (double)this.w.total;
-                this.sortIndex[1] = (double)this.w.G;
-                this.sortIndex[2] = (double)checked(this.w.P + (2 * this.w.P2));
-                this.sortIndex[3] = (double)this.w.WM;
-                this.sortIndex[4] = (double)this.w.T;
-                this.sortIndex[5] = (double)this.w.SF;
-                this.sortIndex[6] = (double)this.w.MF;
-                this.sortIndex[7] = (double)this.w.G;
-                this.sortIndex[8] = (double)checked(this.w.P + this.w.SF);
-                this.sortIndex[9] = (double)checked((checked(((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * 100) / (double)this.w.total;
-                this.sortIndex[10] = (double)checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF)));
-                this.sortIndex[11] = (double)checked(checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF))) * 100) / (double)this.w.total;
-                this.sortIndex[12] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF);
-                this.sortIndex[13] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 / (double)this.w.total;
-                this.sortIndex[14] = (double)this.wo.total;
-                this.sortIndex[15] = (double)this.wo.G;
-                this.sortIndex[0x10] = (double)checked(this.wo.P + (2 * this.wo.P2));
-                this.sortIndex[0x11] = (double)this.wo.WM;
-                this.sortIndex[0x12] = (double)this.wo.T;
-                this.sortIndex[0x13] = (double)this.wo.SF;
-                this.sortIndex[20] = (double)this.wo.MF;
-                this.sortIndex[0x15] = (double)this.wo.G;
-                this.sortIndex[0x16] = (double)checked(checked(this.wo.P + this.wo.P2) + this.wo.SF);
-                this.sortIndex[0x17] = (double)checked(checked(((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF) * 100 / (double)this.wo.total;
-                this.sortIndex[0x18] = (double)checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
-                this.sortIndex[0x19] = (double)checked(checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) * 100) / (double)this.wo.total;
-                this.sortIndex[0x1a] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
-                this.sortIndex[0x1b] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100 / (double)this.wo.total;
-                this.sortIndex[0x1c] = (double)(checked((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 / (double)this.w.total;
-                this.sortIndex[0x1d] = (double)(checked((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100 / (double)this.wo.total;
-                this.sortIndex[0x1e] = this.w.V / ((double)this.w.total);
-                this.sortIndex[0x1f] = this.wo.V / ((double)this.wo.total);
+                this.sortIndex[0] = this.w.total;
+                this.sortIndex[1] = this.w.G;
+                this.sortIndex[2] = checked(this.w.P + (2 * this.w.P2));
+                this.sortIndex[3] = this.w.WM;
+                this.sortIndex[4] = this.w.T;
+                this.sortIndex[5] = this.w.SF;
+                this.sortIndex[6] = this.w.MF;
+                this.sortIndex[7] = this.w.G;
+                this.sortIndex[8] = checked(this.w.P + this.w.SF);
+                this.sortIndex[9] = (double)checked((checked(((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * 100) / this.w.total;
+                this.sortIndex[10] = checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF)));
+                this.sortIndex[11] = (double)checked(checked(this.w.total - checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF))) * 100) / this.w.total;
+                this.sortIndex[12] = checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF);
+                this.sortIndex[13] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 / this.w.total;
+                this.sortIndex[14] = this.wo.total;
+                this.sortIndex[15] = this.wo.G;
+                this.sortIndex[0x10] = checked(this.wo.P + (2 * this.wo.P2));
+                this.sortIndex[0x11] = this.wo.WM;
+                this.sortIndex[0x12] = this.wo.T;
+                this.sortIndex[0x13] = this.wo.SF;
+                this.sortIndex[20] = this.wo.MF;
+                this.sortIndex[0x15] = this.wo.G;
+                this.sortIndex[0x16] = checked(checked(this.wo.P + this.wo.P2) + this.wo.SF);
+                this.sortIndex[0x17] = (double)checked(checked(((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF) * 100 / this.wo.total;
+                this.sortIndex[0x18] = checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
+                this.sortIndex[0x19] = (double)checked(checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) * 100) / this.wo.total;
+                this.sortIndex[0x1a] = checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
+                this.sortIndex[0x1b] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100 / this.wo.total;
+                this.sortIndex[0x1c] = (double)(checked((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 / this.w.total;
+                this.sortIndex[0x1d] = (double)(checked((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100 / this.wo.total;
+                this.sortIndex[0x1e] = this.w.V / this.w.total;
+                this.sortIndex[0x1f] = this.wo.V / this.wo.total;
                 if (checked(this.w.total * ((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF)) != 0)
                 {
-                    this.sortIndex[0x20] = (double)checked(((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * this.wo.total) / (double)this.w.total / (double)checked((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF);
+                    this.sortIndex[0x20] = (double)checked(((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * this.wo.total) / this.w.total / checked((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x20] = (double)checked((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) / (double)this.w.total * 100000.0;
+                    this.sortIndex[0x20] = (double)checked((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) != 0)
                 {
-                    this.sortIndex[0x21] = (double)checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * this.wo.total) / (double)this.w.total / (double)checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF);
+                    this.sortIndex[0x21] = (double)checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * this.wo.total) / this.w.total / checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x21] = (double)checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF) / (double)this.w.total * 100000.0;
+                    this.sortIndex[0x21] = (double)checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF) / this.w.total * 100000.0;
                 }
                 if ((this.w.total * this.wo.V) != 0.0)
                 {
-                    this.sortIndex[0x22] = (this.w.V * this.wo.total) / ((double)this.w.total) / this.wo.V;
+                    this.sortIndex[0x22] = (this.w.V * this.wo.total) / this.w.total / this.wo.V;
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x22] = this.w.V / ((double)this.w.total) * 100000.0;
+                    this.sortIndex[0x22] = this.w.V / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) != 0)
                 {
-                    this.sortIndex[0x23] = (double)checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * this.wo.total) / (double)this.w.total / (double)checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
+                    this.sortIndex[0x23] = (double)checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * this.wo.total) / this.w.total / checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x23] = (double)checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) / (double)this.w.total * 100000.0;
+                    this.sortIndex[0x23] = (double)checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF)) != 0)
                 {
-                    this.sortIndex[0x24] = (double)checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * this.wo.total) / (double)this.w.total / (double)checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
+                    this.sortIndex[0x24] = (double)checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * this.wo.total) / this.w.total / checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x24] = (double)checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) / (double)this.w.total * 100000.0;
+                    this.sortIndex[0x24] = (double)checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) / this.w.total * 100000.0;
                 }
             }
         }

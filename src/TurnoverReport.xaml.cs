@@ -34,104 +34,102 @@ namespace FootballStats
 
             // find the next turnover event after the one given
             // return: G, P, W, T, T-G, T-P, T-W, T-T, EL, NC, Error
-            bool myOurPoss = true;
-            var matchEvents = eventsKO;
+            bool ourPossession = true;
             bool interceptionFound = false;
             bool limitingFound = false;
             bool turnoverFound = false;
             
-            foreach (var e in matchEvents)
+            foreach (var e in eventsKO)
             {
-                var c1 = e;
-                if (c1.matchId == matchId)
+                if (e.matchId == matchId)
                 {
                     // bugfix #120
-                    if (c1.timeInVideo.getTimeForSorting() > limitingTimeStamp)
+                    if (e.timeInVideo.getTimeForSorting() > limitingTimeStamp)
                     {
                         if (turnoverFound) return "T-T"; else return "NC";
                     }
                     
-                    if (Strings.Left(c1.eType, 1) == "W" | Strings.Left(c1.eType, 1) == "L")
+                    if (Strings.Left(e.eType, 1) == "W" | Strings.Left(e.eType, 1) == "L")
                     {
-                        if (c1.timeInVideo.getTimeForSorting() > timestamp) // ignore earlier interseptions (there were many bugs when several intesceptions happened close together)
+                        if (e.timeInVideo.getTimeForSorting() > timestamp) // ignore earlier interseptions (there were many bugs when several intesceptions happened close together)
                         {
                             if (interceptionFound) return "Error"; else interceptionFound = true;
-                            if (limitingFound && c1.timeInVideo.getTimeForSorting() - timestamp > timestamp - limitingInterceptionOpp)
+                            if (limitingFound && e.timeInVideo.getTimeForSorting() - timestamp > timestamp - limitingInterceptionOpp)
                             {
                                 return "EL";
                             }
                         }
                         
-                        if ((Strings.Left(c1.eType, 1) == "W" & (Strings.Left(c1.player, 1) == "1" | Strings.Left(c1.player, 2) == "Th")) | (Strings.Left(c1.eType, 1) == "L" & Strings.Left(c1.player, 1) == "2"))
+                        if ((Strings.Left(e.eType, 1) == "W" & (Strings.Left(e.player, 1) == "1" | Strings.Left(e.player, 2) == "Th")) | (Strings.Left(e.eType, 1) == "L" & Strings.Left(e.player, 1) == "2"))
                         {
-                            myOurPoss = true;
+                            ourPossession = true;
                         }
                         else
                         {
-                            myOurPoss = false;
+                            ourPossession = false;
                         }
                         if (reverseTeams)
-                            myOurPoss = !myOurPoss;
+                            ourPossession = !ourPossession;
                     }
                     else
                     {
-                        if (!myOurPoss & c1.timeInVideo.getTimeForSorting() > timestamp)
+                        if (!ourPossession & e.timeInVideo.getTimeForSorting() > timestamp)
                         {
-                            if (Strings.Right(c1.eType, 2) == " G")
+                            if (Strings.Right(e.eType, 2) == " G")
                             {
                                 return "G";
                             }
-                            else if (Strings.Right(c1.eType, 2) == " P")
+                            else if (Strings.Right(e.eType, 2) == " P")
                             {
                                 return "P";
                             }
-                            else if (Strings.Left(c1.eType, 1) == "T" | Strings.InStr(c1.eType, " ShL") > 0 | Strings.InStr(c1.eType, " SPL") > 0 | Strings.InStr(c1.eType, " RbL") > 0)
+                            else if (Strings.Left(e.eType, 1) == "T" | Strings.InStr(e.eType, " ShL") > 0 | Strings.InStr(e.eType, " SPL") > 0 | Strings.InStr(e.eType, " RbL") > 0)
                             {
                                 turnoverFound = true;
                             }
-                            if (Strings.Right(c1.eType, 2) == "EL" | Strings.Right(c1.eType, 2) == " W")
+                            if (Strings.Right(e.eType, 2) == "EL" | Strings.Right(e.eType, 2) == " W")
                             {
                                 // 20120422 counting end of RABs as All Wide
                                 return "W";
                             }
-                            else if (Operators.CompareString(c1.eType, "EP", false) == 0)
+                            else if (Operators.CompareString(e.eType, "EP", false) == 0)
                             {
                                 return "NC";
                             }
-                            else if (!turnoverFound & (!(Strings.Right(c1.eType, 3) == "ShW" | Strings.Right(c1.eType, 3) == "SPW" | Strings.Right(c1.eType, 3) == "RbW" | Strings.Right(c1.eType, 2) == "45")))
+                            else if (!turnoverFound & (!(Strings.Right(e.eType, 3) == "ShW" | Strings.Right(e.eType, 3) == "SPW" | Strings.Right(e.eType, 3) == "RbW" | Strings.Right(e.eType, 2) == "45")))
                             {
                                 return "Error";
                             }
                         }
                         limitingFound = false;
-                        if (myOurPoss & !turnoverFound & Operators.CompareString(c1.eType, "EL", false) == 0)
+                        if (ourPossession & !turnoverFound & Operators.CompareString(e.eType, "EL", false) == 0)
                         {
-                            if (c1.timeInVideo.getTimeForSorting() > timestamp)
+                            if (e.timeInVideo.getTimeForSorting() > timestamp)
                             {
                                 // We already have event after this one and no intersections
                                 return "EL";
                             }
-                            limitingInterceptionOpp = c1.timeInVideo.getTimeForSorting();
+                            limitingInterceptionOpp = e.timeInVideo.getTimeForSorting();
                             limitingFound = true;
                         }
                         // 20120422 - added skip on righting
-                        if (!(Strings.Right(c1.eType, 3) == "ShW" | Strings.Right(c1.eType, 3) == "SPW" | Strings.Right(c1.eType, 3) == "RbW" | Strings.Right(c1.eType, 2) == "45"))
+                        if (!(Strings.Right(e.eType, 3) == "ShW" | Strings.Right(e.eType, 3) == "SPW" | Strings.Right(e.eType, 3) == "RbW" | Strings.Right(e.eType, 2) == "45"))
                         {
-                            if (myOurPoss & turnoverFound)
+                            if (ourPossession & turnoverFound)
                             {
-                                if (Strings.Right(c1.eType, 2) == " G")
+                                if (Strings.Right(e.eType, 2) == " G")
                                 {
                                     return "T-G";
                                 }
-                                else if (Strings.Right(c1.eType, 2) == " P")
+                                else if (Strings.Right(e.eType, 2) == " P")
                                 {
                                     return "T-P";
                                 }
-                                else if (Strings.Right(c1.eType, 2) == " W")
+                                else if (Strings.Right(e.eType, 2) == " W")
                                 {
                                     return "T-W";
                                 }
-                                else if (Strings.Left(c1.eType, 1) == "T" | Strings.InStr(c1.eType, " ShL") > 0 | Strings.InStr(c1.eType, " SPL") > 0 | Strings.InStr(c1.eType, " RbL") > 0)
+                                else if (Strings.Left(e.eType, 1) == "T" | Strings.InStr(e.eType, " ShL") > 0 | Strings.InStr(e.eType, " SPL") > 0 | Strings.InStr(e.eType, " RbL") > 0)
                                 {
                                     return "T-T";
                                 }
@@ -142,7 +140,7 @@ namespace FootballStats
                             }
                             else
                             {
-                                myOurPoss = !myOurPoss;
+                                ourPossession = !ourPossession;
                             }
                         }
                     }
@@ -157,13 +155,13 @@ namespace FootballStats
             int i;
             int goalCount = 0;
             int pointCount = 0;
-            int goalPointCount = 0;
+            int turnoverCount = 0;
             int totalCount = 0;
-            int winsConcededCount = 0;
+            int widesCount = 0;
             int tcGoalCount = 0;
             int tcPointCount = 0;
-            int tcWinsConcededCount = 0;
-            int tcGoalPointCount = 0;
+            int tcWidesCount = 0;
+            int tcTurnoverCount = 0;
             int reportColor = 0;
             string errorStr = "";
 
@@ -220,31 +218,31 @@ namespace FootballStats
                     }
                     else if (Operators.CompareString(outcome, "W", false) == 0)
                     {
-                        winsConcededCount++;
+                        widesCount++;
                     }
                     else if (Operators.CompareString(outcome, "T", false) == 0)
                     {
-                        goalPointCount++;
+                        turnoverCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-G", false) == 0)
                     {
-                        goalPointCount++;
+                        turnoverCount++;
                         tcGoalCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-P", false) == 0)
                     {
-                        goalPointCount++;
+                        turnoverCount++;
                         tcPointCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-W", false) == 0)
                     {
-                        goalPointCount++;
-                        tcWinsConcededCount++;
+                        turnoverCount++;
+                        tcWidesCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-T", false) == 0)
                     {
-                        goalPointCount++;
-                        tcGoalPointCount++;
+                        turnoverCount++;
+                        tcTurnoverCount++;
                     }
                     else if (Operators.CompareString(outcome, "NC", false) == 0 | Operators.CompareString(outcome, "EL", false) == 0)
                     {
@@ -267,11 +265,11 @@ namespace FootballStats
 
             if (reverseTeams == false)
             {
-                Utils.rowOfLabelsInGridColored(grdEvents, y, false, reportColor, playerName + errorStr, Conversions.ToString(totalCount), "[]", "" + Conversions.ToString(winsConcededCount) + " (" + Utils.makeRatioString(winsConcededCount, totalCount) + ")", "" + Conversions.ToString(goalCount) + "-" + Conversions.ToString(pointCount) + " (" + Utils.makeRatioString(goalCount * 3 + pointCount, totalCount) + ")", "" + Conversions.ToString(goalPointCount) + " (" + Utils.makeRatioString(goalPointCount, totalCount) + ")", "[]", "" + Conversions.ToString(tcGoalCount) + "-" + Conversions.ToString(tcPointCount), "[]", Strings.Format(-(((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount)), "profit 0;loss 0") + " (" + Utils.makeRatioString(-((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount), totalCount) + ")");
+                Utils.rowOfLabelsInGridColored(grdEvents, y, false, reportColor, playerName + errorStr, Conversions.ToString(totalCount), "[]", "" + Conversions.ToString(widesCount) + " (" + Utils.makeRatioString(widesCount, totalCount) + ")", "" + Conversions.ToString(goalCount) + "-" + Conversions.ToString(pointCount) + " (" + Utils.makeRatioString(goalCount * 3 + pointCount, totalCount) + ")", "" + Conversions.ToString(turnoverCount) + " (" + Utils.makeRatioString(turnoverCount, totalCount) + ")", "[]", "" + Conversions.ToString(tcGoalCount) + "-" + Conversions.ToString(tcPointCount), "[]", Strings.Format(-(((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount)), "profit 0;loss 0") + " (" + Utils.makeRatioString(-((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount), totalCount) + ")");
             }
             else
             {
-                Utils.rowOfLabelsInGridColored(grdEvents, y, false, reportColor, playerName + errorStr, Conversions.ToString(totalCount), "[]", "" + Conversions.ToString(winsConcededCount) + " (" + Utils.makeRatioString(winsConcededCount, totalCount) + ")", "" + Conversions.ToString(goalCount) + "-" + Conversions.ToString(pointCount) + " (" + Utils.makeRatioString(goalCount * 3 + pointCount, totalCount) + ")", "" + Conversions.ToString(goalPointCount) + " (" + Utils.makeRatioString(goalPointCount, totalCount) + ")", "[]", "" + Conversions.ToString(tcWinsConcededCount), "" + Conversions.ToString(tcGoalCount) + "-" + Conversions.ToString(tcPointCount), "" + Conversions.ToString(tcGoalPointCount), "[]", Strings.Format((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount, "profit 0;loss 0") + " (" + Utils.makeRatioString((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount, totalCount) + ")");
+                Utils.rowOfLabelsInGridColored(grdEvents, y, false, reportColor, playerName + errorStr, Conversions.ToString(totalCount), "[]", "" + Conversions.ToString(widesCount) + " (" + Utils.makeRatioString(widesCount, totalCount) + ")", "" + Conversions.ToString(goalCount) + "-" + Conversions.ToString(pointCount) + " (" + Utils.makeRatioString(goalCount * 3 + pointCount, totalCount) + ")", "" + Conversions.ToString(turnoverCount) + " (" + Utils.makeRatioString(turnoverCount, totalCount) + ")", "[]", "" + Conversions.ToString(tcWidesCount), "" + Conversions.ToString(tcGoalCount) + "-" + Conversions.ToString(tcPointCount), "" + Conversions.ToString(tcTurnoverCount), "[]", Strings.Format((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount, "profit 0;loss 0") + " (" + Utils.makeRatioString((goalCount - tcGoalCount) * 3 + pointCount - tcPointCount, totalCount) + ")");
             }
             return 1;
         }
@@ -417,13 +415,13 @@ namespace FootballStats
         {
             int i;
             int totalCount = 0;
-            int winsCount = 0;
+            int widesCount = 0;
             int goalCount = 0;
             int pointCount = 0;
-            int cewCount = 0;
-            int cegCount = 0;
-            int cepCount = 0;
-            int cgpCount = 0;
+            int tcWidesCount = 0;
+            int tcGoalCount = 0;
+            int tcPointCount = 0;
+            int turnoverCount = 0;
             int reportColor = 0;
             string errorStr = "";
 
@@ -480,30 +478,30 @@ namespace FootballStats
                     }
                     else if (Operators.CompareString(outcome, "W", false) == 0)
                     {
-                        winsCount++;
+                        widesCount++;
                     }
                     else if (Operators.CompareString(outcome, "T", false) == 0)
                     {
-                        cgpCount++;
+                        turnoverCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-G", false) == 0)
                     {
-                        cgpCount++;
-                        cegCount++;
+                        turnoverCount++;
+                        tcGoalCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-P", false) == 0)
                     {
-                        cgpCount++;
-                        cepCount++;
+                        turnoverCount++;
+                        tcPointCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-W", false) == 0)
                     {
-                        cgpCount++;
-                        cewCount++;
+                        turnoverCount++;
+                        tcWidesCount++;
                     }
                     else if (Operators.CompareString(outcome, "T-T", false) == 0)
                     {
-                        cgpCount++;
+                        turnoverCount++;
                     }
                     else if (Operators.CompareString(outcome, "NC", false) == 0 | Operators.CompareString(outcome, "EL", false) == 0)
                     {
@@ -529,7 +527,7 @@ namespace FootballStats
             }
             else
             {
-                return Utils.makeList(totalCount, cegCount, cepCount);
+                return Utils.makeList(totalCount, tcGoalCount, tcPointCount);
             }
         }
         

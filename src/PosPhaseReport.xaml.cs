@@ -253,29 +253,29 @@ namespace FootballStats
                 widths[4] = 0;
                 widths[5] = 0;
                 widths[6] = 0;
-                widths[7] = 0x4b;
+                widths[7] = 75;
                 widths[8] = 60;
                 widths[9] = 40;
                 widths[10] = 60;
-                widths[11] = 0x3c;
+                widths[11] = 60;
                 widths[12] = 5;
                 widths[13] = 60;
                 widths[14] = 60;
                 widths[15] = 60;
-                widths[0x10] = 60;
-                widths[0x11] = 60;
-                widths[0x12] = 5;
-                widths[0x13] = 40;
+                widths[16] = 60;
+                widths[17] = 60;
+                widths[18] = 5;
+                widths[19] = 40;
                 widths[20] = 0;
-                widths[0x15] = 0;
-                widths[0x16] = 0;
-                widths[0x17] = 0;
-                widths[0x18] = 0;
-                widths[0x19] = 0x4b;
-                widths[0x1a] = 60;
-                widths[0x1b] = 40;
-                widths[0x1c] = 60;
-                widths[0x1d] = 60;
+                widths[21] = 0;
+                widths[22] = 0;
+                widths[23] = 0;
+                widths[24] = 0;
+                widths[25] = 75;
+                widths[26] = 60;
+                widths[27] = 40;
+                widths[28] = 60;
+                widths[29] = 60;
                 Utils.addColumnsToGrid(ref this.grdEvents, widths);
             }
             else
@@ -288,29 +288,29 @@ namespace FootballStats
                 widths[4] = 30;
                 widths[5] = 30;
                 widths[6] = 30;
-                widths[7] = 0x4b;
+                widths[7] = 75;
                 widths[8] = 60;
                 widths[9] = 40;
                 widths[10] = 60;
-                widths[11] = 0x3c;
+                widths[11] = 60;
                 widths[12] = 10;
                 widths[13] = 0;
                 widths[14] = 0;
                 widths[15] = 0;
-                widths[0x10] = 0;
-                widths[0x11] = 0;
-                widths[0x12] = 0;
-                widths[0x13] = 40;
+                widths[16] = 0;
+                widths[17] = 0;
+                widths[18] = 0;
+                widths[19] = 40;
                 widths[20] = 40;
-                widths[0x15] = 40;
-                widths[0x16] = 30;
-                widths[0x17] = 30;
-                widths[0x18] = 30;
-                widths[0x19] = 0x4b;
-                widths[0x1a] = 60;
-                widths[0x1b] = 40;
-                widths[0x1c] = 60;
-                widths[0x1d] = 60;
+                widths[21] = 40;
+                widths[22] = 30;
+                widths[23] = 30;
+                widths[24] = 30;
+                widths[25] = 75;
+                widths[26] = 60;
+                widths[27] = 40;
+                widths[28] = 60;
+                widths[29] = 60;
                 Utils.addColumnsToGrid(ref this.grdEvents, widths);
             }
             Utils.addRowToGrid(ref this.grdEvents, 25);
@@ -350,7 +350,7 @@ namespace FootballStats
             row++;
             Utils.addRowToGrid(ref this.grdEvents, 25);
             Utils.labelInGrid(this.grdEvents, 1, row, "  with player", false, 0xdeae7f, 11).FontSize = 11;
-            Utils.labelInGrid(this.grdEvents, 0x13, row, "  without player", false, 0xdeae7f, 11).FontSize = 11;
+            Utils.labelInGrid(this.grdEvents, 19, row, "  without player", false, 0xdeae7f, 11).FontSize = 11;
             row++;
             List<PosPhaseReport.PosPhase> phases = this.getPosPhases(events);
             if (this.lastNPossessions > 0)
@@ -444,7 +444,7 @@ namespace FootballStats
                                                                    orderby el.Value descending
                                                                    select el.Key).Take<PosPhaseReport.PosPhaseReportLine>(50))
             {
-                Utils.addRowToGrid(ref this.grdEvents, 0x1a);
+                Utils.addRowToGrid(ref this.grdEvents, 26);
                 if (current.playerNames.Count == 2)
                 {
                     this.showReportLine(current, row, Utils.makeList<PosPhaseReport.PosPhaseReportLine>(new PosPhaseReport.PosPhaseReportLine[] {this.getReportLine(Utils.makeList<string>(new string[] { current.playerNames[0] }), phases),
@@ -463,8 +463,8 @@ namespace FootballStats
             {
                 Utils.addRowToGrid(ref this.grdEvents, 25);
                 row = checked(row + 1);
-                List<int> scoreForTime = SP_Kickouts.getScoreForTime(DataStorage.getMatch(events[0].matchId), 0xf4240);
-                List<int> posScore = SP_Goals.getScoreForTimePos(DataStorage.getMatch(events[0].matchId), 0, 0xf4240);
+                List<int> scoreForTime = SP_Kickouts.getScoreForTime(DataStorage.getMatch(events[0].matchId), 1000000);
+                List<int> posScore = SP_Goals.getScoreForTimePos(DataStorage.getMatch(events[0].matchId), 0, 1000000);
                 Utils.addRowToGrid(ref this.grdEvents, 25);
                 Label label = Utils.labelInGrid(this.grdEvents, 0, row, "Score from Possessions: " + posScore[0].ToString() + "-" + posScore[1].ToString() + ", from Zonal Kick-outs: " + scoreForTime[0].ToString() + "-" + scoreForTime[1].ToString(), false, 0, 40);
                 label.FontSize = 11;
@@ -511,8 +511,8 @@ namespace FootballStats
                             outcomeText = "missed free";
                             break;
                     }
-                    Utils.addRowToGrid(ref this.grdEvents, 0x1a);
-                    label = Utils.labelInGrid(this.grdEvents, 0, row, "Possession phase " + checked(phaseIndex + 1).ToString() + " - " + phase.posCount.ToString() + " possessions - " + outcomeText + " (" + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)] + ")", false, 0, 0x15);
+                    Utils.addRowToGrid(ref this.grdEvents, 26);
+                    label = Utils.labelInGrid(this.grdEvents, 0, row, "Possession phase " + checked(phaseIndex + 1).ToString() + " - " + phase.posCount.ToString() + " possessions - " + outcomeText + " (" + phase.lastEventType + " - " + phase.players[checked(phase.players.Count - 1)] + ")", false, 0, 21);
                     label.FontSize = 11;
                     if (Operators.CompareString(phase.correspondingKOEvent, "", false) != 0)
                     {
@@ -900,7 +900,7 @@ namespace FootballStats
                     break;
 
                 case 8:
-                    this.sortIndex = 0x1c;
+                    this.sortIndex = 28;
                     break;
 
                 case 9:
@@ -916,26 +916,26 @@ namespace FootballStats
                     break;
 
                 case 13:
-                    this.sortIndex = 0x20;
+                    this.sortIndex = 32;
                     break;
 
                 case 14:
-                    this.sortIndex = 0x21;
+                    this.sortIndex = 33;
                     break;
 
                 case 15:
-                    this.sortIndex = 0x22;
+                    this.sortIndex = 34;
                     break;
 
-                case 0x10:
-                    this.sortIndex = 0x23;
+                case 16:
+                    this.sortIndex = 35;
                     break;
 
-                case 0x11:
-                    this.sortIndex = 0x24;
+                case 17:
+                    this.sortIndex = 36;
                     break;
 
-                case 0x13:
+                case 19:
                     this.sortIndex = 14;
                     break;
 
@@ -943,40 +943,40 @@ namespace FootballStats
                     this.sortIndex = 15;
                     break;
 
-                case 0x15:
-                    this.sortIndex = 0x11;
+                case 21:
+                    this.sortIndex = 17;
                     break;
 
-                case 0x16:
-                    this.sortIndex = 0x12;
+                case 22:
+                    this.sortIndex = 18;
                     break;
 
-                case 0x17:
-                    this.sortIndex = 0x13;
+                case 23:
+                    this.sortIndex = 19;
                     break;
 
-                case 0x18:
+                case 24:
                     this.sortIndex = 20;
                     break;
 
-                case 0x19:
-                    this.sortIndex = 0x17;
+                case 25:
+                    this.sortIndex = 23;
                     break;
 
-                case 0x1a:
-                    this.sortIndex = 0x1d;
+                case 26:
+                    this.sortIndex = 29;
                     break;
 
-                case 0x1b:
-                    this.sortIndex = 0x1f;
+                case 27:
+                    this.sortIndex = 31;
                     break;
 
-                case 0x1c:
-                    this.sortIndex = 0x19;
+                case 28:
+                    this.sortIndex = 25;
                     break;
 
-                case 0x1d:
-                    this.sortIndex = 0x1b;
+                case 29:
+                    this.sortIndex = 27;
                     break;
             }
             this.showEvents();
@@ -1329,14 +1329,14 @@ namespace FootballStats
         private void grdEvents_MouseMove(object sender, MouseEventArgs e)
         {
             int column = Grid.GetColumn((UIElement)e.Source);
-            if (column > 0x12)
+            if (column > 18)
             {
-                column = checked(column - 0x12);
+                column = checked(column - 18);
             }
             if ((column > 0) & (column != this.oldColumn))
             {
                 this.oldColumn = column;
-                this.setColumnsBold(this.grdEvents, column, checked(column + 0x12));
+                this.setColumnsBold(this.grdEvents, column, checked(column + 18));
             }
         }
 
@@ -1492,19 +1492,19 @@ namespace FootballStats
                 row[13] = Utils.formatDivide(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 * this.wo.total), checked(this.w.total * (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), "0.00");
                 row[14] = Utils.formatDivide(this.w.V * 100.0 * this.wo.total, this.w.total * this.wo.V * 100.0, "0.00");
                 row[15] = Utils.formatDivide(checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * 100 * this.wo.total), checked(this.w.total * (this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), "0.00");
-                row[0x10] = Utils.formatDivide(checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 * this.wo.total), checked(this.w.total * (((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), "0.00");
-                row[0x11] = "[]";
-                row[0x12] = "" + Conversions.ToString(this.wo.total);
-                row[0x13] = "" + Conversions.ToString(this.wo.G) + "-" + Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2)));
+                row[16] = Utils.formatDivide(checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 * this.wo.total), checked(this.w.total * (((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), "0.00");
+                row[17] = "[]";
+                row[18] = "" + Conversions.ToString(this.wo.total);
+                row[19] = "" + Conversions.ToString(this.wo.G) + "-" + Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2)));
                 row[20] = "" + Conversions.ToString(this.wo.WM);
-                row[0x15] = "" + Conversions.ToString(this.wo.T);
-                row[0x16] = "" + Conversions.ToString(this.wo.SF);
-                row[0x17] = "" + Conversions.ToString(this.wo.MF);
-                row[0x18] = "" + Conversions.ToString(this.wo.G) + "-" + Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2) + this.wo.SF)) + " (" + Utils.formatDivide(checked(((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), this.wo.total, "0") + "%)";
-                row[0x19] = "" + Conversions.ToString(checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) + " (" + Utils.formatDivide(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), this.wo.total, "0") + "%)";
-                row[0x1a] = Utils.makeRatioString(this.wo.V, this.wo.total, 0);
-                row[0x1b] = "" + Conversions.ToString(checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) + " (" + Utils.formatDivide(checked((this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), this.wo.total, "0") + "%)";
-                row[0x1c] = "" + Conversions.ToString(checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF)) + " (" + Utils.formatDivide(checked((((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), this.wo.total, "0") + "%)";
+                row[21] = "" + Conversions.ToString(this.wo.T);
+                row[22] = "" + Conversions.ToString(this.wo.SF);
+                row[23] = "" + Conversions.ToString(this.wo.MF);
+                row[24] = "" + Conversions.ToString(this.wo.G) + "-" + Conversions.ToString(checked(this.wo.P + (2 * this.wo.P2) + this.wo.SF)) + " (" + Utils.formatDivide(checked(((((3 * this.wo.G) + this.wo.P) + (2 * this.wo.P2)) + this.wo.SF) * 100), this.wo.total, "0") + "%)";
+                row[25] = "" + Conversions.ToString(checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) + " (" + Utils.formatDivide(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100), this.wo.total, "0") + "%)";
+                row[26] = Utils.makeRatioString(this.wo.V, this.wo.total, 0);
+                row[27] = "" + Conversions.ToString(checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) + " (" + Utils.formatDivide(checked((this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) * 100), this.wo.total, "0") + "%)";
+                row[28] = "" + Conversions.ToString(checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF)) + " (" + Utils.formatDivide(checked((((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100), this.wo.total, "0") + "%)";
                 return Utils.makeList<string>(row);
             }
 
@@ -1526,61 +1526,61 @@ namespace FootballStats
                 this.sortIndex[13] = (double)checked(checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * 100 / this.w.total;
                 this.sortIndex[14] = this.wo.total;
                 this.sortIndex[15] = this.wo.G;
-                this.sortIndex[0x10] = checked(this.wo.P + (2 * this.wo.P2));
-                this.sortIndex[0x11] = this.wo.WM;
-                this.sortIndex[0x12] = this.wo.T;
-                this.sortIndex[0x13] = this.wo.SF;
+                this.sortIndex[16] = checked(this.wo.P + (2 * this.wo.P2));
+                this.sortIndex[17] = this.wo.WM;
+                this.sortIndex[18] = this.wo.T;
+                this.sortIndex[19] = this.wo.SF;
                 this.sortIndex[20] = this.wo.MF;
-                this.sortIndex[0x15] = this.wo.G;
-                this.sortIndex[0x16] = checked(checked(this.wo.P + this.wo.P2) + this.wo.SF);
-                this.sortIndex[0x17] = (double)checked(checked(((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF) * 100 / this.wo.total;
-                this.sortIndex[0x18] = checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
-                this.sortIndex[0x19] = (double)checked(checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) * 100) / this.wo.total;
-                this.sortIndex[0x1a] = checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
-                this.sortIndex[0x1b] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100 / this.wo.total;
-                this.sortIndex[0x1c] = (double)(checked((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 / this.w.total;
-                this.sortIndex[0x1d] = (double)(checked((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100 / this.wo.total;
-                this.sortIndex[0x1e] = this.w.V / this.w.total;
-                this.sortIndex[0x1f] = this.wo.V / this.wo.total;
+                this.sortIndex[21] = this.wo.G;
+                this.sortIndex[22] = checked(checked(this.wo.P + this.wo.P2) + this.wo.SF);
+                this.sortIndex[23] = (double)checked(checked(((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF) * 100 / this.wo.total;
+                this.sortIndex[24] = checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)));
+                this.sortIndex[25] = (double)checked(checked(this.wo.total - checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) * 100) / this.wo.total;
+                this.sortIndex[26] = checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
+                this.sortIndex[27] = (double)checked(checked((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF) * 100 / this.wo.total;
+                this.sortIndex[28] = (double)(checked((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * 100 / this.w.total;
+                this.sortIndex[29] = (double)(checked((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) * 100 / this.wo.total;
+                this.sortIndex[30] = this.w.V / this.w.total;
+                this.sortIndex[31] = this.wo.V / this.wo.total;
                 if (checked(this.w.total * ((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF)) != 0)
                 {
-                    this.sortIndex[0x20] = (double)checked(((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * this.wo.total) / this.w.total / checked((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF);
+                    this.sortIndex[32] = (double)checked(((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) * this.wo.total) / this.w.total / checked((((3 * this.wo.G) + this.wo.P) + (this.wo.P2 * 2)) + this.wo.SF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x20] = (double)checked((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) / this.w.total * 100000.0;
+                    this.sortIndex[32] = (double)checked((((3 * this.w.G) + this.w.P) + (this.w.P2 * 2)) + this.w.SF) / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF)) != 0)
                 {
-                    this.sortIndex[0x21] = (double)checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * this.wo.total) / this.w.total / checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF);
+                    this.sortIndex[33] = (double)checked((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) * this.wo.total) / this.w.total / checked(((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x21] = (double)checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF) / this.w.total * 100000.0;
+                    this.sortIndex[33] = (double)checked(((this.w.G + this.w.P) + this.w.P2) + this.w.SF) / this.w.total * 100000.0;
                 }
                 if ((this.w.total * this.wo.V) != 0.0)
                 {
-                    this.sortIndex[0x22] = (this.w.V * this.wo.total) / this.w.total / this.wo.V;
+                    this.sortIndex[34] = (this.w.V * this.wo.total) / this.w.total / this.wo.V;
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x22] = this.w.V / this.w.total * 100000.0;
+                    this.sortIndex[34] = this.w.V / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF))) != 0)
                 {
-                    this.sortIndex[0x23] = (double)checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * this.wo.total) / this.w.total / checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
+                    this.sortIndex[35] = (double)checked((this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) * this.wo.total) / this.w.total / checked(this.wo.total - (((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF));
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x23] = (double)checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) / this.w.total * 100000.0;
+                    this.sortIndex[35] = (double)checked(this.w.total - (((this.w.G + this.w.P) + this.w.P2) + this.w.SF)) / this.w.total * 100000.0;
                 }
                 if (checked(this.w.total * (((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF)) != 0)
                 {
-                    this.sortIndex[0x24] = (double)checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * this.wo.total) / this.w.total / checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
+                    this.sortIndex[36] = (double)checked((((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) * this.wo.total) / this.w.total / checked(((((this.wo.G + this.wo.P) + this.wo.P2) + this.wo.SF) + this.wo.WM) + this.wo.MF);
                 }
                 else if (this.w.total != 0)
                 {
-                    this.sortIndex[0x24] = (double)checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) / this.w.total * 100000.0;
+                    this.sortIndex[36] = (double)checked(((((this.w.G + this.w.P) + this.w.P2) + this.w.SF) + this.w.WM) + this.w.MF) / this.w.total * 100000.0;
                 }
             }
         }

@@ -13,7 +13,7 @@ namespace FootballStats
         public SP_AttackingStyle()
         {
             pageName = "Attacking Style";
-            anType = 17;
+            anType = (int)PageNames.AttackingStyle;
             markers = new string[] { " as-m|Mod.|Moderate forward kick pass", " as-a|Aggr.|Aggressive forward kick pass",
                 " as2-m|Mod. v Z|Moderate forward kick pass against a zonal defense", " as2-a|Aggr. v Z|Aggressive forward kick pass against a zonal defense" };
         }

@@ -11,7 +11,7 @@ namespace FootballStats
         public SP_BreachInterceptions()
         {
             this.pageName = "Breach&Interceptions";
-            this.anType = 5;
+            this.anType = (int)PageNames.BreachInterceptions;
             this.vs.hasTeamIdx = true;
             this.vs.hasCountAll = true;
             this.vs.hasFullGameAverage = true;

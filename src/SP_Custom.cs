@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_Custom()
         {
             pageName = "Custom";
-            anType = 9;
+            anType = (int)PageNames.Custom;
             vs.hasTeamIdx = true;
             vs.hasSubPage = true;
             useLeftPanelButtonCaptionAsEType = true;

@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_Custom2()
         {
             pageName = "Custom Team";
-            anType = 10;
+            anType = (int)PageNames.Custom2;
         }
     }
 }

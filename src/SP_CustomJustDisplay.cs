@@ -15,7 +15,7 @@ namespace FootballStats
         public SP_CustomJustDisplay()
         {
             pageName = "Custom";
-            anType = 9;
+            anType = (int)PageNames.Custom;
         }
 
         protected override bool onPage(MatchEvent e)

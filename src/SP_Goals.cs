@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_Goals()
         {
             pageName = "Goals";
-            anType = 13;
+            anType = (int)PageNames.Goals;
             vs.hasTeamIdx = true;
         }
 

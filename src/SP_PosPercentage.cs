@@ -11,7 +11,7 @@ namespace FootballStats
         public SP_PosPercentage()
         {
             pageName = "Possession %";
-            anType = 15;
+            anType = (int)PageNames.PosPercentage;
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace FootballStats
         public SP_PosToScore()
         {
             pageName = "Pos. to Score";
-            anType = 7;
+            anType = (int)PageNames.PosToScore;
         }
 
         public override List<string> getRightPanelHeader()

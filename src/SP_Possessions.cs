@@ -14,7 +14,7 @@ namespace FootballStats
         public SP_Possessions()
         {
             pageName = "Possessions";
-            anType = 2;
+            anType = (int)PageNames.Possession;
             this.midPanelColumnWidth = 75;
 
             vs.hasTeamIdx = true;

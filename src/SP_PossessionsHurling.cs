@@ -11,7 +11,7 @@ namespace FootballStats
         public SP_PossessionsHurling(): base()
         {
             pageName = "Possessions";
-            anType = 2;
+            anType = (int)PageNames.Possession;
             midPanelColumnWidth = 100;
 
             vs.hasTeamIdx = true;

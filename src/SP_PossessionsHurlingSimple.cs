@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_PossessionsHurlingSimple()
         {
             pageName = "Possessions";
-            anType = 2;
+            anType = (int)PageNames.Possession;
             vs.tableMode = 1;
         }
 

@@ -13,7 +13,7 @@ namespace FootballStats
         public SP_ScoreConcession()
         {
             pageName = "Score Concession";
-            anType = 4;
+            anType = (int)PageNames.ScoreConcession;
             vs.hasTeamIdx = true;
             hasViewPitch = true;
             includeTimesInLeftPanel = true;

@@ -13,7 +13,7 @@ namespace FootballStats
         public SP_Scores()
         {
             pageName = "Scores";
-            anType = 14;
+            anType = (int)PageNames.Scores;
             vs.hasTeamIdx = true;
         }
 

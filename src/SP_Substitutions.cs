@@ -16,7 +16,7 @@ namespace FootballStats
         public SP_Substitutions()
         {
             pageName = "Substitutions";
-            anType = 12;
+            anType = (int)PageNames.Substitutions;
             vs.hasTeamIdx = true;
         }
 

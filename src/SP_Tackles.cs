@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_Tackles()
         {
             pageName = "Tackles";
-            anType = 18;
+            anType = (int)PageNames.Tackles;
         }
 
         public override List<string> getLeftPanelButtonNames()

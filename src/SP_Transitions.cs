@@ -16,7 +16,7 @@ namespace FootballStats
         public SP_Transitions()
         {
             pageName = "Transitions";
-            anType = 16;
+            anType = (int)PageNames.Transitions;
         }
 
         // " kq" on a restart ("W ..."/"L ...") is the kick-out's Killer quarter mark, not a transition

@@ -10,7 +10,7 @@ namespace FootballStats
         public SP_ZonalDefense()
         {
             pageName = "Zonal Defense";
-            anType = 6;
+            anType = (int)PageNames.ZonalDefense;
             vs.hasTeamIdx = true;
             vs.hasTableMode = true;
             hasViewPitch = true;

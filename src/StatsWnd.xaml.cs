@@ -516,10 +516,10 @@ if (ev1.timeInVideo.getTimeForSorting() < ev2.timeInVideo.getTimeForSorting()) {
             this.pageClass = new SP_DeadBall();
         } else if ((pageN == 9)) {
             this.pageClass = new SP_CustomJustDisplay();
-            this.pageClass.anType = 9;
+            this.pageClass.anType = (int)StatisticsPage.PageNames.Custom;
         } else if ((pageN == 10)) {
             this.pageClass = new SP_CustomJustDisplay();
-            this.pageClass.anType = 10;
+            this.pageClass.anType = (int)StatisticsPage.PageNames.Custom2;
         } else if ((pageN == 11)) {
             this.pageClass = new SP_Goals();
         } else if ((pageN == 12)) {

@@ -666,9 +666,9 @@ namespace FootballStats
                     }
                     if ((ev.eType.EndsWith("-L") | ev.eType.EndsWith("-LC")) | ev.eType.EndsWith("-LB"))
                     {
-                        bool flag = (((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0)) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) |
+                        bool lostContest = (((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0)) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) |
                                            ((Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0));
-                        if ((phase.posCount == 1) & flag)
+                        if ((phase.posCount == 1) & lostContest)
                         {
                             phase.posCount = 0;
                         }
@@ -1198,9 +1198,9 @@ namespace FootballStats
                         }
                         if ((ev.eType.EndsWith("-L") | ev.eType.EndsWith("-LC")) | ev.eType.EndsWith("-LB"))
                         {
-                            bool flag4 = (((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0)) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) |
+                            bool lostContest = (((Operators.CompareString(ev.eType, "St B C-L", false) == 0) | (Operators.CompareString(ev.eType, "Sl B C-L", false) == 0)) | (Operators.CompareString(ev.eType, "FB C-L", false) == 0)) | (Operators.CompareString(ev.eType, "HB SC-L", false) == 0) |
                                                ((Operators.CompareString(ev.eType, "HB C-LB", false) == 0) | (Operators.CompareString(ev.eType, "HB C-LC", false) == 0));
-                            if ((posCount == 1) & flag4)
+                            if ((posCount == 1) & lostContest)
                             {
                                 posCount = 0;
                             }

@@ -15,7 +15,7 @@ namespace FootballStats
             hasViewPitch = true;
         }
 
-        // the codes pitchwnd draws; SH M is drawn as Wide is, so M = miss
+        // the codes PitchWnd draws; SH M is drawn as Wide is, so M = miss
         public override List<string> getLeftPanelButtonNames()
         {
             return Utils.makeList("P|Point", "W|Wide", "G|Goal", "SH P|SH Point", "SH M|SH Miss", "SH G|SH Goal");
